@@ -19,6 +19,23 @@ namespace CSAPIOBJRef.APIObjects
         WebChat_Server_Disconnected = 10,
         IconTemplates_Loaded = 11,
         PopupTemplates_Loaded = 12,
-        WindowTemplates_Loaded = 13
+        WindowTemplates_Loaded = 13,
+        InitialWebVisitorsLoaded = Inital_WebVisitors_Loaded,
+        WebVisitorServerLogin = 14
+    }
+
+    /// <summary>
+    /// Names the client's login-progress screen compares NotificationType values with (as ints).
+    /// </summary>
+    public enum LoginDataPushNoticeType
+    {
+        LoginCompleted = NotificationType.Login_Complete,
+        FeaturesList = NotificationType.FeatureOnDemand_Loaded,
+        Operators = NotificationType.Operators_Loaded,
+        ApplicationDownload = NotificationType.IconTemplates_Loaded,
+        ApplicationWorkspaceUpdate = NotificationType.PopupTemplates_Loaded,
+        ApplicationWorkspaceDownload = NotificationType.WindowTemplates_Loaded,
+        ApplicationDownloadUpdateCompleted = 15,
+        ApplicationUpdateCompleted = 16
     }
 }

@@ -39,6 +39,7 @@ namespace Launcher
             this.objPatchManager.ErrorOnPatchCheck += new clPatchManager.dgErrorOnPatchCheck(objPatchManager_ErrorOnPatchCheck);
             this.objPatchManager.PatchDoesNotExist += new clPatchManager.dgPatchDoesNotExist(objPatchManager_PatchDoesNotExist);
             this.objPatchManager.PatchExists += new clPatchManager.dgPatchExists(objPatchManager_PatchExists);
+            this.objPatchManager.ErrorOnPatchFileListRetrieval += v => objPatchManager_ErrorOnPatchCheck("The files of version " + v + " could not be downloaded.");
             
             this.objPatchManager.UpdateFileBytesRead += new clPatchManager.dgTransferManager_UpdateFileBytesRead(objPatchManager_UpdateFileBytesRead);
             this.objPatchManager.UpdateFileProgress += new clPatchManager.dgTransferManager_UpdateFileProgress(objPatchManager_UpdateFileProgress);
@@ -276,7 +277,7 @@ namespace Launcher
             try
             {
                 // A failed start is swallowed and the launcher closes anyway.
-                Process.Start(Application.StartupPath + "\\syralin.exe");
+                Process.Start(Path.Combine(Application.StartupPath, "syralin.exe"));
             }
             catch
             {

@@ -160,8 +160,8 @@ namespace Launcher
             {
                 foreach (string file in Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\SyraLin\\Updates"))
                 {
-                    string fileName = file.Replace(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\SyraLin\\Updates", "").Replace("\\", "");
-                    File.Copy(file, System.Windows.Forms.Application.StartupPath + "\\" + fileName, true);
+                    string fileName = Path.GetFileName(file);
+                    File.Copy(file, Path.Combine(System.Windows.Forms.Application.StartupPath, fileName), true);
                     File.Delete(file);
                 }
             }
@@ -213,8 +213,7 @@ namespace Launcher
             }
             catch (Exception)
             {
-                
-                ErrorOnPatchFileListRetrieval(AvailablePatchVersion);
+                // DownloadPatch reports the failure when this returns false
             }
             finally
             {
@@ -305,7 +304,7 @@ namespace Launcher
             FileVersionInfo ver = null;
             try
             {
-                ver = FileVersionInfo.GetVersionInfo(System.Windows.Forms.Application.StartupPath + "\\syralin.exe");
+                ver = FileVersionInfo.GetVersionInfo(Path.Combine(System.Windows.Forms.Application.StartupPath, "syralin.exe"));
                 version = ver.FileVersion;
             }
             catch { }

@@ -24,7 +24,39 @@ namespace CSAPIOBJRef
 		ChatReqTimeInterval = 11,
 		MasterBlockExcluded = 12,
 		RemoteControlTOS = 13,
-		ResellerUpdate = 14
+		ResellerUpdate = 14,
+		AccountCreate = 15,
+		Add_Success = 16,
+		All = 17,
+		CSUPT_UPDATE = 18,
+		ChangeDepartment = 19,
+		ChangeEmail = 20,
+		ChangePassword = 21,
+		ChangeUsername = 22,
+		ChatRequestInterval = 23,
+		Clear = 24,
+		CoreComponentFix = 25,
+		DELETE = 26,
+		DirectQueStatus = 27,
+		DisableIM = 28,
+		Edit = 29,
+		Escalate = 30,
+		EscalationProcessComplete = 31,
+		EscalationReceived = 32,
+		Export = 33,
+		FeatureOnDemandUpdate = 34,
+		Get = 35,
+		Insert = 36,
+		Login = 37,
+		Remove = 38,
+		Request = 39,
+		SalesForceDetails = 40,
+		ServerResponse = 41,
+		UPDATE = 42,
+		UPDATE_RemoteControlTOS = 43,
+		UPDATE_SINGLEITEM = 44,
+		Updated = 45,
+		Validation_Error_No_Add = 46
 	};
 
 	public enum ObjectActionType
@@ -32,7 +64,9 @@ namespace CSAPIOBJRef
 		View = 1,
 		Add = 2,
 		Update = 3,
-		Remove = 4
+		Remove = 4,
+		Delete = 5,
+		Edit = 6
 	}
 
 	public enum AffiliateUpdateType
@@ -60,13 +94,26 @@ namespace CSAPIOBJRef
 		Delete_Operator = 2,
 		SalesAgentUpdate = 3,
 		UpdateFailed = 4,
-		SalesAgentCredentialUpdate = 5
+		SalesAgentCredentialUpdate = 5,
+		Add = 6,
+		ChangeProfile = 7,
+		Delete = 8,
+		Edit = 9,
+		Failed = 10,
+		Insert = 11,
+		IsSalesAgent = 12,
+		Remove = 13,
+		SalesAgentChange = 14,
+		SalesForceCred = 15,
+		Update = 16
 	}
 
 	public enum WebVisitorUpdateType 
 	{
 		NewPage = 1,
-		PageRefresh = 2
+		PageRefresh = 2,
+		NewPageRequested = 3,
+		UpdatePing = 4
 	}
 	
 	public enum FeatureOnDemandUpdateType 
@@ -78,19 +125,38 @@ namespace CSAPIOBJRef
 		Simple_Update = 4,
 		Update_Subscription_Start = 5,
 		Update_Subscription_Details = 6,
-		Update_Trial_Details = 7
+		Update_Trial_Details = 7,
+		AdmunUpdateOnFOD = 8,
+		AutoChatStarterUpdate = 9,
+		BillingUpgrade = 10,
+		Cancelation = 11,
+		FODUPDATE_UPDATE = 12,
+		LiveLookPluginRequest = 13,
+		New = 14,
+		PurchaseFODFromWallet = 15,
+		PurchaseFODTrial = 16,
+		QuantityUpdate = 17,
+		RemoveCancelation = 18,
+		Subscribe = 19,
+		Trial = 20,
+		TrialStart = 21,
+		UpdateFODValue = 22,
+		UpdateStatus = 23
 	}
 	
 	public enum IsTypingType
 	{
 		SetTyping = 0,
-		GetTyping = 1
+		GetTyping = 1,
+		None = 2
 	}
 	
 	public enum ChatOwnerShipTakenStatus
 	{
 		OwnershipTaken_Failed = 0,
-		OwnershipTaken_Success = 1
+		OwnershipTaken_Success = 1,
+		SuccessfullyTaken = 2,
+		ChatRequestNotValid = 3
 	}
 	
 	public enum AccountCreationStatus
@@ -120,7 +186,10 @@ namespace CSAPIOBJRef
 	{
 		Success = 0,
 		Failed = 1,
-		Update_Security_Password = 2
+		Update_Security_Password = 2,
+		CorruptingWalletData = 3,
+		VerificationFailed = 4,
+		Unknown = 5
 	}
 
 	public enum AdminMessageType
@@ -130,7 +199,9 @@ namespace CSAPIOBJRef
 		SiteSpecific = 2,
         UserSpecific = 3,
 		Failed = 4,
-		Success = 5
+		Success = 5,
+		None = 6,
+		Notify = 7
 	}
     
 
@@ -210,7 +281,23 @@ namespace CSAPIOBJRef
 		Offline = 0,
 		Online = 1,
 		Away = 2,
-		Offline_To_WebVisitors = 3
+		Offline_To_WebVisitors = 3,
+		// Names used by other parts of the client for the same states share their values.
+		Available = 1,
+		BUDDY_AVAILABLE = 1,
+		available = 1,
+		Visible = 1,
+		BUDDY_AWAY_GLOBALLY = 2,
+		AwayToWeb = 3,
+		BUDDY_AWAY_TO_WEB = 3,
+		OFFLINE = 0,
+		offline = 0,
+		Busy = 4,
+		NotAvailable = 4,
+		Unavailable = 4,
+		unavailable = 4,
+		inactive = 5,
+		Invisible = 6
 	}
 
 	public enum SearchEngineType
@@ -222,14 +309,22 @@ namespace CSAPIOBJRef
 		AltaVista = 5,
 		Ask = 6,
 		Unknown = 7,
-		None = 8
+		None = 8,
+		Other = 9
 	}
 	
 	public enum CallBackRequestUpdateType 
 	{
 		Add = 0,
 		Update = 1,
-		Delete = 2
+		Delete = 2,
+		AddCallback = 3,
+		CancelCallback = 4,
+		UpdateCallBack = 5,
+		GetNewCallback = 6,
+		NoteAppended = 7,
+		CallBackRequestUpdateType_Update = 8,
+		CallBackRequestUpdateType_Delete = 9
 	}
 	
 	/// <summary>
@@ -252,6 +347,34 @@ namespace CSAPIOBJRef
 		SaveTemplate = 11,
 		Success = 12,
 		Failed = 13,
-		None = 14
+		None = 14,
+		Accepted = 15,
+		Active = 16,
+		Add = 17,
+		AddConversationWindowTemplate = 18,
+		AddConversationWindowTemplateDefault = 19,
+		Added = 20,
+		AssignBinaryImage = 21,
+		Completed = 22,
+		Delete = 23,
+		Done = 24,
+		Edit = 25,
+		EditTemplate = 26,
+		Edited = 27,
+		Error = 28,
+		Get = 29,
+		GetAllConversationWindowTemplates = 30,
+		List = 31,
+		Removed = 32,
+		SetActive = 33,
+		SetAsDefault = 34,
+		SetAsPublic = 35,
+		TransferData = 36,
+		Update = 37,
+		UpdateConversationWindowTemplate = 38,
+		UpdateData = 39,
+		UpdateTemplate = 40,
+		Upload = 41,
+		UploadIcon = 42
 	}
 }
