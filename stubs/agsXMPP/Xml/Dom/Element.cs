@@ -144,9 +144,10 @@ namespace agsXMPP.Xml.Dom
             return Enum.Parse(enumType, s.Trim(), true);
         }
 
-        /// <summary>Sets the text of the named child element, adding it when absent.</summary>
+        /// <summary>Sets the text of the named child element, adding it when absent; null removes it.</summary>
         public void SetTag(string tagName, string value)
         {
+            if (value == null) { RemoveTag(tagName); return; }
             Element e = SelectSingleElement(tagName);
             if (e == null) AddChild(new Element(tagName, value));
             else e.Value = value;
