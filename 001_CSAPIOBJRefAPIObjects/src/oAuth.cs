@@ -17,55 +17,55 @@ namespace CSAPIOBJRef.APIObjects
         public string Email
         {
             get { return GetTag("Email"); }
-            set { SetTag("Email", value.ToString()); }
+            set { SetTag("Email", value); }
         }
 
         public string Password
         {
             get { return GetTag("Password"); }
-            set { SetTag("Password", value.ToString()); }
+            set { SetTag("Password", value); }
         }
 
         public string DisplayName
         {
             get { return GetTag("DisplayName"); }
-            set { SetTag("DisplayName", value.ToString()); }
+            set { SetTag("DisplayName", value); }
         }
 
         public string AuthMessage
         {
             get { return GetTag("AuthMessage"); }
-            set { SetTag("AuthMessage", value.ToString()); }
+            set { SetTag("AuthMessage", value); }
         }
 
         public string CurrentAppVersion
         {
             get { return GetTag("CurrentAppVersion"); }
-            set { SetTag("CurrentAppVersion", value.ToString()); }
+            set { SetTag("CurrentAppVersion", value); }
         }
 
         public string RelatedWebsitesAndDepartments
         {
             get { return GetTag("RelatedWebsitesAndDepartments"); }
-            set { SetTag("RelatedWebsitesAndDepartments", value.ToString()); }
+            set { SetTag("RelatedWebsitesAndDepartments", value); }
         }
 
         public string SalesForceUsername
         {
             get { return GetTag("SalesForceUsername"); }
-            set { SetTag("SalesForceUsername", value.ToString()); }
+            set { SetTag("SalesForceUsername", value); }
         }
 
         public string SalesForcePassword
         {
             get { return GetTag("SalesForcePassword"); }
-            set { SetTag("SalesForcePassword", value.ToString()); }
+            set { SetTag("SalesForcePassword", value); }
         }
 
         public string SalesForceSecurityToken
         {
             get { return GetTag("SalesForceSecurityToken"); }
-            set { SetTag("SalesForceSecurityToken", value.ToString()); }
+            set { SetTag("SalesForceSecurityToken", value); }
         }
 
         public int UserID

@@ -54,31 +54,31 @@ namespace CSAPIOBJRef.APIObjects
         public string Name
         {
             get { return GetTag("Name"); }
-            set { SetTag("Name", value.ToString()); }
+            set { SetTag("Name", value); }
         }
 
         public string PhoneNumber
         {
             get { return GetTag("PhoneNumber"); }
-            set { SetTag("PhoneNumber", value.ToString()); }
+            set { SetTag("PhoneNumber", value); }
         }
 
         public string Question
         {
             get { return GetTag("Question"); }
-            set { SetTag("Question", value.ToString()); }
+            set { SetTag("Question", value); }
         }
 
         public string OperatorAcceptedMessage
         {
             get { return GetTag("OperatorAcceptedMessage"); }
-            set { SetTag("OperatorAcceptedMessage", value.ToString()); }
+            set { SetTag("OperatorAcceptedMessage", value); }
         }
 
         public string OperatorAcceptedEmail
         {
             get { return GetTag("OperatorAcceptedEmail"); }
-            set { SetTag("OperatorAcceptedEmail", value.ToString()); }
+            set { SetTag("OperatorAcceptedEmail", value); }
         }
 
         public System.DateTime DatePlaced

@@ -29,19 +29,19 @@ namespace CSAPIOBJRef.APIObjects
         public string Name
         {
             get { return GetTag("Name"); }
-            set { SetTag("Name", value.ToString()); }
+            set { SetTag("Name", value); }
         }
 
         public string Email
         {
             get { return GetTag("Email"); }
-            set { SetTag("Email", value.ToString()); }
+            set { SetTag("Email", value); }
         }
 
         public string Info
         {
             get { return GetTag("Info"); }
-            set { SetTag("Info", value.ToString()); }
+            set { SetTag("Info", value); }
         }
 
         public bool DepartmentEnabled

@@ -17,7 +17,7 @@ namespace CSAPIOBJRef.APIObjects
         public string DisplayName
         {
             get { return GetTag("DisplayName"); }
-            set { SetTag("DisplayName", value.ToString()); }
+            set { SetTag("DisplayName", value); }
         }
 
         public int ProjectId

@@ -17,7 +17,7 @@ namespace CSAPIOBJRef.APIObjects
         public string PatchVersion
         {
             get { return GetTag("PatchVersion"); }
-            set { SetTag("PatchVersion", value.ToString()); }
+            set { SetTag("PatchVersion", value); }
         }
         #endregion
     }

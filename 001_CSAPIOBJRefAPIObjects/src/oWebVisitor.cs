@@ -246,5 +246,15 @@ namespace CSAPIOBJRef.APIObjects
             get { return GetTag("UserAgent"); }
             set { SetTag("UserAgent", value.ToString()); }
         }
+        public int Id
+        {
+            get { return GetTagInt("Id"); }
+            set { SetTag("Id", value.ToString()); }
+        }
+        public string Site_Name
+        {
+            get { return GetTag("Site_Name"); }
+            set { SetTag("Site_Name", value.ToString()); }
+        }
     }
 }

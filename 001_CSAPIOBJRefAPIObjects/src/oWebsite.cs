@@ -29,7 +29,7 @@ namespace CSAPIOBJRef.APIObjects
         public string Domain
         {
             get { return GetTag("Domain"); }
-            set { SetTag("Domain", value.ToString()); }
+            set { SetTag("Domain", value); }
         }
 
         public int isRoundRobin
@@ -83,31 +83,31 @@ namespace CSAPIOBJRef.APIObjects
         public string RemoteControlTOS
         {
             get { return GetTag("RemoteControlTOS"); }
-            set { SetTag("RemoteControlTOS", value.ToString()); }
+            set { SetTag("RemoteControlTOS", value); }
         }
 
         public string PopupInviteHtml
         {
             get { return GetTag("PopupInviteHtml"); }
-            set { SetTag("PopupInviteHtml", value.ToString()); }
+            set { SetTag("PopupInviteHtml", value); }
         }
 
         public string SalesForceUsername
         {
             get { return GetTag("SalesForceUsername"); }
-            set { SetTag("SalesForceUsername", value.ToString()); }
+            set { SetTag("SalesForceUsername", value); }
         }
 
         public string SalesForcePassword
         {
             get { return GetTag("SalesForcePassword"); }
-            set { SetTag("SalesForcePassword", value.ToString()); }
+            set { SetTag("SalesForcePassword", value); }
         }
 
         public string SalesForceSecurityToken
         {
             get { return GetTag("SalesForceSecurityToken"); }
-            set { SetTag("SalesForceSecurityToken", value.ToString()); }
+            set { SetTag("SalesForceSecurityToken", value); }
         }
 
         public ObjectUpdateType UpdateType

@@ -110,7 +110,7 @@ namespace SyraLin
                 {
                     // The key must be a Buddy and not a numeric string, because other nodes such
                     // as groups carry different keys and the cast below would fail on them.
-                    if (_OnlineNode.Nodes[i] != null && _OnlineNode.Nodes[i].Key != null && !String.isNumeric(_OnlineNode.Nodes[i].Key.ToString()) && _OnlineNode.Nodes[i].Key.GetType() == typeof(Buddy))
+                    if (_OnlineNode.Nodes[i] != null && _OnlineNode.Nodes[i].Key != null && !VBScript.String.isNumeric(_OnlineNode.Nodes[i].Key.ToString()) && _OnlineNode.Nodes[i].Key.GetType() == typeof(Buddy))
                     {
                         if (((Buddy)(_OnlineNode.Nodes[i].Key)).im_client == client_type && ((Buddy)(_OnlineNode.Nodes[i].Key)).medium_info == mediuminfo)
                         {
@@ -120,7 +120,7 @@ namespace SyraLin
                 }
                 for (i = 0; i < _OfflineNode.Nodes.Count; i++)
                 {
-                    if (_OfflineNode.Nodes[i] != null && _OfflineNode.Nodes[i].Key != null && !String.isNumeric(_OfflineNode.Nodes[i].Key.ToString()) && _OfflineNode.Nodes[i].Key.GetType() == typeof(Buddy))
+                    if (_OfflineNode.Nodes[i] != null && _OfflineNode.Nodes[i].Key != null && !VBScript.String.isNumeric(_OfflineNode.Nodes[i].Key.ToString()) && _OfflineNode.Nodes[i].Key.GetType() == typeof(Buddy))
                     {
                         if (((Buddy)(_OfflineNode.Nodes[i].Key)).im_client == client_type && ((Buddy)(_OfflineNode.Nodes[i].Key)).medium_info == mediuminfo)
                         {
@@ -149,7 +149,7 @@ namespace SyraLin
                         {
                             for (i = 0; i < tempNode.Nodes.Count; i++)
                             {
-                                if (tempNode.Nodes[i] != null && tempNode.Nodes[i].Key != null && !String.isNumeric(tempNode.Nodes[i].Key.ToString()) && tempNode.Nodes[i].Key.GetType() == typeof(Buddy))
+                                if (tempNode.Nodes[i] != null && tempNode.Nodes[i].Key != null && !VBScript.String.isNumeric(tempNode.Nodes[i].Key.ToString()) && tempNode.Nodes[i].Key.GetType() == typeof(Buddy))
                                 {
                                     if (((Buddy)(tempNode.Nodes[i].Key)).im_client == client_type && ((Buddy)(tempNode.Nodes[i].Key)).medium_info == mediuminfo)
                                     {

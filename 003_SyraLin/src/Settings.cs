@@ -289,6 +289,9 @@ namespace SyraLin
         /// </summary>
         public static string strSaveFileTransferToLocation = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\FTP";
         public static string strSaveThumbnailsToLocation = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\Thumbnails";
+        // The program's folder under Personal, and the projects the visitor grid can open chats for
+        public static string ApplicationPath = @"\SyraLin";
+        public static System.Collections.ArrayList SyraLin_Projects = new System.Collections.ArrayList();
 
         public static bool DisableBackgroundRunningMessage = false;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Text.RegularExpressions;
 
-namespace SyraLin
+namespace SyraLin.VBScript
 {
     /// <summary>
     /// "String" implements standard VBScript string(regex) functions, not available in C#.

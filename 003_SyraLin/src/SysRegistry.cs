@@ -24,7 +24,6 @@ using agsXMPP.protocol.iq.time;
 using agsXMPP.protocol.extensions.offline;
 using Microsoft.Win32;
 using System.Security.Cryptography;
-using SyraLin.Objects.Configuration_Management;
 
 using System.Security;
 using System.Security.Permissions;

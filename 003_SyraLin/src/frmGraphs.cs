@@ -13,7 +13,7 @@ using System.Xml;
 using DevComponents.DotNetBar;
 using dotnetCHARTING.WinForms;
 
-using CSAPIOBJRef = CSAPIOBJRef.APIObjects;
+using CSAPIOBJRef.APIObjects;
 using CharStat = SyraLin.UserControls.ctrlStatChart;
 
 namespace SyraLin
@@ -509,7 +509,7 @@ namespace SyraLin
             // The culture at load time is stored so that each handler can put it back after
             // switching to en-US for date parsing.
             this._UICulture = System.Globalization.CultureInfo.CurrentCulture.IetfLanguageTag;
-            foreach (CSAPIOBJRef.oWebsite w in _frmMain.CS_AGSXMPP_Client.Websites)
+            foreach (oWebsite w in _frmMain.CS_AGSXMPP_Client.Websites)
             {
                 cmbWebsite.Items.Add(w.Domain);
                 // The first website added becomes the visible selection.
@@ -1312,11 +1312,11 @@ namespace SyraLin
             }
         }
 
-        private void CS_AGSXMPP_Client_RemoveWebsite(CSAPIOBJRef.oWebsite Website)
+        private void CS_AGSXMPP_Client_RemoveWebsite(oWebsite Website)
         {
         }
 
-        private void CS_AGSXMPP_Client_AddWebsite(CSAPIOBJRef.oWebsite Website)
+        private void CS_AGSXMPP_Client_AddWebsite(oWebsite Website)
         {
         }
 
@@ -1440,7 +1440,7 @@ namespace SyraLin
                 // True means drill down one level from the interval of the current items.
                 if (!isGraphClick)
                 {
-                    _StatsService.GetGraphTypeAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise);
+                    _StatsService.GetGraphTypeAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise);
 
                     // Page view graphs get a reduced style list. The list is cleared and rebuilt,
                     // and the first entry is selected. The excluded values listed here are a
@@ -1539,7 +1539,7 @@ namespace SyraLin
                         }
                         // The drill-down request is sent only when _GraphItems is not null. Any
                         // exception here is swallowed, and only the culture is restored.
-                        _StatsService.GetGraphTypeAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise);               
+                        _StatsService.GetGraphTypeAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise);               
                     }
                 }
             }
@@ -1670,7 +1670,7 @@ namespace SyraLin
                     }
                 }               
                 // Both branches end here. The filter value is trimmed before it is sent.
-                _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, sToolTipVal.Trim().ToString());
+                _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, sToolTipVal.Trim().ToString());
             }
             catch (System.Exception ex)
             {
@@ -1769,7 +1769,7 @@ namespace SyraLin
                             _Start = Convert.ToDateTime(sLongDate);
                             this._Stop = Convert.ToDateTime(Convert.ToDateTime(sSortDate).ToShortDateString() + " 11:59:59 PM");
                             sWise = "DD";
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else if (strDateMetric == "DD")
                         {
@@ -1780,7 +1780,7 @@ namespace SyraLin
                             _Start = Convert.ToDateTime(_StartTime);
                             _Stop = Convert.ToDateTime(_StopTime);
                             sWise = "MM";
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else if (strDateMetric == "MM")
                         {
@@ -1791,7 +1791,7 @@ namespace SyraLin
                             _Start = Convert.ToDateTime(_StartTime);
                             _Stop = Convert.ToDateTime(_StopTime);                            
                             sWise = "YYYY";
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else
                         {
@@ -1821,7 +1821,7 @@ namespace SyraLin
                             _Start = Convert.ToDateTime(sLongDate);
                             this._Stop = Convert.ToDateTime(Convert.ToDateTime(sSortDate).ToShortDateString() + " 11:59:59 PM");
                             sWise = "DD";
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else if (strDateMetric == "DD")
                         {
@@ -1832,7 +1832,7 @@ namespace SyraLin
                             _Start = Convert.ToDateTime(_StartTime);
                             _Stop = Convert.ToDateTime(_StopTime);                            
                             sWise = "MM";
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else if (strDateMetric == "MM")
                         {
@@ -1843,7 +1843,7 @@ namespace SyraLin
                             _Start = Convert.ToDateTime(_StartTime);
                             _Stop = Convert.ToDateTime(_StopTime);                           
                             sWise = "YYYY";
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else
                         {
@@ -1871,7 +1871,7 @@ namespace SyraLin
                             _Start = Convert.ToDateTime(sLongDate);
                             this._Stop = Convert.ToDateTime(Convert.ToDateTime(sSortDate).ToShortDateString() + " 11:59:59 PM");
                             sWise = "DD";
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else if (strDateMetric == "DD")
                         {
@@ -1882,7 +1882,7 @@ namespace SyraLin
                             _Start = Convert.ToDateTime(_StartTime);
                             _Stop = Convert.ToDateTime(_StopTime);                            
                             sWise = "MM";
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else if (strDateMetric == "MM")
                         {
@@ -1893,7 +1893,7 @@ namespace SyraLin
                             _Start = Convert.ToDateTime(_StartTime);
                             _Stop = Convert.ToDateTime(_StopTime);                            
                             sWise = "YYYY";
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else
                         {
@@ -1921,7 +1921,7 @@ namespace SyraLin
                             _Start = Convert.ToDateTime(sLongDate);
                             this._Stop = Convert.ToDateTime(Convert.ToDateTime(sSortDate).ToShortDateString() + " 11:59:59 PM");
                             sWise = "DD";
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else if (strDateMetric == "DD")
                         {
@@ -1932,7 +1932,7 @@ namespace SyraLin
                             _Start = Convert.ToDateTime(_StartTime);
                             _Stop = Convert.ToDateTime(_StopTime);                            
                             sWise = "MM";
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else if (strDateMetric == "MM")
                         {
@@ -1943,7 +1943,7 @@ namespace SyraLin
                             _Start = Convert.ToDateTime(_StartTime);
                             _Stop = Convert.ToDateTime(_StopTime);                            
                             sWise = "YYYY";
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else
                         {
@@ -1971,7 +1971,7 @@ namespace SyraLin
                             _Start = Convert.ToDateTime(sLongDate);
                             this._Stop = Convert.ToDateTime(Convert.ToDateTime(sSortDate).ToShortDateString() + " 11:59:59 PM");
                             sWise = "DD";
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else if (strDateMetric == "DD")
                         {
@@ -1982,7 +1982,7 @@ namespace SyraLin
                             _Start = Convert.ToDateTime(_StartTime);
                             _Stop = Convert.ToDateTime(_StopTime);                            
                             sWise = "MM";
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else if (strDateMetric == "MM")
                         {
@@ -1993,7 +1993,7 @@ namespace SyraLin
                             _Start = Convert.ToDateTime(_StartTime);
                             _Stop = Convert.ToDateTime(_StopTime);                            
                             sWise = "YYYY";
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else
                         {
@@ -2026,7 +2026,7 @@ namespace SyraLin
                             this._Stop = Convert.ToDateTime(Convert.ToDateTime(sSortDate).ToShortDateString() + " 11:59:59 PM");
                             sWise = "DD";
 
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else if (strDateMetric == "DD")
                         {
@@ -2037,7 +2037,7 @@ namespace SyraLin
                             _Start = Convert.ToDateTime(_StartTime);
                             _Stop = Convert.ToDateTime(_StopTime);                            
                             sWise = "MM";
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else if (strDateMetric == "MM")
                         {
@@ -2048,7 +2048,7 @@ namespace SyraLin
                             _Start = Convert.ToDateTime(_StartTime);
                             _Stop = Convert.ToDateTime(_StopTime);                            
                             sWise = "YYYY";
-                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
+                            _StatsService.GetGraphTypePageAsync((syralin.stats.GraphType)cmbGraphType.SelectedItem, 0, ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID, _Start, _Stop, sWise, strToolTip.Trim().ToString());
                         }
                         else
                         {
@@ -2370,7 +2370,7 @@ namespace SyraLin
                 isMovingGraph = true;
                 // The website id is stored on this form before the main form is asked to start the
                 // moving graph.
-                btnMgWebsiteId = ((CSAPIOBJRef.oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID;
+                btnMgWebsiteId = ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID;
                 // IsMGdownloading prevents a second moving graph download from being started while
                 // one is already running.
                 if (!_frmMain.IsMGdownloading)

@@ -10,18 +10,13 @@ using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Menus;
 using System.Web.Mail;
 using System.Net.Sockets;
-using SyraLin.Commands;
 using SyraLin;
 using System.IO.Compression;
 using System.ComponentModel.Design;
 using System.Globalization;
 using SyraLin.ClientAPI;
-using SyraLin.Updated_Controls;
-using SyraLin.QuickNote;
 using DevComponents.DotNetBar;
 using System.Web.UI.WebControls.WebParts;
-using SyraLin.Cannedresponse;
-using SyraLin.Reports;
 using Microsoft.Win32;
 using SyraLin.Objects;
 using System.Diagnostics;
@@ -34,7 +29,6 @@ using System.Net.NetworkInformation;
 using Keyoti.RapidSpell;
 using System.Drawing.Printing;
 using System.Net.Mail;
-using SyraLin.Updated_Controls.TabManager;
 
 namespace SyraLin
 {
@@ -158,7 +152,7 @@ namespace SyraLin
                                         // that is not switched off.
                                         if ((diff.TotalMinutes >= 1) && (!Settings.disableWebVisitorSound) && (Settings.strWebVisitorSound != ""))
                                         {
-                                            SyraLin.Objects.Sounds.Sounds.PlaySound(Settings.strWebVisitorSound, 0, Convert.ToInt32(SyraLin.Objects.Sounds.Sounds.PlaySoundFlags.NODEFAULT | SyraLin.Objects.Sounds.Sounds.PlaySoundFlags.ASYNC));
+                                            SyraLin.Objects.Sounds.Sounds.PlaySound(Settings.strWebVisitorSound, 0, Convert.ToInt32(SyraLin.Objects.Sounds.Sounds.PlaySoundFlags.SND_NODEFAULT | SyraLin.Objects.Sounds.Sounds.PlaySoundFlags.SND_ASYNC));
                                         }
                                     }
                                 }
@@ -433,7 +427,7 @@ namespace SyraLin
                         // filter, and it keeps the same one-minute hold-back.
                         if ((IPFilterManager.IPAddressIsVisible(WebVisitor) && (diff.TotalMinutes >= 1)) && (!Settings.disableWebVisitorSound) && (Settings.strWebVisitorSound != ""))
                         {
-                            SyraLin.Objects.Sounds.Sounds.PlaySound(Settings.strWebVisitorSound, 0, Convert.ToInt32(SyraLin.Objects.Sounds.Sounds.PlaySoundFlags.NODEFAULT | SyraLin.Objects.Sounds.Sounds.PlaySoundFlags.ASYNC));
+                            SyraLin.Objects.Sounds.Sounds.PlaySound(Settings.strWebVisitorSound, 0, Convert.ToInt32(SyraLin.Objects.Sounds.Sounds.PlaySoundFlags.SND_NODEFAULT | SyraLin.Objects.Sounds.Sounds.PlaySoundFlags.SND_ASYNC));
                         }
                         this.FilterSiteActivity();
                     }
@@ -782,7 +776,7 @@ namespace SyraLin
 
                         // A feature value of "2" selects the first of the two agent logins. Any
                         // other value uses the second.
-                        if (FeatureManager.GetFeature(Globals.feature.Sharing_Screen_With_Visitor).FODValue == "2")
+                        if (FeatureManager.GetFeature((int)FeatureOnDemandTypes.RemoteScreenAccess).FODValue == "2")
                         {
                             string strURL = "http://www.livelook.com/new_agent.asp?login=agentrc@support.example&password=LIVELOOK_PASSWORD&SID=LIVELOOK_ACCOUNT_ID:" + strSessionID;
                             DevComponents.DotNetBar.MessageBoxEx.EnableGlass = false;

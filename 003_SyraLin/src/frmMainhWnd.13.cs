@@ -19,7 +19,6 @@ using Microsoft.Win32;
 using SyraLin.ClientAPI;
 using CSAPIOBJRef;
 using CSAPIOBJRef.APIObjects;
-using StreamLine_Chat_Programs;
 using SyraLin.Objects;
 using System.ComponentModel;
 using agsXMPP.protocol.client;
@@ -32,7 +31,6 @@ using agsXMPP.Xml.Dom;
 using agsXMPP.protocol.iq.agent;
 using agsXMPP.protocol.iq.vcard;
 
-using SyraLin.NET_Web_Plugins;
 #endregion
 
 namespace SyraLin
@@ -253,20 +251,20 @@ namespace SyraLin
                                         // Offline leaves the node unchanged.
                                         switch (_MyStatus) {
                                             case UserPresence.NotAvailable:
-                                                node_child.ImageIndex = (int)SkinControl.IconIndex.ICON_AwayToWeb;
-                                                node_child.SelectedImageIndex = (int)SkinControl.IconIndex.ICON_AwayToWeb;
+                                                node_child.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+                                                node_child.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 
                                                 ((oOperator)node_child.Tag).Presence = UserPresence.NotAvailable;
                                                 break;
                                             case UserPresence.Away:
-                                                node_child.ImageIndex = (int)SkinControl.IconIndex.ICON_AwayToWeb;
-                                                node_child.SelectedImageIndex = (int)SkinControl.IconIndex.ICON_AwayToWeb;
+                                                node_child.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+                                                node_child.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 
                                                 ((oOperator)node_child.Tag).Presence = UserPresence.Away;
                                                 break;
                                             case UserPresence.Available:
-                                                node_child.ImageIndex = (int)SkinControl.IconIndex.ICON_Online;
-                                                node_child.SelectedImageIndex = (int)SkinControl.IconIndex.ICON_Online;
+                                                node_child.ImageIndex = (int)IconIndex.ICON_Online;
+                                                node_child.SelectedImageIndex = (int)IconIndex.ICON_Online;
 
                                                 ((oOperator)node_child.Tag).Presence = UserPresence.Available;
                                                 break;
@@ -322,8 +320,8 @@ namespace SyraLin
                                         if (node != null) {
                                             Crownwood.DotNetMagic.Controls.Node node_child = treeItems.GetNodeFromKey(Convert.ToString("oOperator_" + MyAuthItem.UserID + "_" + objWebsite.ID));
                                             if (node_child != null) {
-                                                node_child.ImageIndex = (int)SkinControl.IconIndex.ICON_AwayToWeb;
-                                                node_child.SelectedImageIndex = (int)SkinControl.IconIndex.ICON_AwayToWeb;
+                                                node_child.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+                                                node_child.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 
                                                 ((oOperator)node_child.Tag).Presence = UserPresence.Away;
                                             }
@@ -356,8 +354,8 @@ namespace SyraLin
                                         if (node != null) {
                                             Crownwood.DotNetMagic.Controls.Node node_child = treeItems.GetNodeFromKey(Convert.ToString("oOperator_" + MyAuthItem.UserID + "_" + objWebsite.ID));
                                             if (node_child != null) {
-                                                node_child.ImageIndex = (int)SkinControl.IconIndex.ICON_AwayToWeb;
-                                                node_child.SelectedImageIndex = (int)SkinControl.IconIndex.ICON_AwayToWeb;
+                                                node_child.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+                                                node_child.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 
                                                 ((oOperator)node_child.Tag).Presence = UserPresence.NotAvailable;
                                             }
@@ -435,8 +433,8 @@ namespace SyraLin
                                         if (node != null) {
                                             Crownwood.DotNetMagic.Controls.Node node_child = treeItems.GetNodeFromKey(Convert.ToString("oOperator_" + MyAuthItem.UserID + "_" + objWebsite.ID));
                                             if (node_child != null) {
-                                                node_child.ImageIndex = (int)SkinControl.IconIndex.ICON_Online;
-                                                node_child.SelectedImageIndex = (int)SkinControl.IconIndex.ICON_Online;
+                                                node_child.ImageIndex = (int)IconIndex.ICON_Online;
+                                                node_child.SelectedImageIndex = (int)IconIndex.ICON_Online;
 
                                                 ((oOperator)node_child.Tag).Presence = UserPresence.Available;
                                             }

@@ -5,7 +5,6 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using SyraLin.Objects;
 using Crownwood.DotNetMagic.Controls;
-using VoxGratiaLib.Sound;
 using CSAPIOBJRef.APIObjects;
 using DevComponents.DotNetBar.Rendering;
 using System.Text.RegularExpressions;
@@ -14,11 +13,9 @@ using System.Transactions;
 using System.Web;
 using System.Web.Services;
 using System.Web.Mail;
-using libYahoo2;
 
 using OscarLib;
 using agsXMPP;
-using Atom;
 using Keyoti.RapidSpell;
 
 using SKYPEAPILib;
@@ -48,7 +45,7 @@ namespace SyraLin
             {
                 _GridVisitorInfoPanel = new SyraLin.UserControls.ctlGridViewBrowserInfo(this);
                 _GridVisitorInfoPanel.Dock = DockStyle.Fill;
-                _GridVisitorInfoPanel.VisualCoBrowsing_Enabled(FeatureManager.IsActiveFeature((int)Features.enumFeatures.VisualCobrowsing));
+                _GridVisitorInfoPanel.VisualCoBrowsing_Enabled(FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.PageThumbnails));
                 splitContainerQuickBrowserInfo.Panel2.Controls.Add(_GridVisitorInfoPanel);
                 splitContainerQuickBrowserInfo.Panel2.AutoScroll = true;
             }
@@ -242,7 +239,7 @@ namespace SyraLin
                 {
                     if (FoundIP.HideIP)
                     {
-                        if (Settings.SyraLin_View_Mode == (int)Settings.enumSyraLinViewMode.TreeView)
+                        if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW)
                         {
 
                             if (_Hide)
@@ -788,7 +785,7 @@ namespace SyraLin
                     // group and header nodes are skipped.
                     if (_ContactsNode.Nodes[i].Key.GetType() != typeof(System.String))
                     {
-                        if (!String.isNumeric(_ContactsNode.Nodes[i].Key.ToString()))
+                        if (!VBScript.String.isNumeric(_ContactsNode.Nodes[i].Key.ToString()))
                         {
                             if (((Buddy)_ContactsNode.Nodes[i].Key).im_client == Buddy.Medium.YahooUser)
                             {
@@ -835,7 +832,7 @@ namespace SyraLin
                     {
                         if (cat.Nodes[order].Key.GetType() != typeof(System.String))
                         {
-                            if (!String.isNumeric(cat.Nodes[order].Key.ToString()))
+                            if (!VBScript.String.isNumeric(cat.Nodes[order].Key.ToString()))
                             {
                                 if (((Buddy)cat.Nodes[order].Key).im_client == IM)
                                 {
@@ -866,7 +863,7 @@ namespace SyraLin
                 {
                     if (_ContactsNode.Nodes[i].Key.GetType() != typeof(System.String))
                     {
-                        if (!String.isNumeric(_ContactsNode.Nodes[i].Key.ToString()))
+                        if (!VBScript.String.isNumeric(_ContactsNode.Nodes[i].Key.ToString()))
                         {
                             if (((Buddy)_ContactsNode.Nodes[i].Key).im_client == Buddy.Medium.AIMUser)
                             {
@@ -903,7 +900,7 @@ namespace SyraLin
                 {
                     if (_ContactsNode.Nodes[i].Key.GetType() != typeof(System.String))
                     {
-                        if (!String.isNumeric(_ContactsNode.Nodes[i].Key.ToString()))
+                        if (!VBScript.String.isNumeric(_ContactsNode.Nodes[i].Key.ToString()))
                         {
                             if (((Buddy)_ContactsNode.Nodes[i].Key).im_client == Buddy.Medium.MSNUser)
                             {
@@ -940,7 +937,7 @@ namespace SyraLin
                 {
                     if (_ContactsNode.Nodes[i].Key.GetType() != typeof(System.String))
                     {
-                        if (!String.isNumeric(_ContactsNode.Nodes[i].Key.ToString()))
+                        if (!VBScript.String.isNumeric(_ContactsNode.Nodes[i].Key.ToString()))
                         {
                             if (((Buddy)_ContactsNode.Nodes[i].Key).im_client == Buddy.Medium.ICQUser)
                             {
@@ -977,7 +974,7 @@ namespace SyraLin
                 {
                     if (_ContactsNode.Nodes[i].Key.GetType() != typeof(System.String))
                     {
-                        if (!String.isNumeric(_ContactsNode.Nodes[i].Key.ToString()))
+                        if (!VBScript.String.isNumeric(_ContactsNode.Nodes[i].Key.ToString()))
                         {
                             if (((Buddy)_ContactsNode.Nodes[i].Key).im_client == Buddy.Medium.SkypeUser)
                             {
@@ -1022,7 +1019,7 @@ namespace SyraLin
                     {
                         if (_ContactsNode.Nodes[i].Key.GetType() != typeof(System.String))
                         {
-                            if (!String.isNumeric(_ContactsNode.Nodes[i].Key.ToString()))
+                            if (!VBScript.String.isNumeric(_ContactsNode.Nodes[i].Key.ToString()))
                             {
                                 if (((Buddy)_ContactsNode.Nodes[i].Key).im_client == Buddy.Medium.GoogleUser)
                                 {

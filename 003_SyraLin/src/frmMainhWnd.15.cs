@@ -9,11 +9,6 @@ using System.Web;
 
 using Microsoft.Win32;
 
-using AIMTOC = OBDENOR.Client.AIMTOC;
-using ICQTOC2 = OBDENOR.Client.ICQTOC2;
-using Yahoo = Yahoo.Client.Yahoo;
-using MSN = MSN.Client.MSN;
-using AIM = csammisrun.AIM;
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Common;

@@ -509,7 +509,6 @@ namespace SyraLin
 
         #region Syralin Methods
 
-        delegate void ChangeTreeMediumStatus(TreeItem.Item_Type _Type, Medium_Status _Status);
         /// <summary>
         /// Each network has its own online and offline button image. The settings window, when
         /// open, is told the same status.
@@ -715,23 +714,6 @@ namespace SyraLin
                     ep.ToString();
                 }
             }
-        }
-
-        delegate void ChangeTreeViewIconStatus(Crownwood.DotNetMagic.Controls.Node _BuddyNode, TreeMediumStatusIcon _StatusIcon);
-
-        public enum Medium_Status
-        {
-            Online,
-            Offline
-        }
-
-        enum TreeMediumStatusIcon
-        {
-            Chatting,
-            Online,
-            Offline,
-            Away,
-            Blocked,
         }
 
         /// <summary>

@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 using System.Web;
 using System.Xml;
 using System.Windows.Forms;
-using SyraLin.Objects.Classes;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Crownwood.DotNetMagic.Controls;
@@ -351,7 +350,7 @@ namespace SyraLin
                 {
                     return;
                 }
-                if (String.isNumeric(((System.Windows.Forms.Button)sender).Tag.ToString()))
+                if (VBScript.String.isNumeric(((System.Windows.Forms.Button)sender).Tag.ToString()))
                 {
                     this.txtPhoneNumber.Text = this.txtPhoneNumber.Text + ((System.Windows.Forms.Button)sender).Tag.ToString();
                 }
@@ -669,7 +668,7 @@ namespace SyraLin
 
                         // A purely numeric remainder without "+" is treated as North American,
                         // e.g. "0(555) 123-4567" becomes "+15551234567".
-                        if (String.isNumeric(_CallBackRequest.PhoneNumber.Replace("-", "").Replace("(", "").Replace(")", "").Replace(" ", "")) == true && _CallBackRequest.PhoneNumber.StartsWith("+") == false)
+                        if (VBScript.String.isNumeric(_CallBackRequest.PhoneNumber.Replace("-", "").Replace("(", "").Replace(")", "").Replace(" ", "")) == true && _CallBackRequest.PhoneNumber.StartsWith("+") == false)
                         {
                             _CallBackRequest.PhoneNumber = "+1" + _CallBackRequest.PhoneNumber.Replace("-", "").Replace("(", "").Replace(")", "").Replace(" ", "");
                         }

@@ -3,8 +3,6 @@ using System;
 using CSAPIOBJRef;
 using CSAPIOBJRef.APIObjects;
 
-using Buddy;
-using Atom.Net.Browsing;
 using System.Windows.Forms;
 using agsXMPP;
 using System.Web;
@@ -15,10 +13,6 @@ namespace SyraLin
 {
     public partial class frmMainhWnd
     {
-        public oAuth MyAuthItem
-        {
-            get { return _MyAuthItem; }
-        }
         #region Call Back Tab Code
         /// <summary>
         /// Builds the callback context menu from the selected row's colCalled value and the

@@ -21,21 +21,17 @@ using Yahoo.Ymsg;
 using DevComponents.DotNetBar;
 using System.Web;
 // Skype
-using SKYPE4COMLib;
 using SKYPEAPILib;
 using SyraLin.syralin.stats;
 using SyraLin.Objects;
-using SyraLin.syralin.security;
 using System.Web.Services;
 using agsXMPP;
 using agsXMPP.protocol.client;
 using SyraLin.UserControls;
-using SyraLin.syralin.lib;
 using DevComponents.DotNetBar.Controls;
 using System.Collections.Generic;
 using System.Security;
 using DevComponents.AdvTree;
-using SyraLin.Objects.IncomingChatRequests;
 
 namespace SyraLin
 {
@@ -242,11 +238,9 @@ namespace SyraLin
 
 				//AUTO LOGOUT DELEGATES
 				public event OnGoogleDisconnected GoogleDisconnected;
-				public delegate void OnGoogleDisconnected(int iSender);
 
 				//AUTO LOGOUT DELEGATES
 				public event OnJabberDisconnected JabberDisconnected;
-				public delegate void OnJabberDisconnected(int iSender);
 			
 				#endregion
 

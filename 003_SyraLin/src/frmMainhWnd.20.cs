@@ -17,8 +17,6 @@ using DevComponents.DotNetBar.Controls;
 
 using CSAPIOBJRef;
 using CSAPIOBJRef.APIObjects;
-using SyraLin.PerformDB;
-using CSAPIOBJRef.Speech;
 using SyraLin.UserControls;
 using System.Runtime.InteropServices;
 using System.Deployment.Application;

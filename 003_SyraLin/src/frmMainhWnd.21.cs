@@ -20,13 +20,6 @@ using SyraLin.ClientAPI;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
-using CSAPIOBJRef.UserM;
-using CSAPIOBJRef.DepartmentM;
-using CSAPIOBJRef.OperatorM;
-using CSAPIOBJRef.PluginM;
-using CSAPIOBJRef.WebsiteM;
-using CSAPIOBJRef.ChatM;
-using SyraLin.Controller;
 using CSAPIOBJRef.APIObjects;
 using CSAPIOBJRef;
 
@@ -553,7 +546,7 @@ namespace SyraLin
                 Crownwood.DotNetMagic.Controls.Node webSubNode;
                 // Department nodes exist only while the DepartmentManager feature is active.
                 // Operators fall back to the website node when it is off.
-                if (FeatureManager.IsActiveFeature(Features.DepartmentManager) == true)
+                if (FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.DepartmentSupport) == true)
                 {
                     foreach (oDepartment department in _Client.Departments)
                     {
@@ -626,7 +619,7 @@ namespace SyraLin
                                     }
                                     offlineNode = null;
                                 }
-                                else if (Associate.DepartmentID != 0 && FeatureManager.IsActiveFeature(Features.DepartmentManager) == true)
+                                else if (Associate.DepartmentID != 0 && FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.DepartmentSupport) == true)
                                 {
                                     departmentNode = treeItems.GetNodeFromKey(Convert.ToString("oDepartment_" + Associate.DepartmentID + "_" + Associate.WebsiteID));
                                     if (departmentNode != null)
@@ -875,7 +868,7 @@ namespace SyraLin
                 {
                     this._frmFeaturesOnDemandController = new frmFeatureContainer(this,
                     frmFeatureContainer.FeatureType.DepartmentManager,
-                        FeatureManager.GetFeature(Features.DepartmentManager));
+                        FeatureManager.GetFeature((int)FeatureOnDemandTypes.DepartmentSupport));
                     this._frmFeaturesOnDemandController.Show();
                 }
                 else
@@ -901,7 +894,7 @@ namespace SyraLin
                         this._frmFeaturesOnDemandController = null;
                         this._frmFeaturesOnDemandController = new frmFeatureContainer(this,
                         frmFeatureContainer.FeatureType.DepartmentManager,
-                        FeatureManager.GetFeature(Features.DepartmentManager));
+                        FeatureManager.GetFeature((int)FeatureOnDemandTypes.DepartmentSupport));
                         this._frmFeaturesOnDemandController.Show();
                     }
                 }

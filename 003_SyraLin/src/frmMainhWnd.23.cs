@@ -34,29 +34,18 @@ namespace SyraLin
 
         #region Google Chat Functions
         public delegate void OnGoogleDisconnected();
-        private delegate void OnGooglePresenceDelegate(object sender, agsXMPP.protocol.client.Presence pres);
-        private delegate void AddGoogleUserToList(string contact);
-        private delegate void RemoveGoogleUserFromList(string contact);
-        private delegate void OnGoogleMessageDelegate(object sender, agsXMPP.protocol.client.Message msg);
         private delegate void ClearGoogleTreeItems();
         private delegate void OpenGoogleChatConversationWindow(string strUserName);
-        private delegate void GoogleReconnectOnDisconnect();
         #endregion
 
         #region Jabber Chat Functions
         public delegate void OnJabberDisconnected();
-        private delegate void OnJabberPresenceDelegate(object sender, agsXMPP.protocol.client.Presence pres);
-        private delegate void AddJabberUserToList(string contact);
-        private delegate void RemoveJabberUserFromList(string contact);
-        private delegate void OnJabberMessageDelegate(object sender, agsXMPP.protocol.client.Message msg);
         private delegate void ClearJabberTreeItems();
         private delegate void OpenJabberChatConversationWindow(string strUserName);
         private delegate void JabberReconnectOnDisconnect();
         #endregion
 
         #region Skype Chat Functions
-        private delegate void AddSkypeUserToList(SKYPEAPILib.User userObject);
-        private delegate void RemoveSkypeUserFromList(SKYPEAPILib.User userObject);
         private delegate void SkypeEmailReceived(string contact);
         #endregion
 
@@ -117,9 +106,6 @@ namespace SyraLin
         #endregion
 
         #region Presence
-        private delegate void ChangeAutoAwayPresence_BG(CSAPIOBJRef.UserPresence MyStatus);
-        private delegate void ChangeGlobalPresence_BG();
-        private delegate void ChangePresence_BG(CSAPIOBJRef.UserPresence MyStatus);
         private delegate void mnuSyraLinAvailable_Click_BG(object sender, System.EventArgs e);
         private delegate void mnuSyraLinAwayToWeb_Click_BG(object sender, System.EventArgs e);
         private delegate void mnuSyraLinDisconnect_BG(object sender, System.EventArgs e);
@@ -227,8 +213,8 @@ namespace SyraLin
         {
             try
             {
-                System.Collections.ArrayList listFilterIps = SyraLin.ClientAPI.IPFilterManager.GetIPFilterList();
-                chkFilterIPs.Checked = SyraLin.ClientAPI.Settings.boolFilterIPs;
+                System.Collections.ArrayList listFilterIps = IPFilterManager.GetIPFilterList();
+                chkFilterIPs.Checked = Settings.boolFilterIPs;
                 _GridSearchPanel_FilterIps(listFilterIps, chkFilterIPs.Checked);
             }
             catch { }
@@ -238,10 +224,10 @@ namespace SyraLin
         {
             try
             {
-                System.Collections.ArrayList listFilterIps = SyraLin.ClientAPI.IPFilterManager.GetIPFilterList();
+                System.Collections.ArrayList listFilterIps = IPFilterManager.GetIPFilterList();
                 // Here the checkbox is the source, so the setting is written before the grid
                 // filter runs. The flow is the reverse of SetIPFilteringOption.
-                SyraLin.ClientAPI.Settings.boolFilterIPs = chkFilterIPs.Checked;
+                Settings.boolFilterIPs = chkFilterIPs.Checked;
                 _GridSearchPanel_FilterIps(listFilterIps, chkFilterIPs.Checked);
             }
             catch { }
@@ -270,7 +256,7 @@ namespace SyraLin
         {
             try
             {
-                SyraLin.ClientAPI.SysRegistry.SetReg("gridFilter_filterOperator", cmbByOperator.SelectedText);
+                SysRegistry.SetReg("gridFilter_filterOperator", cmbByOperator.SelectedText);
                 // SelectedIndex indexes the parallel _listOperators. With no selection it is -1,
                 // the indexer throws, and the empty catch leaves the grid filter unchanged.
                 _GridSearchPanel_FilterByOperatorChange(Convert.ToInt32(_listOperators[cmbByOperator.SelectedIndex]), cmbByOperator.Text);
@@ -284,7 +270,7 @@ namespace SyraLin
         {
             try
             {
-                SyraLin.ClientAPI.SysRegistry.SetReg("gridFilter_filterStatus", cmbByStatus.SelectedText);
+                SysRegistry.SetReg("gridFilter_filterStatus", cmbByStatus.SelectedText);
                 // The status id comes from _listStatuses at the same index as the combo item, so
                 // both must keep the same order.
                 _GridSearchPanel_FilterByStatusChange(Convert.ToInt32(_listStatuses[cmbByStatus.SelectedIndex]));
@@ -298,7 +284,7 @@ namespace SyraLin
         {
             try
             {
-                SyraLin.ClientAPI.SysRegistry.SetReg("gridFilter_filterWebsite", cmbByWebsite.SelectedText);
+                SysRegistry.SetReg("gridFilter_filterWebsite", cmbByWebsite.SelectedText);
                 // If the index is -1 or out of step with _listWebsites, the exception is swallowed
                 // after the registry write has already happened.
                 _GridSearchPanel_FilterByWebsiteChange(Convert.ToInt32(_listWebsites[cmbByWebsite.SelectedIndex]), cmbByWebsite.Text);
@@ -313,7 +299,7 @@ namespace SyraLin
             try
             {
                 // The checkbox state is stored as "True" or "False" through bool.ToString().
-                SyraLin.ClientAPI.SysRegistry.SetReg("gridFilter_filterActiveConv", chkHideConversationsOperatorIsIn.Checked.ToString());
+                SysRegistry.SetReg("gridFilter_filterActiveConv", chkHideConversationsOperatorIsIn.Checked.ToString());
                 _GridSearchPanel_HideYourActiveConversations(chkHideConversationsOperatorIsIn.Checked);
             }
             catch
@@ -325,7 +311,7 @@ namespace SyraLin
         {
             try
             {
-                SyraLin.ClientAPI.SysRegistry.SetReg("gridFilter_filterIdle", chkHideIdleVisitors.Checked.ToString());
+                SysRegistry.SetReg("gridFilter_filterIdle", chkHideIdleVisitors.Checked.ToString());
                 _GridSearchPanel_HideIdleUsers(chkHideIdleVisitors.Checked);
             }
             catch

@@ -12,6 +12,7 @@ using System.Security;
 
 
 using SyraLin.UserControls;
+using SyraLin.UserControls.FOD_Controls;
 using dotnetCHARTING;
 using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Common;
@@ -19,8 +20,6 @@ using Crownwood.DotNetMagic.Controls;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Rendering;
-using SyraLin.CSAPIService;
-using SyraLin.AuthenticationService;
 
 namespace SyraLin
 {
@@ -765,7 +764,7 @@ namespace SyraLin
         {
           try
           {
-            if (FeatureManager.IsActiveFeature(FeatureManager.SyraLinFeature.ThumbnailView))
+            if (FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.PageThumbnails))
             {
               if (!ThumbnailSerializer.KeyExists(URL))
               {

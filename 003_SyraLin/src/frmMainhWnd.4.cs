@@ -3,15 +3,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
-using SyraLin.Graphics;
 using XihSolutions.DotMSN;
 using XihSolutions.DotMSN.DataTransfer;
 using AIM;
-using AIM.Chat;
-using AIM.Chat.DataTransfer;
-using ICQ;
-using ICQ.Chat;
-using ICQ.Chat.DataTransfer;
 
 using CSAPIOBJRef;
 using CSAPIOBJRef.APIObjects;
@@ -20,7 +14,6 @@ using OscarLib.Packets;
 using OscarLib.Packets.SNACs.Services.ICBM;
 using DevComponents.DotNetBar;
 
-using Skype4COMProxy_Alpha1;
 
 using Node = Crownwood.DotNetMagic.Controls.Node;
 using TreeControl = Crownwood.DotNetMagic.Controls.TreeControl;
@@ -379,8 +372,8 @@ namespace SyraLin
                         {
                             // An existing window switches the node to the message-window icon
                             // before the window is restored.
-                            _clickedNode.ImageIndex = (int)TreeNodeImageValues.WindowMsgIcon;
-                            _clickedNode.SelectedImageIndex = (int)TreeNodeImageValues.WindowMsgIcon;
+                            _clickedNode.ImageIndex = (int)IconIndex.WindowMsgIcon;
+                            _clickedNode.SelectedImageIndex = (int)IconIndex.WindowMsgIcon;
                         }
 
                         frmChatContainer frm = (frmChatContainer)_frmCollection.GetRibbonFormByName(strFormKey);
@@ -447,7 +440,7 @@ namespace SyraLin
 
                     // A call is placed only when the node shows the call icon and a call object
                     // already exists. In every other case the IM dialog opens.
-                    if ((((Node)treeItems.GetNodeFromKey(objBuddy)).ImageIndex == ((int)TreeNodeImageValues.SkypeCallIcon)) &&
+                    if ((((Node)treeItems.GetNodeFromKey(objBuddy)).ImageIndex == ((int)IconIndex.SkypeCallIcon)) &&
                         (m_objSkypeCall != null))
                     {
                         try
@@ -582,8 +575,8 @@ namespace SyraLin
                     {
                         if (_clickedNode != null)
                         {
-                            _clickedNode.ImageIndex = (int)TreeNodeImageValues.WindowMsgIcon;
-                            _clickedNode.SelectedImageIndex = (int)TreeNodeImageValues.WindowMsgIcon;
+                            _clickedNode.ImageIndex = (int)IconIndex.WindowMsgIcon;
+                            _clickedNode.SelectedImageIndex = (int)IconIndex.WindowMsgIcon;
                         }
 
                         frmChatContainer frm = (frmChatContainer)_frmCollection.GetRibbonFormByName(strFormKey);
@@ -674,8 +667,8 @@ namespace SyraLin
 
             Node siteNode = new Node();
             siteNode.Text = name + " Mail (" + mail_cnt + ")";
-            siteNode.ImageIndex = (int)TreeNodeImageValues.MailBoxIcon;
-            siteNode.SelectedImageIndex = (int)TreeNodeImageValues.MailBoxIcon;
+            siteNode.ImageIndex = (int)IconIndex.MailBoxIcon;
+            siteNode.SelectedImageIndex = (int)IconIndex.MailBoxIcon;
             siteNode.Key = key;
 
             rootNode.Nodes.Add(siteNode);

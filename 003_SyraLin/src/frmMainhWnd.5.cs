@@ -9,10 +9,7 @@ using Microsoft.Win32;
 using SyraLin.ClientAPI;
 using SyraLin.Objects;
 using SyraLin.Objects.Chat_Logger;
-using SyraLin.Win32;
-using CSAPIOBJRef.APIInterface;
 using CSAPIOBJRef.APIObjects;
-using Atom.Net.Firefox;
 
 using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Controls;
@@ -31,10 +28,6 @@ using System.Web.Services.Protocols;
 using System.CodeDom;
 using System.CodeDom.Compiler;
 
-using Google.GData.Extensions;
-using Google.GData.Client;
-using Google.GData.Extensions.Apps;
-using Google.GData.Apps;
 
 using RapidSpell;
 
@@ -153,7 +146,7 @@ namespace SyraLin
 					{
 						// The account must look like an e-mail address. If it does not, no login
 						// is tried and the menus and tree show MSN as offline.
-						if ( Settings.strMSNUsername.isEmail() )
+						if ( Globals.IsEmail( Settings.strMSNUsername ) )
 						{
 							messenger.Credentials.Account = Settings.strMSNUsername;
 							messenger.Credentials.Password = Settings.strMSNPassword;

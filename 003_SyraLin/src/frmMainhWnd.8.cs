@@ -19,13 +19,13 @@ using SyraLin.ClientAPI;
 
 using SyraLin.Objects;
 using SyraLin.UserControls;
+using SyraLin.UserControls.FOD_Controls;
 using SyraLin;
 
 using agsXMPP;
 using agsXMPP.protocol.client;
 
 
-using SyraLin.Sales_Possum;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
 
@@ -233,18 +233,18 @@ namespace SyraLin
 
 					// Setup is shown only when no creation form exists yet, the Wallet feature is
 					// not active, and the account server is connected.
-					if ((_frmWalletCreation == null) && (!FeatureManager.IsActiveFeature((int)FeatureOnDemandID.Wallet)) && (_Client.AccountServerConnected))
+					if ((_frmWalletCreation == null) && (!FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.Wallet)) && (_Client.AccountServerConnected))
 					{
 						DisableMenuItems();
 
 						panelWalletCreation.BringToFront();
 
 						// Keeps the operator unavailable while the setup panel covers the console.
-						ChangePresence((int)UserPresence.Unavailable);
+						ChangePresence(UserPresence.Unavailable);
 
 						if (MyAuthItem.IsAdmin)
 						{
-							_frmWalletCreation = new frmWalletCreation(this, FeatureManager.GetFeature((int)FeatureOnDemandID.Wallet), Wallet);
+							_frmWalletCreation = new frmWalletCreation(this, FeatureManager.GetFeature((int)FeatureOnDemandTypes.Wallet), Wallet);
 							_frmWalletCreation.Show();
 						}
 						else
@@ -453,7 +453,7 @@ namespace SyraLin
 
 					switch (FeatureOnDemand.ID)
 					{
-						case (int)FeatureOnDemandID.OperatorSeats:
+						case (int)FeatureOnDemandTypes.OperatorSeats:
 							//FeatureOnDemand.FODValue holds the number of operator seats to show in the grid
 							if (FeatureOnDemand.IsSubscribed && !FeatureOnDemand.SubscriptionMarkedForCancellation)
 							{
@@ -478,7 +478,7 @@ namespace SyraLin
 							}
 							break;
 
-						case (int)FeatureOnDemandID.SiteConnections:
+						case (int)FeatureOnDemandTypes.MultipleWebsiteSupport:
 							//FeatureOnDemand.FODValue holds the number of allowed website connections to show in the grid
 							if (FeatureOnDemand.IsSubscribed && !FeatureOnDemand.SubscriptionMarkedForCancellation)
 							{
@@ -499,7 +499,7 @@ namespace SyraLin
 							}
 							break;
 
-						case (int)FeatureOnDemandID.DirectVisitorInformation:
+						case (int)FeatureOnDemandTypes.PageThumbnails:
 							if (FeatureOnDemand.IsSubscribed && !FeatureOnDemand.SubscriptionMarkedForCancellation)
 							{
 								if (Settings.boolCacheThumbnails)
@@ -540,11 +540,11 @@ namespace SyraLin
 								}
 							}
 							break;
-						case (int)FeatureOnDemandID.ConfigurationAPI:
+						case (int)FeatureOnDemandTypes.ApplicationSyncPerformance:
 							//Nothing needs to happen here other than verifty if its enabled or not
 							break;
 
-						case (int)FeatureOnDemandID.Reports:
+						case (int)FeatureOnDemandTypes.SalesForceIntegration:
 
 							if (FeatureOnDemand.IsSubscribed && !FeatureOnDemand.SubscriptionMarkedForCancellation)
 							{
@@ -583,7 +583,7 @@ namespace SyraLin
 							}
 							break;
 
-						case (int)FeatureOnDemandID.DataPreservation:
+						case (int)FeatureOnDemandTypes.ChatTranscriptPreservation:
 							// MyAuthItem is dereferenced without a null check. When the user is
 							// not an admin, button visibility is left unchanged.
 							if (MyAuthItem.IsAdmin)
@@ -658,7 +658,7 @@ namespace SyraLin
 			{
 				switch (FeatureOnDemand.ID)
 				{
-					case (int)FeatureOnDemandID.TranslationServices:
+					case (int)FeatureOnDemandTypes.LanguageTranslation:
 						//A translation of a foreign chat has been completed, 
 						//loop through all open forms 
 						//and tell each form that "IS A" chat form
@@ -681,16 +681,16 @@ namespace SyraLin
 						catch { }
 						break;
 
-					case (int)FeatureOnDemandID.DirectVisitorInformation:
+					case (int)FeatureOnDemandTypes.PageThumbnails:
 						if (_GridVisitorInfoPanel != null)
 						{
 							// Re-reads the active state from FeatureManager instead of the
 							// update's own flags.
-							_GridVisitorInfoPanel.VisualCoBrowsing_Enabled(FeatureManager.IsActiveFeature((int)FeatureOnDemandID.DirectVisitorInformation));
+							_GridVisitorInfoPanel.VisualCoBrowsing_Enabled(FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.PageThumbnails));
 						}
 						break;
 
-					case (int)FeatureOnDemandID.DataPreservation:
+					case (int)FeatureOnDemandTypes.ChatTranscriptPreservation:
 						if (MyAuthItem.IsAdmin)
 						{
 							if (FeatureOnDemand.IsSubscribed && !FeatureOnDemand.SubscriptionMarkedForCancellation)
@@ -725,7 +725,7 @@ namespace SyraLin
 			{
 				switch (FeatureOnDemand.ID)
 				{
-					case (int)FeatureOnDemandID.DirectVisitorInformation:
+					case (int)FeatureOnDemandTypes.PageThumbnails:
 						if (_GridVisitorInfoPanel != null)
 						{
 							_GridVisitorInfoPanel.VisualCoBrowsing_Enabled(false);
@@ -749,7 +749,7 @@ namespace SyraLin
 			else
 			{
 				//Verify that the feature is active for this account
-				if((Website.ParentSiteID != 0) && (Website.ParentSiteID != Website.ID) && !FeatureManager.IsActiveFeature((int)FeatureOnDemandID.MultiSiteSupport)) return;
+				if((Website.ParentSiteID != 0) && (Website.ParentSiteID != Website.ID) && !FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.MultipleWebsiteSupport)) return;
 
 				//Need to verify that this website doesn't exist first here...
 				//Check the new Indexed Window Key System
@@ -765,7 +765,7 @@ namespace SyraLin
 				newnode.Expanded = true;
 				newnode.SelectedImage = Properties.Resources.globe;
 
-				if (Settings.SyraLin_View_Mode == SyraLinTreeViewMode.DirectVisits)
+				if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW)
 				{
 					//creat the page request node
 					Node requestnode = new Node();
@@ -871,13 +871,13 @@ namespace SyraLin
 			else
 			{
 				//First verify that the Departments feature is active
-				if(!FeatureManager.IsActiveFeature((int)FeatureOnDemandID.Departments)) return;
+				if(!FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.DepartmentSupport)) return;
 
 				//Need to verify that this department doesn't exist first here...
 				//Check the new Indexed Window Key System
 				if (treeItems.GetNodeFromKey("oDepartment_" + Department.ID + "_" + Department.WebsiteID) != null) return;
 
-				if (Settings.SyraLin_View_Mode == SyraLinTreeViewMode.DirectVisits)
+				if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW)
 				{
 					Node pnode = treeItems.GetNodeFromKey(Convert.ToString("oWebsite_" + Department.WebsiteID));
 					if (pnode != null)
@@ -913,7 +913,7 @@ namespace SyraLin
 			else
 			{
 				//Verify that the Departments feature is enabled
-				if(!FeatureManager.IsActiveFeature((int)FeatureOnDemandID.Departments)) return;
+				if(!FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.DepartmentSupport)) return;
 
 				Node pnode = treeItems.GetNodeFromKey(System.Convert.ToString("oDepartment_" + Department.ID + "_" + Department.WebsiteID));
 				if (pnode != null)
@@ -940,7 +940,7 @@ namespace SyraLin
 			else
 			{
 				//First verify that the Departments feature is active
-				if(!FeatureManager.IsActiveFeature((int)FeatureOnDemandID.Departments)) return;
+				if(!FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.DepartmentSupport)) return;
 
 				Node pnode = new Node();
 				pnode = treeItems.GetNodeFromKey(System.Convert.ToString("oDepartment_" + Department.ID + "_" + Department.WebsiteID));

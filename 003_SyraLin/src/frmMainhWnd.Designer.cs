@@ -866,8 +866,8 @@ namespace SyraLin
 						objTreeNode.Key = datBuddyGroup.GroupName;
 						objTreeNode.Tag = datBuddyGroup;
 
-						objTreeNode.ImageIndex = (int)Bitmaps.Imagelist_Primary_Menu.img8x8_ContactGroup;
-						objTreeNode.SelectedImageIndex = (int)Bitmaps.Imagelist_Primary_Menu.img8x8_ContactGroup;
+						objTreeNode.ImageIndex = (int)IconIndex.img8x8_ContactGroup;
+						objTreeNode.SelectedImageIndex = (int)IconIndex.img8x8_ContactGroup;
 
 						if (treeItems.GetNodeFromKey(objTreeNode.Key) == null)
 						{

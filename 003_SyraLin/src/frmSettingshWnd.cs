@@ -8,7 +8,6 @@ using SyraLin.Objects;
 using agsXMPP;
 using agsXMPP.Xml.Dom;
 
-using HistoryLogging;
 
 using Crownwood.DotNetMagic.Controls;
 using System.Drawing.Drawing2D;
@@ -16,7 +15,6 @@ using System.Drawing.Drawing2D;
 using DevComponents.DotNetBar;
 using System.Text.RegularExpressions;
 
-using Shell32;
 
 using dotnetCHARTING.WinForms;
 using System.Web.Services;
@@ -27,22 +25,14 @@ using Keyoti.RapidSpell;
 using Keyoti.RapidSpell.Office;
 using Keyoti.RapidSpell.Localisation;
 using System.Data.OleDb;
-using HtmlSnapshot;
 using Microsoft.VisualBasic;
 using System.Web;
 using System.Data.Sql;
 using System.Data.SqlClient;
-using Atom.Client;
 
-using Zensazo.ChatHelpers;
-using Zensazo.ClassFormatters;
 using SyraLin.UserControls;
-using ChatHelpers;
-using syraLinWS;
 using SyraLin.UserControls.Setttings_Controls;
 using System.Runtime.ConstrainedExecution;
-using Atom.NET;
-using syraLinWS.syraLinWSAPIs;
 using DevComponents.DotNetBar.Rendering;
 
 
@@ -78,7 +68,7 @@ namespace SyraLin
 
         public frmAccountCreation objAccountCreate;
         public frmMainhWnd MainForm;
-        public frmMain MainConsole;
+        public frmMainhWnd MainConsole;
         
         bool frmShown;
 
@@ -112,27 +102,6 @@ namespace SyraLin
         {
             InitializeComponent();
             MainForm = _MainForm;
-
-            HandleSettingSwitchPanel(PanelToLoadFirst, false);
-            HandleLoggedInControls();
-        }
-        public frmSettingshWnd(frmMain _MainForm)
-        {
-            InitializeComponent();
-            MainConsole = _MainForm;
-
-            HandlePrivateLabeling();
-
-            HandleSettingSwitchPanel(InitialSettingsForm.Welcome, false);
-            HandleLoggedInControls();
-        }
-        /// <summary>
-        /// Like the frmMainhWnd overload, this does not apply private labeling.
-        /// </summary>
-        public frmSettingshWnd(frmMain _MainForm, InitialSettingsForm PanelToLoadFirst)
-        {
-            InitializeComponent();
-            MainConsole = _MainForm;
 
             HandleSettingSwitchPanel(PanelToLoadFirst, false);
             HandleLoggedInControls();

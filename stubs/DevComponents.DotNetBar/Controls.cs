@@ -35,7 +35,7 @@ namespace DevComponents.DotNetBar
         StringAlignment h = StringAlignment.Near, v = StringAlignment.Center;
         string markup;
         readonly List<string> hrefs = new List<string>();
-        public LabelX() { LinkArea = new LinkArea(0, 0); }
+        public LabelX() { Links.Clear(); }
         public bool WordWrap { get; set; }
         public eBorderSide BorderSide { get; set; }
         public eBorderType BorderType { get; set; }
@@ -48,37 +48,43 @@ namespace DevComponents.DotNetBar
         public override string Text
         {
             get { return markup ?? base.Text; }
-            set { markup = value; hrefs.Clear(); base.Text = Markup.Apply(value, Links, hrefs); }
+            set
+            {
+                markup = value;
+                List<Link> links = new List<Link>();
+                base.Text = Markup.Apply(value, links);
+                Links.Clear(); hrefs.Clear();
+                foreach (Link l in links) { Links.Add(l.Start, l.Length, l.LinkData); hrefs.Add((string)l.Description); }
+            }
         }
         protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e)
         {
             base.OnLinkClicked(e);
             int i = Links.IndexOf(e.Link);
-            if (MarkupLinkClick != null && i >= 0 && i < hrefs.Count) MarkupLinkClick(this, new MarkupLinkClickEventArgs(e.Link.LinkData as string, hrefs[i]));
+            if (MarkupLinkClick != null && i >= 0) MarkupLinkClick(this, new MarkupLinkClickEventArgs(e.Link.LinkData as string, hrefs[i]));
         }
     }
 
-    /// <summary>Turns markup into plain text plus link areas.</summary>
+    /// <summary>Turns markup into plain text plus links (LinkData = text, Description = href).</summary>
     internal static class Markup
     {
         static readonly Regex tag = new Regex(@"<br\s*/?>|<a\s+href\s*=\s*[""']?([^""'>]*)[""']?\s*>(.*?)</a>|<[^>]+>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-        internal static string Apply(string text, LinkLabel.LinkCollection links, List<string> hrefs)
+        internal static string Apply(string text, List<LinkLabel.Link> links)
         {
-            links.Clear();
             if (string.IsNullOrEmpty(text) || text.IndexOf('<') < 0) return text;
             var sb = new System.Text.StringBuilder(); int pos = 0;
             foreach (Match m in tag.Matches(text))
             {
-                sb.Append(text, pos, m.Index - pos); pos = m.Index + m.Length;
+                sb.Append(System.Net.WebUtility.HtmlDecode(text.Substring(pos, m.Index - pos))); pos = m.Index + m.Length;
                 if (m.Value.StartsWith("<br", StringComparison.OrdinalIgnoreCase)) sb.Append("\n");
                 else if (m.Groups[1].Success)
                 {
-                    string t = Regex.Replace(m.Groups[2].Value, "<[^>]+>", "");
-                    links.Add(sb.Length, t.Length, t); hrefs.Add(m.Groups[1].Value); sb.Append(t);
+                    string t = System.Net.WebUtility.HtmlDecode(Regex.Replace(m.Groups[2].Value, "<[^>]+>", ""));
+                    links.Add(new LinkLabel.Link(sb.Length, t.Length, t) { Description = m.Groups[1].Value }); sb.Append(t);
                 }
             }
-            sb.Append(text, pos, text.Length - pos);
-            return System.Net.WebUtility.HtmlDecode(sb.ToString());
+            sb.Append(System.Net.WebUtility.HtmlDecode(text.Substring(pos)));
+            return sb.ToString();
         }
     }
 
@@ -171,7 +177,6 @@ namespace DevComponents.DotNetBar
         internal BubbleBar Bar; internal ToolStripButton View;
         Image image; int imageIndex = -1;
         public string Name { get; set; }
-        public string TooltipText { get; set; }
         public object Tag { get; set; }
         public Image Image { get { return image; } set { image = value; Sync(); } }
         public int ImageIndex { get { return imageIndex; } set { imageIndex = value; Sync(); } }
@@ -181,7 +186,6 @@ namespace DevComponents.DotNetBar
         {
             if (View == null) return;
             View.Image = image ?? (Bar != null && Bar.Images != null && imageIndex >= 0 && imageIndex < Bar.Images.Images.Count ? Bar.Images.Images[imageIndex] : null);
-            View.ToolTipText = TooltipText;
         }
     }
 

@@ -15,13 +15,14 @@ namespace DevComponents.DotNetBar
     public class Office2007RibbonForm : Form
     {
         public bool EnableGlass { get; set; }
-        public bool FlattenMDIBorder { get; set; }
     }
 
     public static class RibbonPredefinedColorSchemes
     {
         public static eOffice2007ColorScheme ColorScheme { get; private set; }
         public static Color BaseColor { get; private set; }
+
+        public static void ChangeOffice2007ColorTable(Control control, eOffice2007ColorScheme scheme) { ChangeOffice2007ColorTable(control, scheme, Color.Empty); }
 
         // Records the scheme and tint and repaints the control.
         public static void ChangeOffice2007ColorTable(Control control, eOffice2007ColorScheme scheme, Color baseColor)

@@ -190,9 +190,7 @@ namespace DevComponents.DotNetBar
     public class CheckBoxItem : BaseItem
     {
         readonly CheckBox box = new CheckBox { AutoSize = true };
-        public CheckBoxItem() { box.CheckedChanged += (s, e) => { if (CheckedChanged != null) CheckedChanged(this, e); }; }
         public bool Checked { get { return box.Checked; } set { box.Checked = value; } }
-        public event EventHandler CheckedChanged;
         internal override ToolStripItem CreateView(bool inMenu) { return new ToolStripControlHost(box); }
         internal override void Sync() { base.Sync(); box.Text = Text; }
     }
@@ -201,8 +199,6 @@ namespace DevComponents.DotNetBar
     {
         readonly ProgressBar bar = new ProgressBar();
         public int Value { get { return bar.Value; } set { bar.Value = value; } }
-        public int Maximum { get { return bar.Maximum; } set { bar.Maximum = value; } }
-        public eProgressItemType ProgressType { get { return bar.Style == ProgressBarStyle.Marquee ? eProgressItemType.Marquee : eProgressItemType.Standard; } set { bar.Style = value == eProgressItemType.Marquee ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks; } }
         public int ChunkGradientAngle { get; set; }
         public eMenuVisibility MenuVisibility { get; set; }
         public bool RecentlyUsed { get; set; }

@@ -42,18 +42,16 @@ namespace DevComponents.DotNetBar
         }
         public TabsCollection Tabs { get; private set; }
         public bool CanReorderTabs { get; set; }
-        public ImageList ImageList { get; set; }
         public eTabStripStyle Style { get; set; }
         public eTabLayoutType TabLayoutType { get; set; }
         public Font SelectedTabFont { get; set; }
-        public bool ShowDropSelect { get; set; }
-        public bool ShrinkPagesToFit { get; set; }
-        public bool TextTips { get; set; }
-        public bool PositionTop { get; set; }
-        public eDotNetBarStyle OfficeDockSides { get; set; }
-        public event EventHandler SelectedTabChanged;
 
         public TabItem SelectedTab { get { return selected; } set { Select(value); } }
+        public TabControlPanel SelectedPanel
+        {
+            get { return selected == null ? null : selected.AttachedControl as TabControlPanel; }
+            set { foreach (TabItem t in Tabs) if (t.AttachedControl == value) { Select(t); return; } }
+        }
         public int SelectedTabIndex { get { return selected == null ? -1 : Tabs.IndexOf(selected); } set { Select(value >= 0 && value < Tabs.Count ? Tabs[value] : null); } }
 
         void Select(TabItem t)
@@ -66,13 +64,12 @@ namespace DevComponents.DotNetBar
                 if (i.AttachedControl != null) i.AttachedControl.Visible = i == t;
             }
             if (t != null && t.AttachedControl != null) t.AttachedControl.BringToFront();
-            if (SelectedTabChanged != null) SelectedTabChanged(this, EventArgs.Empty);
         }
         internal void Added(TabItem t, int index)
         {
             t.Owner = this;
             t.View = new ToolStripButton(t.Text) { Visible = t.Visible };
-            t.View.Click += delegate { Select(t); };
+            t.View.Click += delegate { Select(t); OnClick(EventArgs.Empty); };
             header.Items.Insert(index, t.View);
             if (selected == null) Select(t);
             else if (t.AttachedControl != null) t.AttachedControl.Visible = false;
@@ -104,14 +101,18 @@ namespace DevComponents.DotNetBar
 
     public class WizardPage : Panel
     {
-        public eWizardButtonState BackButtonEnabled { get; set; }
-        public eWizardButtonState NextButtonEnabled { get; set; }
-        public eWizardButtonState NextButtonVisible { get; set; }
-        public eWizardButtonState CancelButtonEnabled { get; set; }
+        internal Wizard Owner;
+        eWizardButtonState back, next, nextVisible, finish, cancel; string title, description;
+        T Set<T>(T value) { if (Owner != null) Owner.UpdateChrome(); return value; }
+        public eWizardButtonState BackButtonEnabled { get { return back; } set { back = Set(value); } }
+        public eWizardButtonState NextButtonEnabled { get { return next; } set { next = Set(value); } }
+        public eWizardButtonState NextButtonVisible { get { return nextVisible; } set { nextVisible = Set(value); } }
+        public eWizardButtonState FinishButtonEnabled { get { return finish; } set { finish = Set(value); } }
+        public eWizardButtonState CancelButtonEnabled { get { return cancel; } set { cancel = Set(value); } }
+        public string PageTitle { get { return title; } set { title = Set(value); } }
+        public string PageDescription { get { return description; } set { description = Set(value); } }
         public bool InteriorPage { get; set; }
         public bool AntiAlias { get; set; }
-        public string PageTitle { get; set; }
-        public string PageDescription { get; set; }
         public Image PageHeaderImage { get; set; }
         public ElementStyle Style { get; } = new ElementStyle();
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
@@ -170,11 +171,11 @@ namespace DevComponents.DotNetBar
             int i = WizardPages.IndexOf(selected) + step;
             if (i >= 0 && i < WizardPages.Count) Show(WizardPages[i]);
         }
-        void Show(WizardPage page)
+        void Show(WizardPage page, bool raise = true)
         {
             if (page == selected) return;
             WizardPage old = selected;
-            if (WizardPageChanging != null)
+            if (raise && WizardPageChanging != null)
             {
                 WizardCancelPageChangeEventArgs e = new WizardCancelPageChangeEventArgs(old, page);
                 WizardPageChanging(this, e);
@@ -183,9 +184,9 @@ namespace DevComponents.DotNetBar
             selected = page;
             foreach (WizardPage p in WizardPages) p.Visible = p == page;
             UpdateChrome();
-            if (WizardPageChanged != null) WizardPageChanged(this, new WizardPageChangeEventArgs(old, page));
+            if (raise && WizardPageChanged != null) WizardPageChanged(this, new WizardPageChangeEventArgs(old, page));
         }
-        void UpdateChrome()
+        internal void UpdateChrome()
         {
             int i = WizardPages.IndexOf(selected);
             header.Visible = selected != null && selected.InteriorPage;
@@ -194,18 +195,19 @@ namespace DevComponents.DotNetBar
             back.Enabled = selected != null && State(selected.BackButtonEnabled, i > 0);
             next.Enabled = selected != null && State(selected.NextButtonEnabled, i < WizardPages.Count - 1);
             next.Visible = selected == null || State(selected.NextButtonVisible, true);
+            finish.Enabled = selected != null && State(selected.FinishButtonEnabled, i == WizardPages.Count - 1);
             cancel.Enabled = selected == null || State(selected.CancelButtonEnabled, true);
         }
         static bool State(eWizardButtonState s, bool auto) { return s == eWizardButtonState.Auto ? auto : s == eWizardButtonState.True; }
         internal void Added(WizardPage p)
         {
-            p.Dock = DockStyle.Fill; Controls.Add(p); p.BringToFront();
-            if (selected == null) Show(p); else { p.Visible = false; UpdateChrome(); }
+            p.Owner = this; p.Dock = DockStyle.Fill; Controls.Add(p); p.BringToFront();
+            if (selected == null) Show(p, false); else { p.Visible = false; UpdateChrome(); }
         }
         internal void Removed(WizardPage p)
         {
-            Controls.Remove(p);
-            if (p == selected) { selected = null; if (WizardPages.Count > 0) Show(WizardPages[0]); }
+            p.Owner = null; Controls.Remove(p);
+            if (p == selected) { selected = null; if (WizardPages.Count > 0) Show(WizardPages[0], false); }
             UpdateChrome();
         }
     }
@@ -239,11 +241,8 @@ namespace DevComponents.DotNetBar
 
     public class SuperTooltipEventArgs : EventArgs
     {
-        public SuperTooltipEventArgs(object source, SuperTooltipInfo info, Point location) { Source = source; TooltipInfo = info; Location = location; }
-        public object Source { get; private set; }
-        public SuperTooltipInfo TooltipInfo { get; private set; }
+        public SuperTooltipEventArgs(Point location) { Location = location; }
         public Point Location { get; set; }
-        public bool Cancel { get; set; }
     }
     public delegate void SuperTooltipEventHandler(object sender, SuperTooltipEventArgs e);
 
@@ -264,7 +263,7 @@ namespace DevComponents.DotNetBar
         public event SuperTooltipEventHandler BeforeTooltipDisplay;
         public event MarkupLinkClickEventHandler MarkupLinkClick;
 
-        public SuperTooltipInfo GetSuperTooltip(object o) { SuperTooltipInfo i; infos.TryGetValue(o, out i); return i; }
+        SuperTooltipInfo GetSuperTooltip(object o) { SuperTooltipInfo i; infos.TryGetValue(o, out i); return i; }
         public void SetSuperTooltip(object o, SuperTooltipInfo info)
         {
             bool known = infos.ContainsKey(o);
@@ -285,13 +284,12 @@ namespace DevComponents.DotNetBar
             }
         }
 
-        public void ShowTooltip(object o, Point screenLocation)
+        void ShowTooltip(object o, Point screenLocation)
         {
             SuperTooltipInfo info = GetSuperTooltip(o);
             if (info == null) return;
-            SuperTooltipEventArgs e = new SuperTooltipEventArgs(o, info, screenLocation);
+            SuperTooltipEventArgs e = new SuperTooltipEventArgs(screenLocation);
             if (BeforeTooltipDisplay != null) BeforeTooltipDisplay(this, e);
-            if (e.Cancel) return;
             HideTooltip();
             window = new Form { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, TopMost = true, StartPosition = FormStartPosition.Manual, BackColor = info.Color == eTooltipColor.Lemon ? Color.LemonChiffon : SystemColors.Info };
             LabelX body = new LabelX { Dock = DockStyle.Fill, Font = DefaultFont ?? SystemFonts.DefaultFont, Padding = new Padding(3) };
@@ -309,7 +307,7 @@ namespace DevComponents.DotNetBar
                 hideTimer.Start();
             }
         }
-        public void HideTooltip()
+        void HideTooltip()
         {
             if (hideTimer != null) { hideTimer.Dispose(); hideTimer = null; }
             if (window != null) { window.Close(); window = null; }

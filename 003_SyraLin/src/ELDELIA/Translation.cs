@@ -575,7 +575,7 @@ namespace ELDELIA
 
                     is_web_address = false;
 
-                    if (Globals.IsEmail(text))
+                    if (SyraLin.Globals.IsEmail(text))
                     {
                         is_web_address = true;
                     }

@@ -68,7 +68,7 @@ namespace SyraLin.NewObjects
                         case "intSigninAS":
                             // Non-numeric values fall back to Online rather than failing the whole
                             // load.
-                            if (String.isNumeric(se.SettingValue))
+                            if (VBScript.String.isNumeric(se.SettingValue))
                             {
                                 intSigninAS = Convert.ToInt32(se.SettingValue);
                             }
@@ -83,7 +83,7 @@ namespace SyraLin.NewObjects
                             strClientConnection = Encrypt.decrypt(se.SettingValue);
                             break;
 						case "intUpdateCheckInterval":
-                            if (String.isNumeric(se.SettingValue))
+                            if (VBScript.String.isNumeric(se.SettingValue))
                             {
                                 intUpdateCheckInterval = Convert.ToInt32(se.SettingValue);
                             }

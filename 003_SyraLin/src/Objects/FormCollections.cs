@@ -10,8 +10,6 @@ using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Forms;
 // Namespace refrences.
-using SyraLin.Configuration;
-using SyraLin.Chat;
 using SyraLin.UserControls;
 using Microsoft.Win32;
 namespace SyraLin.Objects

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using SyraLin.syralin;
+using stats = SyraLin.syralin.stats;
 using dotnetCHARTING.WinForms;
 
 
@@ -128,7 +128,7 @@ namespace SyraLin.UserControls
                             // 3, 7 and 12 the axis runs from 0.5 to 12. IndexOf(n) is used here to
                             // fetch the item at position n.
                             float max = ((stats.GraphItem)_GraphItems.IndexOf(_GraphItems.Count - 1)).count;
-                            graph.YAxis.Scale = Scale.Range;
+                            graph.YAxis.Scale = dotnetCHARTING.WinForms.Scale.Range;
                             graph.YAxis.ScaleRange = new ScaleRange(min, max);
                             // Extra ticks at both ends make 0.5 and the top count show as labels
                             // even when they fall between regular ticks.
@@ -266,7 +266,7 @@ namespace SyraLin.UserControls
                             // For Total_Platforms the top of the Y range is again the last item's
                             // count.
                             float max = ((stats.GraphItem)_GraphItems.IndexOf(_GraphItems.Count - 1)).count;
-                            graph.YAxis.Scale = Scale.Range;
+                            graph.YAxis.Scale = dotnetCHARTING.WinForms.Scale.Range;
                             graph.YAxis.ScaleRange = new ScaleRange(min, max);
                             graph.YAxis.ExtraTicks.Add(new AxisTick(max));
                             graph.YAxis.ExtraTicks.Add(new AxisTick(min));
@@ -396,7 +396,7 @@ namespace SyraLin.UserControls
                             // Same rule as above: the last item's count is the top of the Y range,
                             // so the items must be sorted by ascending count.
                             float max = ((stats.GraphItem)_GraphItems.IndexOf(_GraphItems.Count - 1)).count;
-                            graph.YAxis.Scale = Scale.Range;
+                            graph.YAxis.Scale = dotnetCHARTING.WinForms.Scale.Range;
                             graph.YAxis.ScaleRange = new ScaleRange(min, max);
                             graph.YAxis.ExtraTicks.Add(new AxisTick(max));
                             graph.YAxis.ExtraTicks.Add(new AxisTick(min));
@@ -513,7 +513,7 @@ namespace SyraLin.UserControls
                             // Y axis
                             float min = 0.5f;
                             float max = ((stats.GraphItem)_GraphItems.IndexOf(_GraphItems.Count - 1)).count;
-                            graph.YAxis.Scale = Scale.Range;
+                            graph.YAxis.Scale = dotnetCHARTING.WinForms.Scale.Range;
                             graph.YAxis.ScaleRange = new ScaleRange(min, max);
                             graph.YAxis.ExtraTicks.Add(new AxisTick(max));
                             graph.YAxis.ExtraTicks.Add(new AxisTick(min));
@@ -634,7 +634,7 @@ namespace SyraLin.UserControls
                             // For page views the top of the Y range is again the last item's
                             // count.
                             float max = ((stats.GraphItem)_GraphItems.IndexOf(_GraphItems.Count - 1)).count;
-                            graph.YAxis.Scale = Scale.Range;
+                            graph.YAxis.Scale = dotnetCHARTING.WinForms.Scale.Range;
                             graph.YAxis.ScaleRange = new ScaleRange(min, max);
                             graph.YAxis.ExtraTicks.Add(new AxisTick(max));
                             graph.YAxis.ExtraTicks.Add(new AxisTick(min));
@@ -757,7 +757,7 @@ namespace SyraLin.UserControls
                             // For landing page views the top of the Y range is again the last
                             // item's count.
                             float max = ((stats.GraphItem)_GraphItems.IndexOf(_GraphItems.Count - 1)).count;
-                            graph.YAxis.Scale = Scale.Range;
+                            graph.YAxis.Scale = dotnetCHARTING.WinForms.Scale.Range;
                             graph.YAxis.ScaleRange = new ScaleRange(min, max);
                             graph.YAxis.ExtraTicks.Add(new AxisTick(max));
                             graph.YAxis.ExtraTicks.Add(new AxisTick(min));

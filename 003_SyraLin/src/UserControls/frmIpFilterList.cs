@@ -5,7 +5,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SyraLin;
-using SyraLinLib;
 
 namespace SyraLin.UserControls
 {

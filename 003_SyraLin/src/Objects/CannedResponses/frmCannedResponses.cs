@@ -27,33 +27,15 @@ using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Menus;
 using Crownwood.DotNetMagic.MenuStrip;
 using Crownwood.DotNetMagic.Forms;
-using Atom.Net.MsnP.ServiceProxy.WhatsUp;
-using Atom.Net.MsnP.ServiceProxy.WhatsUp.Calendar;
-using Atom.Net.MsnP.ServiceProxy.WhatsUp.Feed;
 using CSAPIOBJRef;
 using SKYPEAPILib;
 using OscarLib;
-using dotnetEmail;
 using System.Web.Services.Protocols;
 using System.Timers;
 using SyraLin;
-using SyraLin.Objects.WhatsUp;
-using SyraLin.Objects.WhatsUp.Settings;
-using SyraLin.Objects.WhatsUp.Settins;
-using SyraLin.Objects.WhatsUp.Calendar;
-using SyraLin.Objects.WhatsUp.Friends;
-using SyraLin.Objects.WhatsUp.Journal;
 using SyraLin.Objects;
 using Keyoti.RapidSpell;
-using SyraLin.Helpers;
 using SyraLin.UserControls.Conversation_Controls;
-using SyraLin.UserControls.Friends_Controls;
-using SyraLin.Objects.Common;
-using SyraLin.Objects.SoarTemplateTabs;
-using SyraLin.Objects.IconSelector;
-using SyraLin.Objects.BullettedList;
-using SyraLin.UserControls.Journal_Controls;
-using SyraLin.Objects.Configuration_Management;
 #endregion
 
 namespace SyraLin.Objects.CannedResponses

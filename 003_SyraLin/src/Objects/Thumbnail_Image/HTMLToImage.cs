@@ -13,6 +13,7 @@ using System.Drawing.Drawing2D;
 using DevComponents.DotNetBar;
 using SyraLin;
 using SyraLin.UserControls;
+using SyraLin.UserControls.FOD_Controls;
 namespace SyraLin.Objects.Thumbnail_Image
 {
     /// <summary>

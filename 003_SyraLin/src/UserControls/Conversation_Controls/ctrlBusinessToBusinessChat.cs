@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using CSAPIOBJRef;
+using APIObjects = CSAPIOBJRef.APIObjects;
 
 namespace SyraLin.UserControls.Conversation_Controls
 {

@@ -100,8 +100,8 @@ namespace SyraLin.UserControls.Conversation_Controls
             this.isOperatorOnline(((CSAPIOBJRef.APIObjects.oOperator)_UserObjectRef).ID   );
             
             // The feature value "1" or "2" shows the share-screen button.
-            if (CSAPIOBJRef.FeatureManager.GetFeature(FeaturePack.FPFeatures.LiveLook).FODValue == "1" ||
-                CSAPIOBJRef.FeatureManager.GetFeature(FeaturePack.FPFeatures.LiveLook).FODValue == "2")
+            if (FeatureManager.GetFeature((int)FeatureOnDemandTypes.RemoteScreenAccess).FODValue == "1" ||
+                FeatureManager.GetFeature((int)FeatureOnDemandTypes.RemoteScreenAccess).FODValue == "2")
             {
                 this.toolStripShareScreen.Visible = true;
                 this.btnG2AScreenShare.Visible = true;
@@ -247,7 +247,7 @@ namespace SyraLin.UserControls.Conversation_Controls
                 
                 // The server copy is stored only when the feature is active. The local log below
                 // is written either way.
-                if (CSAPIOBJRef.FeatureManager.IsActiveFeature(CSAPIOBJRef.FeatureManager.Features.StoreMsgsonServer))
+                if (FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.ChatTranscriptPreservation))
                 {
                     CSAPIOBJRef.APIObjects.oArchivedConversation Conversation = new CSAPIOBJRef.APIObjects.oArchivedConversation();
                     Conversation.ConversationText = this.txtIncoming.Text;

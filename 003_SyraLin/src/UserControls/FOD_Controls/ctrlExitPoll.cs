@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using CSAPIOBJRef;
-using CSAPIOBJRef.ExtensibilityData;
 using CSAPIOBJRef.APIObjects;
 using SyraLin.ClientAPI;
 

@@ -226,7 +226,7 @@ namespace SyraLin.UserControls.FOD_Controls
             {
                 int intWebsiteID = ((CSAPIOBJRef.APIObjects.oWebsite)_frmParent._WebsiteList[cmbHTMLWebsites.SelectedIndex]).ID;
                 string strWebsiteDomain = ((CSAPIOBJRef.APIObjects.oWebsite)_frmParent._WebsiteList[cmbHTMLWebsites.SelectedIndex]).Domain;
-                string strAccount_Mode = Settings.Account_Mode;
+                string strAccount_Mode = Settings.Account_Mode.ToString();
                 string strHTML = "";
 
                 strHTML = "<!--BEGINNING OF " + _ShortCompanyText + " CODE-->" + "\r\n";
@@ -266,7 +266,7 @@ namespace SyraLin.UserControls.FOD_Controls
                 // The numeric check runs first so that Convert.ToInt32 is only reached for
                 // parseable text. Accepted ranges are inclusive: width 170–300, height 200–400.
                 // For example, width 300 passes but 301 fails.
-                if (!String.isNumeric(txtFlashWindowHeight.Text) || !String.isNumeric(txtFlashWindowWidth.Text)) { hasError = true; }
+                if (!VBScript.String.isNumeric(txtFlashWindowHeight.Text) || !VBScript.String.isNumeric(txtFlashWindowWidth.Text)) { hasError = true; }
                 else if (Convert.ToInt32(txtFlashWindowWidth.Text) > 300 || Convert.ToInt32(txtFlashWindowHeight.Text) > 400) { hasError = true; }
                 else if (Convert.ToInt32(txtFlashWindowWidth.Text) < 170 || Convert.ToInt32(txtFlashWindowHeight.Text) < 200) { hasError = true; }
                 else if (txtFlashWindowWidth.TextLength <= 0 || txtFlashWindowHeight.TextLength <= 0) { hasError = true; }
@@ -303,7 +303,7 @@ namespace SyraLin.UserControls.FOD_Controls
                 int intWebsiteID = ((CSAPIOBJRef.APIObjects.oWebsite)_frmParent._WebsiteList[cmbHTMLWebsites.SelectedIndex]).ID;
                 string strWebsiteDomain = ((CSAPIOBJRef.APIObjects.oWebsite)_frmParent._WebsiteList[cmbHTMLWebsites.SelectedIndex]).Domain;
                 string strHTML = "";
-                string strAccount_Mode = Settings.Account_Mode;
+                string strAccount_Mode = Settings.Account_Mode.ToString();
                 strHTML = "<!--BEGINNING OF " + _ShortCompanyText + " CODE-->" + "\r\n";
                 strHTML += "<script>" + "\r\n";
                 strHTML += "csuid=" + intWebsiteID + ";" + "\r\n";

@@ -6,9 +6,7 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 using SyraLin.Objects.Language_Pairs;
-using SyraLin.General;
 
-using SyraLin.Objects.Locale;
 
 using CSAPIOBJRef.APIObjects;
 using ELDELIA;
@@ -220,7 +218,7 @@ namespace SyraLin.UserControls.FOD_Controls
                 //When Control loads we want to get list of installed and available language pairs
 
                 //Check to see if FOD is active
-                if (FeatureManager.IsActiveFeature(FeatureManager.FeatureType.Translation))
+                if (FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.LanguageTranslation))
                 {
                     listChooseLanguagePair.Enabled = true;
                     listInstalledLanguagePairs.Enabled = true;

@@ -7,14 +7,11 @@ using System.Media;
 using System.IO;
 
 using OscarLib;
-using SyraLin.Classes;
 using SyraLin.UserControls;
 using SyraLin.UserControls.FOD_Controls;
 
 using CSAPIOBJRef;
 using CSAPIOBJRef.APIObjects;
-using CSAPIOBJRef.APIObjects.oMessages;
-using org.jivesoftware.xmpp_web;
 
 using Keyoti.RapidSpell;
 using DevComponents.DotNetBar;

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using CSAPIOBJRef.APIObjects;
-using SyraLin.Classes.Account;
 using SyraLin.UserControls.FOD_Controls;
-using SyraLin.UserControls.Skin_Controls;
 
 
 namespace SyraLin.UserControls.FOD_Controls

@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
-using System.Windows.Forms.HtmlRenderer.Demo;
 using SyraLin;
-using SyraLin.Base_Objects;
 
 namespace SyraLin.UserControls.FOD_Controls
 {

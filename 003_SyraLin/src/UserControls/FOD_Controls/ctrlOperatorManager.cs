@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using DevComponents.DotNetBar;
 using Crownwood.DotNetMagic.Controls;
+using CSAPIOBJRef;
 using CSAPIOBJRef.APIObjects;
 using System.Collections.Generic;
 namespace SyraLin.UserControls.FOD_Controls
@@ -867,7 +868,7 @@ namespace SyraLin.UserControls.FOD_Controls
             decimal cost_per_month = 0.0M;
             switch (_FeatureOnDemand.ID)
             {
-                case (int)FeatureManager.FODFeature.MULTISITE: //Multi Sites Feature
+                case (int)FeatureOnDemandTypes.MultipleWebsiteSupport: //Multi Sites Feature
                     if (_FeatureOnDemand.FODValue == null)
                     {
                         operator_seats = 0;
@@ -884,7 +885,7 @@ namespace SyraLin.UserControls.FOD_Controls
                     lblSettingValue.Text = operator_seats + " Seats";
                     HandleButtonEnableDisable(_FeatureOnDemand, false);
                     break;
-                case (int)FeatureManager.FODFeature.DEPARTMENTS: //Department Feature
+                case (int)FeatureOnDemandTypes.DepartmentSupport: //Department Feature
                     operator_seats = Convert.ToInt32(_FeatureOnDemand.FODValue);
                     cost_per_month = ((decimal)_FeatureOnDemand.Price) * (decimal)operator_seats;
                     lblCostPerMonth2.Text = "$" + cost_per_month.ToString("0.00", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
@@ -906,7 +907,7 @@ namespace SyraLin.UserControls.FOD_Controls
             }
             switch (_FeatureOnDemand.ID)
             {
-                case (int)FeatureManager.FODFeature.DEPARTMENTS: //Department Feature
+                case (int)FeatureOnDemandTypes.DepartmentSupport: //Department Feature
                     if (_FeatureOnDemand.IsOnTrial)
                     {
                         if (_FeatureOnDemand.TrialExpired)
@@ -935,7 +936,7 @@ namespace SyraLin.UserControls.FOD_Controls
                         }
                     EnableDisableDeptmentManager(load_details);
                     break;
-                case (int)FeatureManager.FODFeature.MULTISITE: //Multi Sites Feature
+                case (int)FeatureOnDemandTypes.MultipleWebsiteSupport: //Multi Sites Feature
                     if (_FeatureOnDemand.IsOnTrial)
                     {
                         if (_FeatureOnDemand.TrialExpired)
@@ -989,13 +990,13 @@ namespace SyraLin.UserControls.FOD_Controls
                     {
                         switch (item.ID)
                         {
-                            case (int)FeatureManager.FODFeature.OPERATOR_SEATS:
+                            case (int)FeatureOnDemandTypes.OperatorSeats:
                                 item.FODValue = FeatureManager.GetOperatorSeatTotal().ToString();
                                 break;
-                            case (int)FeatureManager.FODFeature.MULTISITE:
+                            case (int)FeatureOnDemandTypes.MultipleWebsiteSupport:
                                 item.FODValue = "1";
                                 break;
-                            case (int)FeatureManager.FODFeature.VOICECHAT:
+                            case (int)FeatureOnDemandTypes.AutoChatInvites:
                                 item.FODValue = "0,45";
                                 break;
                             default:
@@ -1049,13 +1050,13 @@ namespace SyraLin.UserControls.FOD_Controls
                     case 1:
                         item.FODValue = "0";
                         break;
-                    case (int)FeatureManager.FODFeature.OPERATOR_SEATS:
+                    case (int)FeatureOnDemandTypes.OperatorSeats:
                         item.FODValue = FeatureManager.GetOperatorSeatTotal().ToString();
                         break;
-                    case (int)FeatureManager.FODFeature.MULTISITE:
+                    case (int)FeatureOnDemandTypes.MultipleWebsiteSupport:
                         item.FODValue = "1";
                         break;
-                    case (int)FeatureManager.FODFeature.VOICECHAT:
+                    case (int)FeatureOnDemandTypes.AutoChatInvites:
                         item.FODValue = "0,45";
                         break;
                     default:

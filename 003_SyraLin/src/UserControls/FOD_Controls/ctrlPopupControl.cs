@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
-using SyraLin.Globals;
 using CSAPIOBJRef;
 using System.Collections;
 using CSAPIOBJRef.APIObjects;
@@ -373,7 +372,7 @@ namespace SyraLin.UserControls.FOD_Controls
                             // the active template, and that template is preselected and previewed
                             // as it arrives. When it is not numeric, the template with id 1 is
                             // preselected instead.
-                            if (CSAPIOBJRef.String.isNumeric(((oWebsite)_ParentForm._WebsiteList[(int)comboBoxManageTabWebsites.SelectedIndex]).PopupInviteHtml))
+                            if (VBScript.String.isNumeric(((oWebsite)_ParentForm._WebsiteList[(int)comboBoxManageTabWebsites.SelectedIndex]).PopupInviteHtml))
                             {
                                 if (Convert.ToInt32(((oWebsite)_ParentForm._WebsiteList[(int)comboBoxManageTabWebsites.SelectedIndex]).PopupInviteHtml) == PopupTemplateItem.ID)
                                 {

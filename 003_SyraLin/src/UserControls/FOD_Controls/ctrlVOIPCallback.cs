@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using SyraLin.Forms;
-using SyraLin.Classes;
 
 namespace SyraLin.UserControls.FOD_Controls
 {

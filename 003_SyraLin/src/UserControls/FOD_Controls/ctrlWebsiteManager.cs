@@ -169,7 +169,7 @@ namespace SyraLin.UserControls.FOD_Controls
                 // The feature must be active first. After that the add dialog opens only for a
                 // subscribed or trial feature, and otherwise nothing happens. ShowDialog blocks
                 // until the dialog closes.
-                if (FeatureManager.IsActiveFeature(eFeatureList.Administration__Multiple_Website_Management))
+                if (FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.MultipleWebsiteSupport))
                 {
                     if (_FOD.IsSubscribed)
                     {

@@ -4,10 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using SyraLin.Objects.Settings;
 using SyraLin.Objects.Sound_Schemes;
 using SyraLin.Objects.Sounds;
-using SyraLin.Objects.Utilitys;
 using Microsoft.Win32;
 using SyraLin.Properties;
 using CSAPIOBJRef.APIObjects;
@@ -24,7 +22,7 @@ namespace SyraLin.UserControls.Setttings_Controls
 	public class ctlSettings_AlertsNotices : System.Windows.Forms.UserControl
 	{
 		private frmMainhWnd MainForm;
-		private frmMain MainConsole;
+		private frmMainhWnd MainConsole;
 		private bool Skip;
 		private string selection = "";
 		private int selectionIndex;
@@ -162,38 +160,6 @@ public ctlSettings_AlertsNotices(frmMainhWnd _MainForm)
 	Skip = false;
 }
 
-public ctlSettings_AlertsNotices(frmMain _MainForm)
-{
-   Skip = true;
-	//
-	// Required for Windows Form Designer support
-	//
-	InitializeComponent();
-
-	//Set controls
-	MainConsole = _MainForm;
-
-	HandlePrivateLabeling();
-	LoadSettings();
-
-        if (!_MainForm.MyAuthItem.IsAdmin)
-        {
-            lblChatReqInterval.Visible = false;
-            intervalUpDown.Visible = false;
-            lblMinutes.Visible = false;
-            cmbWebsitesChatReq.Visible = false;
-            btnIntervalSave.Visible = false;
-
-            lblRoundRobin.Visible = false;
-            chkEnableRoundRobin.Visible = false;
-            cmbWebsites.Visible = false;
-            btnRoundRobinSave.Visible = false;
-        }
-        else
-            LoadWebSites();
-
-	Skip = false;
-}
 
 private void LoadSettings()
 {

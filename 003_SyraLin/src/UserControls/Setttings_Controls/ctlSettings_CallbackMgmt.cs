@@ -57,7 +57,7 @@ namespace SyraLin.UserControls.Setttings_Controls
         private SuperToolTipProviderEX ToolTipProvider = new SuperToolTipProviderEX();
 
         private frmMainhWnd MainForm;
-        private frmMain MainConsole;
+        private frmMainhWnd MainConsole;
         private string _html_url = "";
         private string _ShortCompanyText = "";
         private string _LongCompanyText = "";
@@ -523,19 +523,6 @@ namespace SyraLin.UserControls.Setttings_Controls
         /// before InitializeComponent wires those handlers and cleared only after loading ends.
         /// </summary>
         public ctlSettings_CallbackMgmt(frmMainhWnd _MainForm)
-        {
-            Skip = true;
-            InitializeComponent();
-            LoadSettings();
-            LoadCallbacks();
-            HandlePrivateLabeling();
-            Skip = false;
-        }
-        /// <summary>
-        /// Does the same loading as the other constructor, with the Skip guard around it for the
-        /// same reason.
-        /// </summary>
-        public ctlSettings_CallbackMgmt(frmMain _MainForm)
         {
             Skip = true;
             InitializeComponent();

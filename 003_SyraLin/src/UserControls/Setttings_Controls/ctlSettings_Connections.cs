@@ -19,7 +19,7 @@ namespace SyraLin.UserControls.Setttings_Controls
         /// state query in this class goes through MainForm alone.
         /// </summary>
         private frmMainhWnd MainForm = null;
-        private frmMain MainConsole = null;
+        private frmMainhWnd MainConsole = null;
         /// <summary>
         /// Branding values filled in by HandlePrivateLabeling from the affiliate id.
         /// </summary>
@@ -43,19 +43,6 @@ namespace SyraLin.UserControls.Setttings_Controls
             // Must follow InitializeComponent, because one branding case changes the explorer
             // bar's StockStyle. Run earlier, that value would be overwritten by the designer's
             // Silver style.
-            HandlePrivateLabeling();
-            LoadSettings();
-        }
-        /// <summary>
-        /// Constructor used with frmMain. MainForm stays null here, so LoadSettings skips the state
-        /// sync and the page keeps the designer defaults: Connect enabled, Disconnect disabled,
-        /// fields editable.
-        /// </summary>
-        public ctlSettings_Connections(frmMain _MainForm)
-        {
-            this.InitializeComponent();
-            MainConsole = _MainForm;
-
             HandlePrivateLabeling();
             LoadSettings();
         }

@@ -29,7 +29,7 @@ namespace SyraLin.UserControls.Setttings_Controls
         /// refresh its tree.
         /// </summary>
         frmMainhWnd MainForm;
-        frmMain MainConsole;
+        frmMainhWnd MainConsole;
         /// <summary>
         /// True while the constructor fills the controls. The CheckedChangedEx handlers then ignore
         /// the Checked values LoadSettings assigns, so those values are not written back and the
@@ -67,21 +67,6 @@ namespace SyraLin.UserControls.Setttings_Controls
             isLoad = false;
         }
 
-        public ctlSettings_ContactMgmt(frmMain _MainForm)
-        {
-            isLoad = true;
-            InitializeComponent();
-
-            MainConsole = _MainForm;
-      
-            HandlePrivateLabeling();
-            
-            LoadSettings();
-
-            GetBlockedBuddies();
-
-            isLoad = false;
-        }
 
         private void LoadSettings()
         {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Resources;
 using SyraLin;
 using SyraLin.Objects.CannedResponses;
-using SyraLin.Data;
 
 namespace SyraLin.UserControls.Setttings_Controls
 {
@@ -63,7 +62,7 @@ namespace SyraLin.UserControls.Setttings_Controls
         ComponentResourceManager resources = new ComponentResourceManager(typeof(ctlSettings_ManageCannedMsgCategoriesMgmt));
         private string CannedGreetingMessage = string.Empty;
         frmMainhWnd MainForm;
-        frmMain MainConsole;
+        frmMainhWnd MainConsole;
 
         /// <summary>
         /// Holds the response category names in tblCategories row order, without the greeting
@@ -109,18 +108,6 @@ namespace SyraLin.UserControls.Setttings_Controls
 
         }
 
-        public ctlSettings_GreetingsResponsesMgmt(frmMain _MainForm)
-        {
-            InitializeComponent();
-
-            MainConsole = _MainForm;
-            HandlePrivateLabeling();
-
-            LoadCategories();
-            chk_EnableCannedGreetings.Checked = SyraLin.Settings.boolUseCannedMessages;
-            btnDeleteCategory.Tooltip = "Click to delete selected category";
-
-        }
         #endregion "Constructors"
 
         #region "Control Events"

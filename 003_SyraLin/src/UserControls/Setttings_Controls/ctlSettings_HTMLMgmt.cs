@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SyraLin.DataProvider;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -75,7 +74,7 @@ namespace SyraLin.UserControls.Setttings_Controls
         #endregion
 
         private frmMainhWnd MainForm = null;
-        private frmMain MainConsole = null;
+        private frmMainhWnd MainConsole = null;
         private frmSettingshWnd _Settings = null;
         #region Ctor
         /// <summary>
@@ -90,12 +89,6 @@ namespace SyraLin.UserControls.Setttings_Controls
             HandlePrivateLabeling();
         }
 
-        public ctlSettings_HTMLMgmt(frmSettingshWnd _Settings, frmMain _MainForm)
-        {
-            InitializeComponent();
-            MainConsole = _MainForm;
-            HandlePrivateLabeling();
-        }
         #endregion
 
         /// <summary> 
@@ -840,19 +833,19 @@ namespace SyraLin.UserControls.Setttings_Controls
         {
             // Feature flags only reveal snippet buttons. The JavaScript snippet button is visible
             // from the designer, and Instant Call Back is shown unconditionally below.
-            if (FeatureManager.IsActiveFeature((int)CSAPIOBJRef.Enumerations.eFeatureType.InlineFlashChats))
+            if (FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.ClientFlash))
             {
                 this.btnInlineFlash.Visible = true;
             }
 
-            if (FeatureManager.IsActiveFeature((int)CSAPIOBJRef.Enumerations.eFeatureType.AuctionsLiveChatLinks))
+            if (FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.AuctionSupport))
             {
                 this.btnAuctionsSnippet.Visible = true;
             }
 
             // Direct links and e-mail signatures share one feature flag, so they appear or hide
             // together.
-            if (FeatureManager.IsActiveFeature((int)CSAPIOBJRef.Enumerations.eFeatureType.OffsiteLiveChat))
+            if (FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.ExternalChatLink))
             {
                 this.btnDirectLink.Visible = true;
                 this.btnEmailSignature.Visible = true;

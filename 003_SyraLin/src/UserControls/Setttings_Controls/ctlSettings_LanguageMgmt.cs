@@ -16,7 +16,7 @@ namespace SyraLin.UserControls.Setttings_Controls
         private string _ShortCompanyText = "";
         private string _LongCompanyText = "";
         private frmMainhWnd MainForm;
-        private frmMain MainConsole;
+        private frmMainhWnd MainConsole;
         private ELDELIA.Translation _Translation;
         private System.Drawing.Icon _CompanyIcon;
         private bool worker_running = false;
@@ -34,20 +34,13 @@ namespace SyraLin.UserControls.Setttings_Controls
             HandlePrivateLabeling();
             FODLanguagePair_OnPanelClick();
         }
-        public ctlSettings_LanguageMgmt(frmMain _MainForm)
-        {
-            InitializeComponent();
-            MainConsole = _MainForm;
-            HandlePrivateLabeling();
-            FODLanguagePair_OnPanelClick();
-        }
 
         private void FODLanguagePair_OnPanelClick()
         {
             try
             {
                 // With the feature inactive, neither list is filled and no fetch is started.
-                if (FeatureManager.IsActiveFeature(Feature.ELDELIA_Language_Translation))
+                if (FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.LanguageTranslation))
                 {
                     listChooseLanguagePair.Enabled = true;
                     listInstalledLanguagePairs.Enabled = true;

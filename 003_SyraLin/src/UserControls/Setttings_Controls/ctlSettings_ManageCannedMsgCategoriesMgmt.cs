@@ -13,11 +13,9 @@ using DevComponents.DotNetBar.Controls;
 
 using Crownwood.DotNetMagic.Controls;
 
-using SyraLin.Classes;
 using SyraLin.Objects;
 using SyraLin.Objects.CannedResponses;
 using SyraLin.Properties;
-using Agent_Server_API;
 
 #endregion
 

@@ -16,7 +16,7 @@ namespace SyraLin.UserControls.Setttings_Controls
         /// other stays null.
         /// </summary>
         private frmMainhWnd MainForm;
-        private frmMain MainConsole;
+        private frmMainhWnd MainConsole;
 
         // Used to verify initialization of data
         private bool Skip;
@@ -36,15 +36,6 @@ namespace SyraLin.UserControls.Setttings_Controls
             // for one affiliate and needs the control to exist.
             this.InitializeComponent();
             MainForm = _MainForm;
-            HandlePrivateLabeling();
-            LoadSettings();
-            Skip = false;
-        }
-        public ctlSettings_StartupOptions(frmMain _MainForm)
-        {
-            Skip = true;
-            this.InitializeComponent();
-            MainConsole = _MainForm;
             HandlePrivateLabeling();
             LoadSettings();
             Skip = false;

@@ -292,7 +292,7 @@ namespace SyraLin.UserControls.Setttings_Controls
         #region "Globals"
 
         frmMainhWnd MainForm = null;
-        frmMain MainConsole = null;
+        frmMainhWnd MainConsole = null;
         frmSettingshWnd _Settings = null;
 
         #endregion
@@ -304,13 +304,6 @@ namespace SyraLin.UserControls.Setttings_Controls
             InitializeComponent();
             _Settings = _frmSettings;
             MainForm = _frmMainhWnd;
-        }
-
-        public ctlSettings_WebsiteSettings(frmSettingshWnd _frmSettings, frmMain _frmMainhWnd)
-        {
-            InitializeComponent();
-            _Settings = _frmSettings;
-            MainConsole = _frmMainhWnd;
         }
 
         #endregion

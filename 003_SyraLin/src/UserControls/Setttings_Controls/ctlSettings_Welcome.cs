@@ -29,7 +29,7 @@ namespace SyraLin.UserControls.Setttings_Controls
         private DevComponents.DotNetBar.ButtonItem btnMasterBanList;
         private frmSettingshWnd SettingsForm;
         private frmMainhWnd MainForm;
-        private frmMain MainConsole;
+        private frmMainhWnd MainConsole;
 
         protected override void Dispose(bool disposing)
         {
@@ -323,18 +323,6 @@ namespace SyraLin.UserControls.Setttings_Controls
             HandlePrivateLabeling();
         }
 
-        /// <summary>
-        /// Sets MainConsole instead of MainForm. The Load handler reads whichever of the two is
-        /// non-null.
-        /// </summary>
-        public ctlSettings_Welcome(frmSettingshWnd _ParentForm, frmMain _MainForm)
-        {
-            InitializeComponent();
-
-            SettingsForm = _ParentForm;
-            MainConsole = _MainForm;
-            HandlePrivateLabeling();
-        }
 
         /// <summary>
         /// Clears the login-dependent items, then adds "Site HTML Options" once. Presence is judged
@@ -452,7 +440,7 @@ namespace SyraLin.UserControls.Setttings_Controls
             lvi.ImageIndex = 2;
             this.listViewSettings.Items.Add(lvi);
 
-            if (FeatureManager.IsActiveFeature(FeatureManager.PublicFeatures.Language_Monitor))
+            if (FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.LanguageTranslation))
             {
                 //Language
                 lvi = new ListViewItem();

@@ -10,7 +10,6 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Rendering;
 using SyraLin.ClientAPI;
 
-using SyraLin.ClientAPI.RepositoryDAL;
 
 using dotnetCHARTING.WinForms;
 

@@ -60,7 +60,7 @@ namespace agsXMPP.Xml.Dom
         #endregion
 
         #region Child elements
-        public IEnumerable<Element> ChildElements()
+        private IEnumerable<Element> ChildElements()
         {
             foreach (Node n in ChildNodes)
                 if (n is Element) yield return (Element)n;
@@ -134,14 +134,16 @@ namespace agsXMPP.Xml.Dom
         }
 
         /// <summary>
-        /// Reads an enum written by member name (a number is accepted too). A missing or empty tag
-        /// gives the value -1; a name the enum does not have throws.
+        /// Reads an enum written by member name (exact case first, since names such as "Delete"
+        /// and "DELETE" can be different members; a number is accepted too). A missing or empty
+        /// tag gives the value -1; a name the enum does not have throws.
         /// </summary>
         public object GetTagEnum(string tagName, Type enumType)
         {
             string s = GetTag(tagName);
             if (string.IsNullOrEmpty(s)) return Enum.ToObject(enumType, -1);
-            return Enum.Parse(enumType, s.Trim(), true);
+            s = s.Trim();
+            return Enum.Parse(enumType, s, !Enum.IsDefined(enumType, s));
         }
 
         /// <summary>Sets the text of the named child element, adding it when absent; null removes it.</summary>
@@ -179,15 +181,6 @@ namespace agsXMPP.Xml.Dom
         {
             StringBuilder sb = new StringBuilder();
             WriteTo(sb, null);
-            return sb.ToString();
-        }
-
-        /// <summary>Opening tag only, with attributes, left open (for a stream header).</summary>
-        public string StartTag()
-        {
-            StringBuilder sb = new StringBuilder();
-            WriteStart(sb, null);
-            sb.Append('>');
             return sb.ToString();
         }
 

@@ -5,9 +5,9 @@ using System.Text;
 
 namespace agsXMPP.Xml.Dom
 {
-    public enum NodeType { Document, Element, Text }
+    public enum NodeType { Element, Text }
 
-    /// <summary>A node of an element tree; elements and the document hold children.</summary>
+    /// <summary>A node of an element tree; elements hold children.</summary>
     public abstract class Node
     {
         private readonly NodeList _childNodes;
