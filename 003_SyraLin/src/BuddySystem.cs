@@ -303,7 +303,7 @@ namespace SyraLin
                     // compare ignores case, but the medium must match exactly.
                     if (BuddyManager.GetMediumNameInfoForGroups(HttpUtility.HtmlDecode(buddyNodesList[i].Attributes["uname"].Value)).ToLower().Equals(buddy.medium_info.ToLower()))
                     {
-                        if (BuddyManager.GetMediumNameForGroups(HttpUtility.HtmlDecode(buddyNodesList[i].Attributes["uname"].Value)) == buddy.im_client)
+                        if ((Buddy.Medium)BuddyManager.GetMediumNameForGroups(HttpUtility.HtmlDecode(buddyNodesList[i].Attributes["uname"].Value)) == buddy.im_client)
                         {
                             // The groupname is returned raw, with no HtmlDecode, while the other
                             // lookups decode group names first, so an encoded name may not match

@@ -409,7 +409,7 @@ namespace SyraLin
                     {
                         // In the active view, callbacks with a non-zero HasRead are skipped
                         // entirely.
-                        if (cbCallbackOptions.SelectedItem.ToString() == this.strActiveCallback && _CallbackRequest.HasRead != 0)
+                        if (cbCallbackOptions.SelectedItem.ToString() == strActiveCallback && _CallbackRequest.HasRead != 0)
                         {
                             continue;
                         }

@@ -337,16 +337,16 @@ namespace SyraLin
 		{
 			if(AIMClient == null)
 				AIMClient = new AIM.OscarChatClient();
-			AIMClient.LoginStatus += new csammisrun.AIM.LoginStatusHandler(AIMClient_LoginStatus);
-			AIMClient.ContactListCompleted += new csammisrun.AIM.ContactListCompletedHandler(AIMClient_ContactListCompleted);
-			AIMClient.Message += new csammisrun.AIM.MessageHandler(AIMClient_Message);
-			AIMClient.PresenceUpdate += new csammisrun.AIM.PresenceUpdateHandler(AIMClient_PresenceUpdate);
-			AIMClient.AuthRequest += new csammisrun.AIM.AuthorizationRequestHandler(AIMClient_AuthRequest);
-			AIMClient.AuthResponse += new csammisrun.AIM.AuthorizationResponseHandler(AIMClient_AuthResponse);
-			AIMClient.FileTransferProgress += new csammisrun.AIM.FileProgressHandler(AIMClient_FileTransferProgress);
-			AIMClient.FileTransferCompleted += new csammisrun.AIM.FileCompletedHandler(AIMClient_FileTransferCompleted);
-			AIMClient.FileTransferRequest += new csammisrun.AIM.FileRequestHandler(AIMClient_FileTransferRequest);
-			AIMClient.FileTransferCancelled += new csammisrun.AIM.FileCancelledHandler(AIMClient_FileTransferCancelled);
+			AIMClient.LoginStatus += new AIM.LoginStatusHandler(AIMClient_LoginStatus);
+			AIMClient.ContactListCompleted += new AIM.ContactListCompletedHandler(AIMClient_ContactListCompleted);
+			AIMClient.Message += new AIM.MessageHandler(AIMClient_Message);
+			AIMClient.PresenceUpdate += new AIM.PresenceUpdateHandler(AIMClient_PresenceUpdate);
+			AIMClient.AuthRequest += new AIM.AuthorizationRequestHandler(AIMClient_AuthRequest);
+			AIMClient.AuthResponse += new AIM.AuthorizationResponseHandler(AIMClient_AuthResponse);
+			AIMClient.FileTransferProgress += new AIM.FileProgressHandler(AIMClient_FileTransferProgress);
+			AIMClient.FileTransferCompleted += new AIM.FileCompletedHandler(AIMClient_FileTransferCompleted);
+			AIMClient.FileTransferRequest += new AIM.FileRequestHandler(AIMClient_FileTransferRequest);
+			AIMClient.FileTransferCancelled += new AIM.FileCancelledHandler(AIMClient_FileTransferCancelled);
 		}
 
 		/// <summary>
@@ -357,16 +357,16 @@ namespace SyraLin
 		{
 			if(AIMClient == null) return;
 
-			AIMClient.LoginStatus -= new csammisrun.AIM.LoginStatusHandler(AIMClient_LoginStatus);
-			AIMClient.ContactListCompleted -= new csammisrun.AIM.ContactListCompletedHandler(AIMClient_ContactListCompleted);
-			AIMClient.Message -= new csammisrun.AIM.MessageHandler(AIMClient_Message);
-			AIMClient.PresenceUpdate -= new csammisrun.AIM.PresenceUpdateHandler(AIMClient_PresenceUpdate);
-			AIMClient.AuthRequest -= new csammisrun.AIM.AuthorizationRequestHandler(AIMClient_AuthRequest);
-			AIMClient.AuthResponse -= new csammisrun.AIM.AuthorizationResponseHandler(AIMClient_AuthResponse);
-			AIMClient.FileTransferProgress -= new csammisrun.AIM.FileProgressHandler(AIMClient_FileTransferProgress);
-			AIMClient.FileTransferCompleted -= new csammisrun.AIM.FileCompletedHandler(AIMClient_FileTransferCompleted);
-			AIMClient.FileTransferRequest -= new csammisrun.AIM.FileRequestHandler(AIMClient_FileTransferRequest);
-			AIMClient.FileTransferCancelled -= new csammisrun.AIM.FileCancelledHandler(AIMClient_FileTransferCancelled);
+			AIMClient.LoginStatus -= new AIM.LoginStatusHandler(AIMClient_LoginStatus);
+			AIMClient.ContactListCompleted -= new AIM.ContactListCompletedHandler(AIMClient_ContactListCompleted);
+			AIMClient.Message -= new AIM.MessageHandler(AIMClient_Message);
+			AIMClient.PresenceUpdate -= new AIM.PresenceUpdateHandler(AIMClient_PresenceUpdate);
+			AIMClient.AuthRequest -= new AIM.AuthorizationRequestHandler(AIMClient_AuthRequest);
+			AIMClient.AuthResponse -= new AIM.AuthorizationResponseHandler(AIMClient_AuthResponse);
+			AIMClient.FileTransferProgress -= new AIM.FileProgressHandler(AIMClient_FileTransferProgress);
+			AIMClient.FileTransferCompleted -= new AIM.FileCompletedHandler(AIMClient_FileTransferCompleted);
+			AIMClient.FileTransferRequest -= new AIM.FileRequestHandler(AIMClient_FileTransferRequest);
+			AIMClient.FileTransferCancelled -= new AIM.FileCancelledHandler(AIMClient_FileTransferCancelled);
 			AIMClient = null;
 		}
 
@@ -514,7 +514,7 @@ namespace SyraLin
 								break;
 							}
 
-							case csammisrun.AIM.OscarPresence.Online:
+							case AIM.OscarPresence.Online:
 							{
 								ChangeTreeMediumStatusIcon(eachNode, frmMainhWnd.TreeMediumStatusIcon.Online);
 								((Buddy)eachNode.Key).contact_object = buddy;
@@ -523,7 +523,7 @@ namespace SyraLin
 								break;
 							}
 							
-							case csammisrun.AIM.OscarPresence.Offline:
+							case AIM.OscarPresence.Offline:
 							{
 								ChangeTreeMediumStatusIcon(eachNode, frmMainhWnd.TreeMediumStatusIcon.Offline);
 								((Buddy)eachNode.Key).contact_object = null;
@@ -532,7 +532,7 @@ namespace SyraLin
 								break;
 							}
 
-							case csammisrun.AIM.OscarPresence.None:
+							case AIM.OscarPresence.None:
 							{
 								ChangeTreeMediumStatusIcon(eachNode, frmMainhWnd.TreeMediumStatusIcon.Offline);
 								((Buddy)eachNode.Key).contact_object = null;
@@ -823,16 +823,16 @@ namespace SyraLin
 		{
 			if(ICQClient == null)
 				ICQClient = new AIM.OscarChatClient();
-			ICQClient.LoginStatus += new csammisrun.AIM.LoginStatusHandler(ICQClient_LoginStatus);
-			ICQClient.ContactListCompleted += new csammisrun.AIM.ContactListCompletedHandler(ICQClient_ContactListCompleted);
-			ICQClient.Message += new csammisrun.AIM.MessageHandler(ICQClient_Message);
-			ICQClient.PresenceUpdate += new csammisrun.AIM.PresenceUpdateHandler(ICQClient_PresenceUpdate);
-			ICQClient.AuthRequest += new csammisrun.AIM.AuthorizationRequestHandler(ICQClient_AuthRequest);
-			ICQClient.AuthResponse += new csammisrun.AIM.AuthorizationResponseHandler(ICQClient_AuthResponse);
-			ICQClient.FileTransferProgress += new csammisrun.AIM.FileProgressHandler(ICQClient_FileTransferProgress);
-			ICQClient.FileTransferCompleted += new csammisrun.AIM.FileCompletedHandler(ICQClient_FileTransferCompleted);
-			ICQClient.FileTransferRequest += new csammisrun.AIM.FileRequestHandler(ICQClient_FileTransferRequest);
-			ICQClient.FileTransferCancelled += new csammisrun.AIM.FileCancelledHandler(ICQClient_FileTransferCancelled);
+			ICQClient.LoginStatus += new AIM.LoginStatusHandler(ICQClient_LoginStatus);
+			ICQClient.ContactListCompleted += new AIM.ContactListCompletedHandler(ICQClient_ContactListCompleted);
+			ICQClient.Message += new AIM.MessageHandler(ICQClient_Message);
+			ICQClient.PresenceUpdate += new AIM.PresenceUpdateHandler(ICQClient_PresenceUpdate);
+			ICQClient.AuthRequest += new AIM.AuthorizationRequestHandler(ICQClient_AuthRequest);
+			ICQClient.AuthResponse += new AIM.AuthorizationResponseHandler(ICQClient_AuthResponse);
+			ICQClient.FileTransferProgress += new AIM.FileProgressHandler(ICQClient_FileTransferProgress);
+			ICQClient.FileTransferCompleted += new AIM.FileCompletedHandler(ICQClient_FileTransferCompleted);
+			ICQClient.FileTransferRequest += new AIM.FileRequestHandler(ICQClient_FileTransferRequest);
+			ICQClient.FileTransferCancelled += new AIM.FileCancelledHandler(ICQClient_FileTransferCancelled);
 		}
 
 		/// <summary>
@@ -845,16 +845,16 @@ namespace SyraLin
 			{
 				if(ICQClient == null) return;
 
-				ICQClient.LoginStatus -= new csammisrun.AIM.LoginStatusHandler(ICQClient_LoginStatus);
-				ICQClient.ContactListCompleted -= new csammisrun.AIM.ContactListCompletedHandler(ICQClient_ContactListCompleted);
-				ICQClient.Message -= new csammisrun.AIM.MessageHandler(ICQClient_Message);
-				ICQClient.PresenceUpdate -= new csammisrun.AIM.PresenceUpdateHandler(ICQClient_PresenceUpdate);
-				ICQClient.AuthRequest -= new csammisrun.AIM.AuthorizationRequestHandler(ICQClient_AuthRequest);
-				ICQClient.AuthResponse -= new csammisrun.AIM.AuthorizationResponseHandler(ICQClient_AuthResponse);
-				ICQClient.FileTransferProgress -= new csammisrun.AIM.FileProgressHandler(ICQClient_FileTransferProgress);
-				ICQClient.FileTransferCompleted -= new csammisrun.AIM.FileCompletedHandler(ICQClient_FileTransferCompleted);
-				ICQClient.FileTransferRequest -= new csammisrun.AIM.FileRequestHandler(ICQClient_FileTransferRequest);
-				ICQClient.FileTransferCancelled -= new csammisrun.AIM.FileCancelledHandler(ICQClient_FileTransferCancelled);
+				ICQClient.LoginStatus -= new AIM.LoginStatusHandler(ICQClient_LoginStatus);
+				ICQClient.ContactListCompleted -= new AIM.ContactListCompletedHandler(ICQClient_ContactListCompleted);
+				ICQClient.Message -= new AIM.MessageHandler(ICQClient_Message);
+				ICQClient.PresenceUpdate -= new AIM.PresenceUpdateHandler(ICQClient_PresenceUpdate);
+				ICQClient.AuthRequest -= new AIM.AuthorizationRequestHandler(ICQClient_AuthRequest);
+				ICQClient.AuthResponse -= new AIM.AuthorizationResponseHandler(ICQClient_AuthResponse);
+				ICQClient.FileTransferProgress -= new AIM.FileProgressHandler(ICQClient_FileTransferProgress);
+				ICQClient.FileTransferCompleted -= new AIM.FileCompletedHandler(ICQClient_FileTransferCompleted);
+				ICQClient.FileTransferRequest -= new AIM.FileRequestHandler(ICQClient_FileTransferRequest);
+				ICQClient.FileTransferCancelled -= new AIM.FileCancelledHandler(ICQClient_FileTransferCancelled);
 				ICQClient = null;
 			}
 			finally

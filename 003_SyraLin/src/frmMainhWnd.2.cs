@@ -55,7 +55,7 @@ namespace SyraLin
 			System.Windows.Forms.Timer timerAutoLogin = new System.Windows.Forms.Timer();
 			System.Windows.Forms.Timer timerMovingGraph = new System.Windows.Forms.Timer();
 
-			GraphItems _GraphItems = new SyraLin.Objects.GraphItems();
+			GraphItems _GraphItems = new GraphItems();
 			System.DateTime currentDate = new System.DateTime(0);
 			System.Collections.ArrayList MgArrayList = new System.Collections.ArrayList();
 

@@ -12,7 +12,7 @@ namespace SyraLin
     {
         //Server State
         //Reconnect IM
-        static int reconnectStatus = Convert.ToInt32(CSAPIOBJRef.UserPresence.Available);
+        int reconnectStatus = Convert.ToInt32(CSAPIOBJRef.UserPresence.Available);
         public static string[] timesUnavailable = new string[3];
 
         static bool isFirstLoad = true;

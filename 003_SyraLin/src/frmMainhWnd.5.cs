@@ -828,32 +828,32 @@ namespace SyraLin
 
 				switch ( ((Buddy)node.Key).im_client )
 				{
-					case SyraLin.Objects.Buddy.Medium.MSNUser:
+					case Buddy.Medium.MSNUser:
 					{
 						HandleMSN_TreeItems( node );
 						break;
 					}
-					case SyraLin.Objects.Buddy.Medium.JabberUser:
+					case Buddy.Medium.JabberUser:
 					{
 						HandleJabber_TreeItems( node );
 						break;
 					}
-					case SyraLin.Objects.Buddy.Medium.AIMUser:
+					case Buddy.Medium.AIMUser:
 					{
 						HandleAIM_TreeItems( node );
 						break;
 					}
-					case SyraLin.Objects.Buddy.Medium.GoogleUser:
+					case Buddy.Medium.GoogleUser:
 					{
 						HandleGoogle_TreeItems( node );
 						break;
 					}
-					case SyraLin.Objects.Buddy.Medium.YahooUser:
+					case Buddy.Medium.YahooUser:
 					{
 						HandleYahoo_TreeItems( node );
 						break;
 					}
-					case SyraLin.Objects.Buddy.Medium.ICQUser:
+					case Buddy.Medium.ICQUser:
 					{
 						HandleICQ_TreeItems( node );
 						break;
@@ -991,12 +991,12 @@ namespace SyraLin
 					// file has no effect.
 					switch ( ((Buddy)node.Key).im_client )
 					{
-						case SyraLin.Objects.Buddy.Medium.AIMUser:
+						case Buddy.Medium.AIMUser:
 						{
 							AIMClient.SendFileTransferRequest( ((AIM.Contact)((Buddy)node.Key).contact_object).Name, file_dialog.FileName );
 							break;
 						}
-						case SyraLin.Objects.Buddy.Medium.ICQUser:
+						case Buddy.Medium.ICQUser:
 						{
 							ICQClient.SendFileTransferRequest( ((AIM.Contact)((Buddy)node.Key).contact_object).Name, file_dialog.FileName );
 							break;

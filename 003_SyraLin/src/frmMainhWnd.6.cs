@@ -37,7 +37,6 @@ using agsXMPP.protocol.iq.roster;
 using agsXMPP.protocol.iq.disco;
 using dotnetCHARTING.WinForms;
 using dotnetCHARTING;
-using OscarLib;
 using Keyoti.RapidSpell.RapidSpellSharedComponents.Dictionary;
 using Keyoti.RapidSpell.RapidSpellSharedComponents.Common;
 using Keyoti.RapidSpell.RapidSpellSharedComponents.EditBoxControls.RichTextBox;

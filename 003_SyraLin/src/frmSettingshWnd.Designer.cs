@@ -33,7 +33,7 @@ namespace SyraLin
             // 
             // imgListMediums
             // 
-            this.imgListMediums.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgListMediums.ImageStream")));
+            this.imgListMediums.Images.AddStrip(new System.Drawing.Bitmap(16 * 10, 16)); // blank placeholders: the list art is missing
             this.imgListMediums.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(228)))));
             this.imgListMediums.Images.SetKeyName(0, "");
             this.imgListMediums.Images.SetKeyName(1, "");

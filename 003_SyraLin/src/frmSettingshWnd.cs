@@ -179,7 +179,7 @@ namespace SyraLin
         {
             try
             {
-               panelSettingsContainer.Controls.Clear();
+               ClearSettingsContainer();
 
                 this.SuspendLayout();
 
@@ -211,7 +211,7 @@ namespace SyraLin
         {
             try
             {
-                panelSettingsContainer.Controls.Clear();
+                ClearSettingsContainer();
 
                 this.SuspendLayout();
 
@@ -237,7 +237,7 @@ namespace SyraLin
         {
             try
             {
-                panelSettingsContainer.Controls.Clear();
+                ClearSettingsContainer();
 
                 this.SuspendLayout();
 
@@ -308,7 +308,7 @@ namespace SyraLin
         /// </summary>
         protected void HandleSettingSwitchPanel(InitialSettingsForm PanelToLoadFirst, bool calledFromWelcomeScreen)
         {
-            panelSettingsContainer.Controls.Clear();
+            ClearSettingsContainer();
 
             this.SuspendLayout();
 
@@ -529,26 +529,14 @@ namespace SyraLin
 
                         _SettingsCallbacks.Show();
                     }
+                    AddCallbackMessagesPanel();
                     break;
-				// Canned category management reuses the greetings control and field, so
-				// _SettingsGreetings also points at this instance.
 				case InitialSettingsForm.ManageCannedCategories:
-                    if (MainForm != null)
-                    {
-                        _SettingsGreetings = new ctlSettings_GreetingsResponsesMgmt(MainForm);
-                        _SettingsGreetings.Dock = DockStyle.Fill;
-                        panelSettingsContainer.Controls.Add(_SettingsGreetings);
+                    _SettingsCategoriesManage = new ctlSettings_ManageCannedMsgCategoriesMgmt(MainForm != null ? MainForm : MainConsole);
+                    _SettingsCategoriesManage.Dock = DockStyle.Fill;
+                    panelSettingsContainer.Controls.Add(_SettingsCategoriesManage);
 
-                        _SettingsGreetings.Show();
-                    }
-                    else
-                    {
-                        _SettingsGreetings = new ctlSettings_GreetingsResponsesMgmt(MainConsole);
-                        _SettingsGreetings.Dock = DockStyle.Fill;
-                        panelSettingsContainer.Controls.Add(_SettingsGreetings);
-
-                        _SettingsGreetings.Show();
-                    }
+                    _SettingsCategoriesManage.Show();
                     break;
 				case InitialSettingsForm.BlockedIPs:
                     if (MainForm != null)
@@ -650,6 +638,41 @@ namespace SyraLin
             }
 
             this.ResumeLayout();
+        }
+
+        /// <summary>
+        /// Removes and disposes the panels shown, so a replaced panel stops listening to the
+        /// client's events.
+        /// </summary>
+        private void ClearSettingsContainer()
+        {
+            Control[] shown = new Control[panelSettingsContainer.Controls.Count];
+            panelSettingsContainer.Controls.CopyTo(shown, 0);
+            panelSettingsContainer.Controls.Clear();
+            foreach (Control panel in shown)
+                panel.Dispose();
+        }
+
+        /// <summary>
+        /// The callback page holds two tabs once signed in: the callbacks cached on this computer
+        /// and the deleted callback messages kept on the server, which need the connection.
+        /// </summary>
+        private void AddCallbackMessagesPanel()
+        {
+            if (MainForm == null || MainForm.CS_AGSXMPP_Client == null || MainForm.MyAuthItem == null) return;
+
+            System.Windows.Forms.TabControl tabs = new System.Windows.Forms.TabControl();
+            tabs.Dock = DockStyle.Fill;
+            System.Windows.Forms.TabPage cached = new System.Windows.Forms.TabPage("Callback Manager");
+            System.Windows.Forms.TabPage messages = new System.Windows.Forms.TabPage("Callback Messages");
+            panelSettingsContainer.Controls.Remove(_SettingsCallbacks);
+            cached.Controls.Add(_SettingsCallbacks);
+            ctrlSettings_CallbackMessagesMgmt callbackMessages = new ctrlSettings_CallbackMessagesMgmt(this, MainForm);
+            callbackMessages.Dock = DockStyle.Fill;
+            messages.Controls.Add(callbackMessages);
+            tabs.TabPages.Add(cached);
+            tabs.TabPages.Add(messages);
+            panelSettingsContainer.Controls.Add(tabs);
         }
 
         public void SwitchTo(InitialSettingsForm SettingPanel)

@@ -1,11 +1,12 @@
 // Stand-in for the SyraLin account web service proxy (SyraLin.syralin.accountservices.Index) in SyraLin's build.
 // Mail is not sent: each message is written as a .eml file to the outbox folder ($SYRALIN_OUTBOX, else
-// <local app data>/SyraLin/outbox). Accounts are read from (and CreateAccount appends to) the accounts
-// file ($SYRALIN_ACCOUNTS, else <local app data>/SyraLin/accounts.txt): one account a line,
-// "email<TAB>password[<TAB>more...]". Wallet, trial and feature purchases are billing and are refused.
+// <local app data>/SyraLin/outbox). Accounts are those of the SyraLin server stand-in's data file, named by
+// $SYRALIN_DATA (lines "account|ID|email|password|name|admin|parent site"). New accounts are made by that
+// server (oAccountCreate), not here. Wallet, trial and feature purchases are billing and are refused.
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Text;
 using SyraLin.WebServicesStandIn;
 
@@ -43,13 +44,12 @@ namespace SyraLin.syralin.accountservices
 
     public class Index : Component
     {
-        private static readonly object FileLock = new object();
+        private static readonly object Outbox = new object();
 
         public event SendEmailCompletedEventHandler SendEmailCompleted;
         public event CreateAccountCompletedEventHandler CreateAccountCompleted;
 
         private static string OutboxFolder { get { return StandIn.DataPath("SYRALIN_OUTBOX", "outbox"); } }
-        private static string AccountsFile { get { return StandIn.DataPath("SYRALIN_ACCOUNTS", "accounts.txt"); } }
 
         /// <summary>Writes the mail to the outbox; the completed event carries an error for a bad address.</summary>
         public void SendEmailAsync(string to, string body, string subject, bool isHtml)
@@ -58,44 +58,31 @@ namespace SyraLin.syralin.accountservices
                 (r, error, state) => { if (SendEmailCompleted != null) SendEmailCompleted(this, new AsyncCompletedEventArgs(error, false, state)); });
         }
 
+        /// <summary>Answers "false,&lt;reason&gt;": the account server stand-in makes accounts.</summary>
         public void CreateAccountAsync(string username, string password, string email, string domain, string securityQuestion,
             string securityAnswer, int accountMode, string resellerID, string phoneNumber, bool trial)
         {
-            StandIn.Run(null, () => CreateAccount(email, password),
+            StandIn.Run(null, () => IsAccount(email) == true ? "false,That email address already has an account."
+                : "false,Accounts are created through the SyraLin account server.",
                 (r, error, state) => { if (CreateAccountCompleted != null) CreateAccountCompleted(this, new CreateAccountCompletedEventArgs(r, error, state)); });
         }
 
-        /// <summary>Mails the stored password to a known account; false (and no mail) for an unknown one.</summary>
+        /// <summary>Mails a reminder to the address unless the server's data file is readable and has no such account.</summary>
         public bool ForgotPassword(string email)
         {
-            string[] account = FindAccount(email);
-            if (account == null) return false;
-            WriteMail(account[0], "SyraLin password reminder", "Your SyraLin password is: " + (account.Length > 1 ? account[1] : ""), false);
+            if (IsAccount(email) == false) return false;
+            WriteMail(email, "SyraLin password reminder", "A password reminder was requested for the SyraLin account " + email.Trim()
+                + ".\r\nThe SyraLin server keeps passwords encrypted; ask your account administrator to set a new one.", false);
             return true;
         }
 
-        private static string CreateAccount(string email, string password)
+        /// <summary>Whether the server's data file has the account; null when there is no data file to read.</summary>
+        private static bool? IsAccount(string email)
         {
-            lock (FileLock)
-            {
-                if (!IsAddress(email)) return "false,Please enter a valid email address.";
-                if (FindAccount(email) != null) return "false,An account already exists for " + email.Trim() + ".";
-                int id = File.Exists(AccountsFile) ? File.ReadAllLines(AccountsFile).Length + 1 : 1;
-                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(AccountsFile)));
-                File.AppendAllText(AccountsFile, email.Trim() + "\t" + password + "\t" + id + "\t" + id + Environment.NewLine);
-                return "true,UD:" + id + ",WEBID:" + id;
-            }
-        }
-
-        private static string[] FindAccount(string email)
-        {
-            if (email == null || !File.Exists(AccountsFile)) return null;
-            foreach (string line in File.ReadAllLines(AccountsFile))
-            {
-                string[] fields = line.Split('\t');
-                if (fields[0].Trim().Equals(email.Trim(), StringComparison.OrdinalIgnoreCase)) return fields;
-            }
-            return null;
+            string data = Environment.GetEnvironmentVariable("SYRALIN_DATA");
+            if (string.IsNullOrEmpty(data) || !File.Exists(data)) return null;
+            return File.ReadAllLines(data).Select(l => l.Split('|'))
+                .Any(f => f.Length > 2 && f[0] == "account" && f[2].Trim().Equals((email ?? "").Trim(), StringComparison.OrdinalIgnoreCase));
         }
 
         private static bool IsAddress(string address)
@@ -111,13 +98,13 @@ namespace SyraLin.syralin.accountservices
                 if (!IsAddress(address)) throw new ArgumentException("Invalid recipient address: '" + address + "'");
             StringBuilder mail = new StringBuilder();
             mail.Append("To: ").Append(to).Append("\r\nSubject: ").Append(subject)
-                .Append("\r\nDate: ").Append(DateTime.Now.ToString("r"))
+                .Append("\r\nDate: ").Append(DateTime.UtcNow.ToString("r"))
                 .Append("\r\nContent-Type: ").Append(isHtml ? "text/html" : "text/plain").Append("; charset=utf-8\r\n\r\n").Append(body);
-            lock (FileLock)
+            lock (Outbox)
             {
                 Directory.CreateDirectory(OutboxFolder);
                 string name = DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + "-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".eml";
-                File.WriteAllText(Path.Combine(OutboxFolder, name), mail.ToString(), Encoding.UTF8);
+                File.WriteAllText(Path.Combine(OutboxFolder, name), mail.ToString(), new UTF8Encoding(false));
             }
         }
     }

@@ -264,7 +264,7 @@ namespace SyraLin.Objects.CannedResponses
                 multiLineListBox1.Items.Clear();
                 // The loader fills the shared _Responses list, which is copied into the list box
                 // and then emptied so the next load starts fresh.
-                SyraLin.CS_ChatGreetings.LoadGreetingResponses(CS_ChatGreetings.Greetings.canned_responses);
+                CS_ChatGreetings.LoadGreetingResponses(CS_ChatGreetings.Greetings.canned_responses);
 
                 if (CS_ChatGreetings._Responses != null)
                 {

@@ -26,6 +26,7 @@ namespace SyraLin.Objects.Sounds
             SND_NODEFAULT = 0x0002,
             SND_LOOP = 0x0008,
             SND_NOSTOP = 0x0010,
+            SND_APPLICATION = 0x0080,
             SND_NOWAIT = 0x00002000,
             SND_FILENAME = 0x00020000,
             /// <summary>

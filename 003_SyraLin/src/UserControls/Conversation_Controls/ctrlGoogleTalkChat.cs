@@ -83,8 +83,8 @@ namespace SyraLin.UserControls.Conversation_Controls
                 {
                     _msgOut = new XihSolutions.DotMSN.TextMessage(txtOutgoing.Text);
 
-                    Message
-                        m = new Message
+                    agsXMPP.protocol.client.Message
+                        m = new agsXMPP.protocol.client.Message
                                 {
                                     Type = MessageType.chat,
                                     To = m_Jid,
@@ -97,8 +97,8 @@ namespace SyraLin.UserControls.Conversation_Controls
                 {
                     _msgOut = new XihSolutions.DotMSN.TextMessage(TranslateMessage(txtOutgoing.Text));
 
-                    Message
-                        m = new Message
+                    agsXMPP.protocol.client.Message
+                        m = new agsXMPP.protocol.client.Message
                                 {
                                     Type = MessageType.chat,
                                     To = m_Jid,
@@ -186,7 +186,7 @@ namespace SyraLin.UserControls.Conversation_Controls
             }
         }
 
-        private void GoogleMessageCallback(object sender, Message msg, object data)
+        private void GoogleMessageCallback(object sender, agsXMPP.protocol.client.Message msg, object data)
         {
             // agsXMPP may raise this off the UI thread. The call is re-posted to the control's
             // thread before any control is touched.

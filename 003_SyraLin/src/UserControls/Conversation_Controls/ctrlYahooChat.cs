@@ -128,7 +128,7 @@ namespace SyraLin.UserControls.Conversation_Controls
                     if (Settings.boolAllowSendingSounds)
                     {
                         Sounds.PlaySound(Settings.strOutgoingSounds, 0,
-                                         Convert.ToInt32(Sounds.PlaySoundFlags.Application | Sounds.PlaySoundFlags.Async));
+                                         Convert.ToInt32(Sounds.PlaySoundFlags.SND_APPLICATION | Sounds.PlaySoundFlags.SND_ASYNC));
                     }
                 SendInput(); // Sends Input 
                 txtOutgoing.SuspendLayout();
@@ -161,7 +161,7 @@ namespace SyraLin.UserControls.Conversation_Controls
                 if (Settings.boolAllowIncomingSounds)
                 {
                     Sounds.PlaySound(Settings.strIncomingSounds, 0,
-                                     Convert.ToInt32(Sounds.PlaySoundFlags.Application | Sounds.PlaySoundFlags.Async));
+                                     Convert.ToInt32(Sounds.PlaySoundFlags.SND_APPLICATION | Sounds.PlaySoundFlags.SND_ASYNC));
                 }
             // Cleared so later appends fall back to outgoing styling.
             _oIncomingMsg = null;

@@ -51,7 +51,7 @@ namespace SyraLin.UserControls.Setttings_Controls
             // 
             // imgList
             // 
-            this.imgList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgList.ImageStream")));
+            this.imgList.Images.AddStrip(new System.Drawing.Bitmap(16 * 1, 16)); // blank placeholders: the list art is missing
             this.imgList.TransparentColor = System.Drawing.Color.Transparent;
             this.imgList.Images.SetKeyName(0, "contacts_80.png");
             // 
@@ -273,7 +273,7 @@ namespace SyraLin.UserControls.Setttings_Controls
             // 
             // imgListMediums
             // 
-            this.imgListMediums.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgListMediums.ImageStream")));
+            this.imgListMediums.Images.AddStrip(new System.Drawing.Bitmap(16 * 10, 16)); // blank placeholders: the list art is missing
             this.imgListMediums.TransparentColor = System.Drawing.Color.FromArgb(255, 0, 228);
             this.imgListMediums.Images.SetKeyName(0, "");
             this.imgListMediums.Images.SetKeyName(1, "");

@@ -142,7 +142,7 @@ namespace SyraLin.UserControls.Setttings_Controls
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.Images.AddStrip(new System.Drawing.Bitmap(16 * 1, 16)); // blank placeholders: the list art is missing
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "icon_world.png");
             // 

@@ -162,7 +162,7 @@ namespace SyraLin.UserControls.Setttings_Controls
             // 
             // imgSignInAs
             // 
-            this.imgSignInAs.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgSignInAs.ImageStream")));
+            this.imgSignInAs.Images.AddStrip(new System.Drawing.Bitmap(16 * 4, 16)); // blank placeholders: the list art is missing
             this.imgSignInAs.TransparentColor = System.Drawing.Color.Transparent;
             this.imgSignInAs.Images.SetKeyName(0, "server_connection_offline.png");
             this.imgSignInAs.Images.SetKeyName(1, "status_unavailable.png");

@@ -101,7 +101,7 @@ namespace SyraLin.UserControls.Setttings_Controls
             // 
             // imgSettingImages
             // 
-            this.imgSettingImages.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgSettingImages.ImageStream")));
+            this.imgSettingImages.Images.AddStrip(new System.Drawing.Bitmap(16 * 18, 16)); // blank placeholders: the list art is missing
             this.imgSettingImages.TransparentColor = System.Drawing.Color.Transparent;
             this.imgSettingImages.Images.SetKeyName(0, "connections_64.png");
             this.imgSettingImages.Images.SetKeyName(1, "alerts_64.png");

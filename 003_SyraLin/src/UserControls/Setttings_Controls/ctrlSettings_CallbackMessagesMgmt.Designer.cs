@@ -6,6 +6,8 @@ namespace SyraLin.UserControls.Setttings_Controls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && MainForm != null && MainForm.CS_AGSXMPP_Client != null)
+                MainForm.CS_AGSXMPP_Client.GetDeletedCallBackList -= new SyraLin.ClientAPI.ClientP.dgGetDeletedCallBackList(CS_AGSXMPP_Client_GetDeletedCallBackList);
             if (disposing && (components != null))
             {
                 components.Dispose();
