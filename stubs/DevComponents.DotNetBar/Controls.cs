@@ -29,39 +29,68 @@ namespace DevComponents.DotNetBar
         protected override void OnMouseLeave(EventArgs e) { if (hoverImage != null && Image == hoverImage) Image = normalImage; base.OnMouseLeave(e); }
     }
 
-    /// <summary>Label that shows DotNetBar text markup (&lt;b&gt;, &lt;br/&gt;, &lt;a href&gt;); links raise MarkupLinkClick.</summary>
-    public class LabelX : LinkLabel
+    /// <summary>Label that shows DotNetBar text markup (&lt;b&gt;, &lt;br/&gt;, &lt;a href&gt;); links raise MarkupLinkClick.
+    /// It draws its own text: Mono's labels clip aligned text, or text taller than the label, to nothing.</summary>
+    public class LabelX : Label
     {
         StringAlignment h = StringAlignment.Near, v = StringAlignment.Center;
-        string markup;
-        readonly List<string> hrefs = new List<string>();
-        public LabelX() { Links.Clear(); }
+        string markup, plain = "";
+        readonly List<LinkLabel.Link> links = new List<LinkLabel.Link>();
         public bool WordWrap { get; set; }
         public eBorderSide BorderSide { get; set; }
         public eBorderType BorderType { get; set; }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
-        public StringAlignment TextAlignment { get { return h; } set { h = value; Align(); } }
-        public StringAlignment TextLineAlignment { get { return v; } set { v = value; Align(); } }
+        public StringAlignment TextAlignment { get { return h; } set { h = value; Invalidate(); } }
+        public StringAlignment TextLineAlignment { get { return v; } set { v = value; Invalidate(); } }
         public event MarkupLinkClickEventHandler MarkupLinkClick;
-        void Align() { TextAlign = (ContentAlignment)((1 << (int)h) << (4 * (int)v)); }
 
         public override string Text
         {
             get { return markup ?? base.Text; }
-            set
+            set { markup = value; links.Clear(); plain = Markup.Apply(value, links) ?? ""; base.Text = plain; Invalidate(); }
+        }
+        StringFormat Format() { return new StringFormat { Alignment = h, LineAlignment = v, FormatFlags = StringFormatFlags.NoClip | (WordWrap ? 0 : StringFormatFlags.NoWrap) }; }
+        /// <summary>The text's box: the client area less padding, at least one line tall (centred when the label is lower).</summary>
+        RectangleF Box()
+        {
+            Rectangle r = ClientRectangle; r = new Rectangle(r.X + Padding.Left, r.Y + Padding.Top, r.Width - Padding.Horizontal, r.Height - Padding.Vertical);
+            float line = Font.GetHeight();
+            return r.Height >= line ? r : new RectangleF(r.X, r.Y + (r.Height - line) / 2, r.Width, line);
+        }
+        Region[] LinkRegions(Graphics g, StringFormat f)
+        {
+            if (links.Count == 0) return new Region[0];
+            f.SetMeasurableCharacterRanges(links.ConvertAll(l => new CharacterRange(l.Start, l.Length)).ToArray());
+            return g.MeasureCharacterRanges(plain, Font, Box(), f);
+        }
+        int LinkAt(Point p)
+        {
+            using (Graphics g = CreateGraphics()) using (StringFormat f = Format())
             {
-                markup = value;
-                List<Link> links = new List<Link>();
-                base.Text = Markup.Apply(value, links);
-                Links.Clear(); hrefs.Clear();
-                foreach (Link l in links) { Links.Add(l.Start, l.Length, l.LinkData); hrefs.Add((string)l.Description); }
+                Region[] r = LinkRegions(g, f);
+                for (int i = 0; i < r.Length; i++) if (r[i].IsVisible(p)) return i;
+            }
+            return -1;
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            using (StringFormat f = Format()) using (Brush fore = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText), link = new SolidBrush(Color.Blue))
+            {
+                e.Graphics.DrawString(plain, Font, fore, Box(), f);
+                foreach (Region r in LinkRegions(e.Graphics, f)) { e.Graphics.Clip = r; e.Graphics.DrawString(plain, Font, link, Box(), f); }
             }
         }
-        protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e)
+        public override Size GetPreferredSize(Size proposed)
         {
-            base.OnLinkClicked(e);
-            int i = Links.IndexOf(e.Link);
-            if (MarkupLinkClick != null && i >= 0) MarkupLinkClick(this, new MarkupLinkClickEventArgs(e.Link.LinkData as string, hrefs[i]));
+            using (Bitmap b = new Bitmap(1, 1)) using (Graphics g = Graphics.FromImage(b)) using (StringFormat f = Format())
+                return Size.Ceiling(g.MeasureString(plain, Font, WordWrap && proposed.Width > 0 ? proposed.Width - Padding.Horizontal : int.MaxValue, f)) + Padding.Size;
+        }
+        protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); if (links.Count > 0) Cursor = LinkAt(e.Location) >= 0 ? Cursors.Hand : Cursors.Default; }
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            int i = LinkAt(e.Location);
+            if (i >= 0 && MarkupLinkClick != null) MarkupLinkClick(this, new MarkupLinkClickEventArgs((string)links[i].LinkData, links[i].Description));
         }
     }
 
@@ -147,7 +176,7 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>Vertical list of groups; clicking a group header folds it.</summary>
-    public class ExplorerBar : ItemHost
+    public class ExplorerBar : ItemHost, ISupportInitialize
     {
         public ExplorerBar() { Strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow; }
         public SubItemsCollection Groups { get { return Items; } }
@@ -156,6 +185,8 @@ namespace DevComponents.DotNetBar
         public ImageList Images { get; set; }
         public eExplorerBarStockStyle StockStyle { get; set; }
         public bool ThemeAware { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class PanelEx : Panel
@@ -168,23 +199,42 @@ namespace DevComponents.DotNetBar
     public class DockSite : Panel { }
     public class PanelDockContainer : Panel { }
     public class DotNetBarManager : Component { }
-    public class NavigationPane : Panel { }
-    public class NavigationPanePanel : Panel { }
+
+    /// <summary>Buttons (Items) docked at the bottom; the NavigationPanePanel whose ParentItem is the checked button is shown.</summary>
+    public class NavigationPane : ItemHost
+    {
+        public NavigationPane()
+        {
+            Strip.Dock = DockStyle.Bottom; Strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
+            Items.Changed += delegate { foreach (BaseItem i in Items) { i.Click -= Pick; i.Click += Pick; } };
+        }
+        void Pick(object sender, EventArgs e) { foreach (BaseItem i in Items) if (i is ButtonItem) ((ButtonItem)i).Checked = i == sender; ShowChecked(); }
+        void ShowChecked()
+        {
+            foreach (Control c in Controls)
+                if (c is NavigationPanePanel) c.Visible = ((NavigationPanePanel)c).ParentItem is ButtonItem && ((ButtonItem)((NavigationPanePanel)c).ParentItem).Checked;
+        }
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (Strip != null) Controls.SetChildIndex(Strip, Controls.Count - 1); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ShowChecked(); }
+    }
+    public class NavigationPanePanel : Panel { public BaseItem ParentItem { get; set; } }
 
     /// <summary>A button of a BubbleBar tab.</summary>
     public class BubbleButton : Component
     {
         internal BubbleBar Bar; internal ToolStripButton View;
-        Image image; int imageIndex = -1;
+        Image image; int imageIndex = -1; string tooltip;
         public string Name { get; set; }
         public object Tag { get; set; }
         public Image Image { get { return image; } set { image = value; Sync(); } }
         public int ImageIndex { get { return imageIndex; } set { imageIndex = value; Sync(); } }
+        public string TooltipText { get { return tooltip; } set { tooltip = value; Sync(); } }
         public event ClickEventHandler Click;
         internal void OnClick() { if (Click != null) Click(this, new ClickEventArgs()); }
         internal void Sync()
         {
             if (View == null) return;
+            View.ToolTipText = tooltip;
             View.Image = image ?? (Bar != null && Bar.Images != null && imageIndex >= 0 && imageIndex < Bar.Images.Images.Count ? Bar.Images.Images[imageIndex] : null);
         }
     }

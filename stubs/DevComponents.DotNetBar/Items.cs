@@ -102,6 +102,8 @@ namespace DevComponents.DotNetBar
         public int SubItemsExpandWidth { get; set; }
         public bool AutoExpandOnClick { get; set; }
         public bool ShowSubItems { get; set; }
+        public bool AutoCheckOnClick { get; set; }
+        protected override void OnClick() { if (AutoCheckOnClick) Checked = !isChecked; base.OnClick(); }
 
         internal override ToolStripItem CreateView(bool inMenu)
         {

@@ -10,13 +10,13 @@ namespace DevComponents.DotNetBar
 {
     public class TabItem : Component
     {
-        string text; bool visible = true;
+        string text; bool visible = true; Control attached;
         internal TabControl Owner; internal ToolStripButton View;
         public TabItem() { }
         public TabItem(IContainer container) { if (container != null) container.Add(this); }
         public string Name { get; set; }
         public object Tag { get; set; }
-        public Control AttachedControl { get; set; }
+        public Control AttachedControl { get { return attached; } set { attached = value; if (Owner != null && value != null) value.Visible = Owner.SelectedTab == this; } }
         public string Text { get { return text; } set { text = value; if (View != null) View.Text = value; } }
         public bool Visible { get { return visible; } set { visible = value; if (View != null) View.Visible = value; } }
     }
@@ -30,10 +30,10 @@ namespace DevComponents.DotNetBar
         public void AddRange(TabItem[] items) { foreach (TabItem t in items) Add(t); }
     }
 
-    /// <summary>A row of tab buttons above the panels; the selected tab's AttachedControl is shown.</summary>
-    public class TabControl : Control
+    /// <summary>A row of tab buttons above the panels (kept last in Controls so it docks first); the selected tab's AttachedControl is shown.</summary>
+    public class TabControl : Control, ISupportInitialize
     {
-        readonly ToolStrip header = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None };
+        readonly ToolStrip header = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top };
         TabItem selected;
         public TabControl()
         {
@@ -45,6 +45,8 @@ namespace DevComponents.DotNetBar
         public eTabStripStyle Style { get; set; }
         public eTabLayoutType TabLayoutType { get; set; }
         public Font SelectedTabFont { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public TabItem SelectedTab { get { return selected; } set { Select(value); } }
         public TabControlPanel SelectedPanel
@@ -63,7 +65,6 @@ namespace DevComponents.DotNetBar
                 if (i.View != null) i.View.Checked = i == t;
                 if (i.AttachedControl != null) i.AttachedControl.Visible = i == t;
             }
-            if (t != null && t.AttachedControl != null) t.AttachedControl.BringToFront();
         }
         internal void Added(TabItem t, int index)
         {
@@ -83,12 +84,7 @@ namespace DevComponents.DotNetBar
         {
             base.OnControlAdded(e);
             foreach (TabItem i in Tabs) if (i.AttachedControl == e.Control) e.Control.Visible = i == selected;
-        }
-        protected override void OnLayout(LayoutEventArgs e)
-        {
-            header.SetBounds(0, 0, ClientSize.Width, header.PreferredSize.Height);
-            Padding = new Padding(0, header.Height, 0, 0);
-            base.OnLayout(e);
+            Controls.SetChildIndex(header, Controls.Count - 1);
         }
     }
 
@@ -262,6 +258,7 @@ namespace DevComponents.DotNetBar
         public int TooltipDuration { get; set; }
         public event SuperTooltipEventHandler BeforeTooltipDisplay;
         public event MarkupLinkClickEventHandler MarkupLinkClick;
+        public event EventHandler TooltipClosed;
 
         SuperTooltipInfo GetSuperTooltip(object o) { SuperTooltipInfo i; infos.TryGetValue(o, out i); return i; }
         public void SetSuperTooltip(object o, SuperTooltipInfo info)
@@ -310,7 +307,7 @@ namespace DevComponents.DotNetBar
         void HideTooltip()
         {
             if (hideTimer != null) { hideTimer.Dispose(); hideTimer = null; }
-            if (window != null) { window.Close(); window = null; }
+            if (window != null) { window.Close(); window = null; if (TooltipClosed != null) TooltipClosed(this, EventArgs.Empty); }
         }
     }
 }

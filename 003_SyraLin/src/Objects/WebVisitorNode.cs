@@ -26,8 +26,8 @@ namespace SyraLin.Objects
         }
 
         /// <summary>
-        /// The visit is measured from the arrival time to now. A negative part (clock skew between
-        /// server and console) shows as 0.
+        /// The visit is measured from the arrival time to now. A negative time (clock skew between
+        /// server and console) or a missing arrival time shows as 0.
         /// </summary>
         public static string GetNodeText(oWebVisitor visitor, DateTime now)
         {
@@ -35,8 +35,16 @@ namespace SyraLin.Objects
             {
                 return "";
             }
-            TimeSpan ts = now.Subtract(visitor.VisitArriveTimeDate);
-            if (ts < TimeSpan.Zero)
+            TimeSpan ts;
+            try
+            {
+                ts = now.Subtract(visitor.VisitArriveTimeDate);
+            }
+            catch
+            {
+                ts = TimeSpan.Zero; // an arrival time that does not parse
+            }
+            if (ts < TimeSpan.Zero || ts.TotalDays > 3650)
             {
                 ts = TimeSpan.Zero;
             }
