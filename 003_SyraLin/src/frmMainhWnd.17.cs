@@ -891,7 +891,7 @@ namespace SyraLin
                 this.ChangePresence(CSAPIOBJRef.UserPresence.Busy);
                 // reconnectStatus stores Busy as an int, so a reconnect can restore busy rather
                 // than online.
-                frmMainhWnd.reconnectStatus = Convert.ToInt32(CSAPIOBJRef.UserPresence.Busy);
+                reconnectStatus = Convert.ToInt32(CSAPIOBJRef.UserPresence.Busy);
 
                 //Unload Timer and restart
                 CheckForUnavailableTimer.Stop();

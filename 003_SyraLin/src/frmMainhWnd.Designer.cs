@@ -171,7 +171,7 @@ namespace SyraLin
 				{
 					if (sender != null)
 					{
-						_frmGraphs = new frmGraphs(this, AccessedFromTree: true);//Indicate the location of the signup.
+						_frmGraphs = new frmGraphs(this, true);//Indicate the location of the signup.
 						_frmGraphs.Show();
 					}
 					else if (_frmGraphs == null)

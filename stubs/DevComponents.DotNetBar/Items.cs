@@ -201,7 +201,7 @@ namespace DevComponents.DotNetBar
     {
         readonly ProgressBar bar = new ProgressBar();
         public int Value { get { return bar.Value; } set { bar.Value = value; } }
-        public int ChunkGradientAngle { get; set; }
+        public float ChunkGradientAngle { get; set; }
         public eMenuVisibility MenuVisibility { get; set; }
         public bool RecentlyUsed { get; set; }
         internal override ToolStripItem CreateView(bool inMenu) { return new ToolStripControlHost(bar); }
