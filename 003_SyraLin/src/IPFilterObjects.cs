@@ -91,7 +91,8 @@ namespace SyraLin
 						}
 						else if ( IPFilt.IP.IndexOf( "*" ) > -1 && WebVisitor.IP.StartsWith( IPFilt.IP.Replace( "*", "" ) ) )
 						{
-							ipIsVisible = false;
+							// A wildcard entry obeys its Hide box like an exact one.
+							ipIsVisible = !IPFilt.HideIP;
 							break;
 						}
 					}														

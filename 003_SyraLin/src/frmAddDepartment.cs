@@ -49,6 +49,13 @@ namespace SyraLin
         {
             
         }
+
+        // A closed form's handler would throw on the next reply and cut off the client's later handlers.
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            _MainForm.CS_AGSXMPP_Client.GetWebsitesForEditors -= CS_AGSXMPP_Client_GetWebsitesForEditors;
+            base.OnFormClosed(e);
+        }
         
         
         /// <summary>

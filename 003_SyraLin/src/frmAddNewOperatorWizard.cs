@@ -117,6 +117,14 @@ namespace SyraLin
             FormLoaded = true;
         }
 
+        // A closed form's handlers would throw on the next reply and cut off the client's later handlers.
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            MainForm.CS_AGSXMPP_Client.GetWebsitesForEditors -= CS_AGSXMPP_Client_GetWebsitesForEditors;
+            MainForm.CS_AGSXMPP_Client.GetDepartmentsForEditors -= CS_AGSXMPP_Client_GetDepartmentsForEditors;
+            base.OnFormClosed(e);
+        }
+
         #endregion
 
         //*************************************************

@@ -237,12 +237,24 @@ namespace SyraLin
         /// </summary>
         public void AddSiteAndDeptButtons_OperatorSeatsExplorerBar()
         {
+            AddSiteAndDeptButtons(null);
+        }
+
+        private void AddSiteAndDeptButtons(oFeatureOnDemand updated)
+        {
             grpOperatorSeats.SubItems.Clear();
             grpOperatorSeats.SubItems.Add(FeatureButton("btnOperators", "Operators", FeatureType.OperatorSeats, null, true));
-            if (FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.MultipleWebsiteSupport))
+            if (IsActive(FeatureOnDemandTypes.MultipleWebsiteSupport, updated))
                 grpOperatorSeats.SubItems.Add(FeatureButton("btnWebsites", "Websites (" + _WebsiteList.Count + ")", FeatureType.MultipleWebsiteSupport, null, true));
-            if (FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.DepartmentSupport))
+            if (IsActive(FeatureOnDemandTypes.DepartmentSupport, updated))
                 grpOperatorSeats.SubItems.Add(FeatureButton("btnDepartments", "Departments (" + _DepartmentList.Count + ")", FeatureType.DepartmentManager, null, true));
+        }
+
+        /// <summary>ClientP raises a feature's update before it replaces its own entry, so an entry just sent decides for its feature.</summary>
+        private static bool IsActive(FeatureOnDemandTypes type, oFeatureOnDemand updated)
+        {
+            if (updated == null || updated.ID != (int)type) return FeatureManager.IsActiveFeature((int)type);
+            return (updated.IsSubscribed && !updated.SubscriptionMarkedForCancellation) || (updated.IsOnTrial && !updated.TrialExpired);
         }
 
         /// <summary>Locks or frees the left bar while a page uploads or saves.</summary>
@@ -321,7 +333,7 @@ namespace SyraLin
 
         private void Client_UpdateFeatureOnDemand(oFeatureOnDemand fod)
         {
-            OnUi(AddSiteAndDeptButtons_OperatorSeatsExplorerBar);
+            OnUi(delegate { AddSiteAndDeptButtons(fod); });
         }
 
         private void frmFeatureContainer_FormClosed(object sender, FormClosedEventArgs e)

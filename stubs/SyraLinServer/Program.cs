@@ -63,6 +63,8 @@ namespace SyraLinServer
         static readonly Dictionary<string, List<Element>> Store = new Dictionary<string, List<Element>>();
         static readonly HashSet<string> B2B = new HashSet<string>();
         static readonly List<StreamWriter> Controls = new List<StreamWriter>();
+        static readonly HashSet<string> SettingUpdates = new HashSet<string> {
+            "QuantityUpdate", "UpdateFODValue", "UpdateStatus", "AutoChatStarterUpdate", "FODUPDATE_UPDATE", "AdmunUpdateOnFOD", "LiveLookPluginRequest", "Simple_Update" };
         static int NextId = 1000;
         static Timer ChatTimer;
 
@@ -187,7 +189,10 @@ namespace SyraLinServer
                 case "A oFeatureOnDemand":
                     oFeatureOnDemand f = Items("oFeatureOnDemand").Cast<oFeatureOnDemand>().FirstOrDefault(x => x.ID == ((oFeatureOnDemand)e).ID);
                     if (f == null) break;
-                    Print("billing: " + me.Email + " asked " + e.GetTag("FODUpdateStatus") + " for feature " + f.ID + "; it stays " + (f.IsSubscribed ? "paid" : f.IsOnTrial ? "on trial" : "unpaid"));
+                    // A paid or trial feature keeps a changed setting or quantity (seats, sites, on/off); billing changes nothing.
+                    string asked = e.GetTag("FODUpdateStatus") ?? "";
+                    if ((f.IsSubscribed || f.IsOnTrial) && SettingUpdates.Contains(asked)) f.FODValue = ((oFeatureOnDemand)e).FODValue;
+                    Print("billing: " + me.Email + " asked " + asked + " for feature " + f.ID + "; it stays " + (f.IsSubscribed ? "paid" : f.IsOnTrial ? "on trial" : "unpaid") + " with value " + f.FODValue);
                     c.Send(Set(Copy(f), "UpdateType", ObjectUpdateType.Update));
                     break;
                 case "A oWallet":
@@ -288,6 +293,7 @@ namespace SyraLinServer
             acc.Presence = (int)a.Presence == -1 ? UserPresence.Online : a.Presence;
             reply.UserID = acc.ID;
             reply.DisplayName = acc.Name;
+            reply.Password = acc.Password;
             reply.IsAdmin = acc.Admin;
             reply.EnableIM = true;
             reply.Presence = acc.Presence;

@@ -82,6 +82,15 @@ namespace SyraLin.ClientAPI
             _oChatRequest = oChatRequest;
             _LastUpdated = DateTime.Now;
         }
+
+        /// <summary>
+        /// Stale once nothing has been heard about the request for more than 40 seconds (the whole
+        /// span, not only its seconds part).
+        /// </summary>
+        internal bool IsStale(DateTime now)
+        {
+            return now.Subtract(_LastUpdated).TotalSeconds > 40;
+        }
         #endregion
 
         /// <summary>
@@ -97,12 +106,7 @@ namespace SyraLin.ClientAPI
             
             // do this before the if and the else
 
-            DateTime dtNow = System.DateTime.Now;
-
-            TimeSpan ti;
-            ti = dtNow.Subtract(this._LastUpdated);
-
-            if (ti.Seconds > 40)
+            if (IsStale(System.DateTime.Now))
             {
                 // The timer stays disabled after this, so the stale event is raised once per
                 // instance.

@@ -58,7 +58,7 @@ namespace SyraLin.Objects.CannedResponses
 						if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_Greetings.xml") == true)
 						{
 							XmlDocument doc = new XmlDocument();
-							doc.Load(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_Greetings.xml");
+							doc.LoadXml(File.ReadAllText(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_Greetings.xml"));
 							
 							XmlNodeList nodes = doc.SelectNodes("//greetingresponses//response");
 							for (int k = 0; k < nodes.Count; k++)
@@ -120,7 +120,7 @@ namespace SyraLin.Objects.CannedResponses
 						if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_Responses.xml") == true)
 						{
 							XmlDocument doc = new XmlDocument();
-							doc.Load(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_Responses.xml");
+							doc.LoadXml(File.ReadAllText(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_Responses.xml"));
 							
 							XmlNodeList nodes = doc.SelectNodes("//cannedresponses//response");
 							for (int k = 0; k < nodes.Count; k++)
@@ -195,7 +195,7 @@ namespace SyraLin.Objects.CannedResponses
 						if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_msgs_categories.xml") == true)
 						{
 							XmlDocument doc = new XmlDocument();
-							doc.Load(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_msgs_categories.xml");
+							doc.LoadXml(File.ReadAllText(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_msgs_categories.xml"));
 							
 							// LOAD DEFAULT CATEGORIES
 							XmlNodeList nodesDefaultCategories = doc.SelectNodes("//messageslist//categories//defaultcategories//category");
@@ -448,7 +448,7 @@ namespace SyraLin.Objects.CannedResponses
 						if (File.Exists(strPath) == true && ds != null)
 						{
 							XmlDocument docm = new XmlDocument();
-							docm.Load(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_msgs_categories.xml");
+							docm.LoadXml(File.ReadAllText(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_msgs_categories.xml"));
 							
 							XmlNodeList msgNodes = docm.SelectNodes("//messageslist//messages//message");
 							
@@ -501,7 +501,7 @@ namespace SyraLin.Objects.CannedResponses
 						if (File.Exists(strPath) == true && ds != null)
 						{
 							XmlDocument doc = new XmlDocument();
-							doc.Load(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_msgs_categories.xml");
+							doc.LoadXml(File.ReadAllText(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_msgs_categories.xml"));
 							XmlNodeList customcatNodes = doc.SelectNodes("//messageslist//categories//customcategories//category");
 
 							foreach (XmlNode n in customcatNodes)

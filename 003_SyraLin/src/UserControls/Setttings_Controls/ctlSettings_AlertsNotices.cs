@@ -140,7 +140,7 @@ public ctlSettings_AlertsNotices(frmMainhWnd _MainForm)
 
         // Non-admins get the round robin and interval controls hidden. LoadWebSites is not called
         // for them, so the website combos stay empty.
-        if (!MainForm.MyAuthItem.IsAdmin)
+        if (MainForm == null || MainForm.MyAuthItem == null || !MainForm.MyAuthItem.IsAdmin)
         {
             lblChatReqInterval.Visible = false;
             intervalUpDown.Visible = false;

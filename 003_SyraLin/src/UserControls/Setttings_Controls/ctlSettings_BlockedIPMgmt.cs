@@ -312,6 +312,9 @@ namespace SyraLin.UserControls.Setttings_Controls
                 return;
             }
             _Client.DeleteBlockedIPs(list);
+            // A reply listing no IPs raises nothing, so the unblocked rows go at once.
+            foreach (ListViewItem item in lvBlockedIPs.CheckedItems)
+                lvBlockedIPs.Items.Remove(item);
             _Client.GetBlockedIPs();
         }
 
