@@ -112,10 +112,9 @@ namespace SyraLin
                             string[] Parts = null;
                             for (int i = 0; i < args.Length; i++)
                             {
-                               // Matching is by substring anywhere in the upper-cased argument, so
-                               // tests run in order A:, WC:, WV:. Any argument that contains "A:",
-                               // including "WA:x:1", is taken as the account server.
-                               if (args[i].ToUpper().IndexOf("A:") > -1)
+                               // Each argument is matched by its key at the start (upper-cased), so
+                               // a host ending in "a" ("WC:cs-beta:5222") is not the account server.
+                               if (args[i].ToUpper().StartsWith("A:"))
                                {
                                    // The expected form is KEY:host:port, for example
                                    // "A:host:8080", which gives Parts[1] = "host" and Parts[2] =
@@ -128,7 +127,7 @@ namespace SyraLin
                                        Settings.mAccountServer_PORT = Convert.ToInt32(Parts[2]);
                                    }
                                }
-                               else if (args[i].ToUpper().IndexOf("WC:") > -1)
+                               else if (args[i].ToUpper().StartsWith("WC:"))
                                {
                                    Parts = args[i].Split(Convert.ToChar(":"));
                                    if (Parts != null)
@@ -137,7 +136,7 @@ namespace SyraLin
                                        Settings.mWebChatServer_PORT = Convert.ToInt32(Parts[2]);
                                    }
                                }
-                                else if (args[i].ToUpper().IndexOf("WV:") > -1)
+                                else if (args[i].ToUpper().StartsWith("WV:"))
                                {
                                    Parts = args[i].Split(Convert.ToChar(":"));
                                    if (Parts != null)

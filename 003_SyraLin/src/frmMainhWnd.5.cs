@@ -612,7 +612,11 @@ namespace SyraLin
 			addRemoveJabberContact.Enabled = false;
 			bJabberConnected = false;
 
+			// The stream is closed too, so contacts see the account go offline. The field is
+			// cleared first, so the close event finds no connection to act on.
+			XmppClientConnection closing = jabber;
 			jabber = null;
+			try { if (closing != null) closing.Close(); } catch { }
 
 			ChangeMediumStatus( TreeItem.Item_Type.JabberUser, Medium_Status.Offline );
 		}

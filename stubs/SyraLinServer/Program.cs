@@ -66,6 +66,7 @@ namespace SyraLinServer
         static readonly HashSet<string> SettingUpdates = new HashSet<string> {
             "QuantityUpdate", "UpdateFODValue", "UpdateStatus", "AutoChatStarterUpdate", "FODUPDATE_UPDATE", "AdmunUpdateOnFOD", "LiveLookPluginRequest", "Simple_Update" };
         static int NextId = 1000;
+        static string DataFile;
         static Timer ChatTimer;
 
         static void Main(string[] args)
@@ -91,9 +92,12 @@ namespace SyraLinServer
 
         static void Load(string path)
         {
+            DataFile = path;
             foreach (string line in File.ReadAllLines(path))
             {
                 string[] f = line.Split('|');
+                int id;
+                if (f.Length > 1 && int.TryParse(f[1], out id)) NextId = Math.Max(NextId, id);
                 switch (f[0])
                 {
                     case "account":
@@ -230,14 +234,14 @@ namespace SyraLinServer
                 case "A oCallbackRequest":
                 case "WC oCallbackRequest":
                     oCallbackRequest cb = (oCallbackRequest)e;
+                    // The account server answers the deleted callbacks (HasRead 3), the chat server the others. A change
+                    // (a first delete sets HasRead 3, a Delete removes it for good) goes to every operator of the company.
                     if (cb.CallBackID > 0)
                     {
-                        if (cb.CallBackUpdateType.ToString().Contains("Delete")) cb.HasRead = 3;
-                        Apply(cb, "CallBackID", "update");
+                        Apply(cb, "CallBackID", cb.CallBackUpdateType.ToString().EndsWith("Delete") ? "delete" : "update");
+                        Broadcast(p, "WC", Callbacks(p, false, cb.CallBackID));
                     }
-                    // The account server answers the deleted callbacks, the chat server the others.
-                    c.Send(new Element[] { new oCallbackRequest() }.Concat(Items("oCallbackRequest")
-                        .Where(x => Company(((oCallbackRequest)x).WebsiteID) == p && (((oCallbackRequest)x).HasRead == 3) == (c.Role == "A")).Select(Copy)));
+                    else c.Send(Callbacks(p, c.Role == "A", 0));
                     break;
                 case "A oIconItem":
                 case "A oPopupItem":
@@ -245,7 +249,10 @@ namespace SyraLinServer
                     string at = e is oIconItem ? "IconItemAction" : "ItemAction";
                     op = Op(e.GetTag(at));
                     if (op == "get")
+                    {
                         foreach (Element t in Items(e.TagName).Where(x => x.GetTag("WebsiteID") == e.GetTag("WebsiteID"))) c.Send(Set(Copy(t), at, IconItemAction.Add));
+                        Notice(c, e is oIconItem ? NotificationType.IconTemplates_Loaded : e is oPopupItem ? NotificationType.PopupTemplates_Loaded : NotificationType.WindowTemplates_Loaded);
+                    }
                     else c.Send(Set(Apply(e, "ID", op), at, op == "add" ? IconItemAction.Add : op == "delete" ? IconItemAction.Delete
                         : e is oIconItem ? IconItemAction.UploadIcon : e is oPopupItem ? IconItemAction.Edit : IconItemAction.Update));
                     break;
@@ -339,6 +346,9 @@ namespace SyraLinServer
                 Items("oDepartment").Add(new oDepartment { ID = ++NextId, WebsiteID = site, Name = "General", DepartmentEnabled = true });
                 Account acc = new Account { ID = ++NextId, Email = a.Email, Password = a.Password, Name = a.Username, Admin = true, Parent = site };
                 Accounts.Add(acc);
+                // Kept in the data file, where the account web service stand-in looks for forgotten passwords.
+                File.AppendAllLines(DataFile, new[] { "website|" + site + "|" + site + "|" + a.Domain, "department|" + (site + 1) + "|" + site + "|General",
+                    "account|" + acc.ID + "|" + acc.Email + "|" + acc.Password + "|" + acc.Name + "|1|" + site });
                 r.UpdateStatus = ObjectUpdateType.ServerResponse;
                 r.WebsiteID = site;
                 r.UserID = acc.ID;
@@ -558,7 +568,7 @@ namespace SyraLinServer
                         DatePlaced = DateTime.Now, DateAccepted = DateTime.Now, OperatorAcceptedMessage = "", OperatorAcceptedEmail = ""
                     };
                     Items("oCallbackRequest").Add(cb);
-                    Broadcast(first.ParentSiteID, "WC", new oCallbackRequest(), Copy(cb));
+                    Broadcast(first.ParentSiteID, "WC", Callbacks(first.ParentSiteID, false, 0));
                     Print("callback " + cb.CallBackID + " placed");
                     return;
                 case "paid":
@@ -625,7 +635,7 @@ namespace SyraLinServer
         /// <summary>Reads an UpdateType or action member name as get, add, delete or update.</summary>
         static string Op(string action)
         {
-            if (action == null || action.StartsWith("Get") || action == "All" || action == "List") return "get";
+            if (action == null || action.StartsWith("Get") || action == "All" || action == "List" || action == "Export") return "get";
             if (action.StartsWith("Add") || action == "Insert" || action == "New") return "add";
             if (action.StartsWith("Delete") || action.StartsWith("Remove") || action == "DELETE") return "delete";
             return "update";
@@ -653,6 +663,15 @@ namespace SyraLinServer
         {
             e.SetTag(tag, value.ToString());
             return e;
+        }
+
+        /// <summary>The company's deleted or other callbacks after the empty first item ClientP skips; the main window
+        /// adds those marked AddCallback and updates its row of the one marked UpdateCallBack.</summary>
+        static Element[] Callbacks(int parent, bool deleted, int changed)
+        {
+            return new Element[] { new oCallbackRequest() }.Concat(Items("oCallbackRequest").Cast<oCallbackRequest>()
+                .Where(x => Company(x.WebsiteID) == parent && (x.HasRead == 3) == deleted)
+                .Select(x => Set(Copy(x), "CallBackUpdateType", x.CallBackID == changed ? CallBackRequestUpdateType.UpdateCallBack : CallBackRequestUpdateType.AddCallback))).ToArray();
         }
 
         static oOperator Operator(Account o, int websiteID)

@@ -13,10 +13,12 @@ using Xunit;
 
 namespace SyraLin.Tests
 {
-    /// <summary>Runs the SyraLin server stand-in on 127.0.0.11-13 with its own accounts.</summary>
+    /// <summary>Runs the SyraLin server stand-in on 127.N.0.11-13 (N from the process id, so that two
+    /// test runs on one machine don't meet) with its own accounts.</summary>
     public class SyraLinServerFixture : IDisposable
     {
-        public const string A = "127.0.0.11", WC = "127.0.0.12", WV = "127.0.0.13";
+        private static readonly string Net = "127." + (Process.GetCurrentProcess().Id % 250 + 1) + ".0.";
+        public static readonly string A = Net + "11", WC = Net + "12", WV = Net + "13";
         public const int ControlPort = 5291;
         private readonly Process _server;
         private readonly string _data = Path.Combine(Path.GetTempPath(), "syralin-server-" + Guid.NewGuid().ToString("N") + ".txt");

@@ -1,25 +1,37 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
 using System.Threading;
+using System.Windows.Forms;
 using AIM;
+using Crownwood.DotNetMagic.Controls;
+using SyraLin.UserControls.Conversation_Controls;
 using Xunit;
+using Xmpp = agsXMPP.protocol.client;
+using Msn = XihSolutions.DotMSN;
 
 namespace SyraLin.Tests
 {
-    // S16 AIM/ICQ through OscarChatClient against the OscarLib stand-in; S18 Yahoo through YmsgClient against stubs/YahooServer.
+    // S16 AIM/ICQ through OscarChatClient against the OscarLib stand-in; S18 Yahoo through YmsgClient against stubs/YahooServer;
+    // S19 Google Talk/Jabber and S17 MSN through the main window (prosody on 127.0.0.4 from .ci/prosody.sh; the DotMSN stand-in).
     public class ImTests
     {
         private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
 
         private static string NewName(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
-        private static void Until(Func<bool> done)
+        private static void Until(Func<bool> done, string what = "")
         {
             DateTime end = DateTime.Now + Wait;
             while (!done())
             {
-                Assert.True(DateTime.Now < end, "timed out");
+                Assert.True(DateTime.Now < end, "timed out " + what);
+                if (_ui) Application.DoEvents();
                 Thread.Sleep(20);
             }
         }
@@ -195,6 +207,261 @@ namespace SyraLin.Tests
             string a = NewName("zed");
             Assert.Throws<ApplicationException>(() => NewYahooClient(a, "secret").Login(a, "guess"));
             Assert.Throws<ApplicationException>(() => NewYahooClient().Login(NewName("nobody"), "secret"));
+        }
+
+        #endregion
+
+        #region Main window: Google Talk, Jabber, MSN
+
+        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        private const string XmppHost = "127.0.0.4";
+        [ThreadStatic] private static bool _ui;
+        private static object Get(object o, string field) { return o.GetType().GetField(field, Any).GetValue(o); }
+        private static void Call(object o, string method, params object[] args) { o.GetType().GetMethod(method, Any).Invoke(o, args); }
+
+        /// <summary>
+        /// Runs the test on a thread of its own with the main window, answering (and recording) any modal dialog;
+        /// the window and its chat windows are closed afterwards.
+        /// </summary>
+        private static void WithMainWindow(Action<frmMainhWnd> test)
+        {
+            ExceptionDispatchInfo failed = null;
+            List<string> said = new List<string>();
+            Thread ui = new Thread(() =>
+            {
+                _ui = true;
+                frmMainhWnd main = null;
+                // The default buddy list path is built with backslashes, which XmlDocument.Load reads as a URL under Mono.
+                string buddies = BuddyManager.buddiesPath, dir = Path.Combine(Path.GetTempPath(), "imtests-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                BuddyManager.buddiesPath = Path.Combine(dir, "cs_BuddyList.xml");
+                System.Windows.Forms.Timer dialogs = new System.Windows.Forms.Timer { Interval = 100 };
+                dialogs.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                    {
+                        said.Add(f.Text);
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                try
+                {
+                    dialogs.Start();
+                    Settings.SyraLinConnectOnStartup = false;
+                    main = new frmMainhWnd();
+                    main.Show();
+                    Application.DoEvents();
+                    foreach (frmAccountCreation first in Application.OpenForms.OfType<frmAccountCreation>().ToList()) first.Close();
+                    test(main);
+                }
+                catch (Exception ex) { failed = ExceptionDispatchInfo.Capture(ex); }
+                finally
+                {
+                    foreach (string menu in new[] { "mnuJabberDisconnect_Click", "mnuGoogleDisconnect_Click", "mnuMSNDisconnect_Click" })
+                        try { Call(main, menu, null, EventArgs.Empty); } catch (Exception) { }
+                    dialogs.Dispose();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                    BuddyManager.buddiesPath = buddies;
+                    Directory.Delete(dir, true);
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(120000), "the test did not finish");
+            if (failed != null) failed.Throw();
+            Assert.Empty(said);
+        }
+
+        private static Node BuddyNode(frmMainhWnd main, string name, Buddy.Medium medium)
+        {
+            return BuddySystem.GetBuddyFromTree((Node)Get(main, "_OfflineContactsNode"), (Node)Get(main, "_ContactsNode"), name, medium);
+        }
+
+        private static bool Online(frmMainhWnd main, Node node) { return node != null && node.Parent == Get(main, "_ContactsNode"); }
+
+        private static T ChatWindow<T>(string key) where T : Control
+        {
+            frmChatContainer window = null;
+            Until(() => (window = Application.OpenForms.OfType<frmChatContainer>().FirstOrDefault(f => f.Name == key && f.Visible)) != null, "for the chat window " + key);
+            return (T)window.GetChatUserControl(key);
+        }
+
+        /// <summary>Types a line in a chat control and presses Send.</summary>
+        private static void Type(Control chat, string line)
+        {
+            ((RichTextBox)Get(chat, "txtOutgoing")).Text = line;
+            ((Button)Get(chat, "btnSendMessage")).PerformClick();
+        }
+
+        private static string Incoming(Control chat) { return ((RichTextBox)Get(chat, "txtIncoming")).Text; }
+
+        /// <summary>Starts prosody with .ci/prosody.sh unless 127.0.0.4:5222 already answers.</summary>
+        private static void StartProsody([CallerFilePath] string here = "")
+        {
+            try { new System.Net.Sockets.TcpClient(XmppHost, 5222).Close(); return; }
+            catch (System.Net.Sockets.SocketException) { }
+            string script = Path.Combine(Path.GetDirectoryName(here), "..", "..", ".ci", "prosody.sh");
+            using (Process p = Process.Start(new ProcessStartInfo("bash", "\"" + script + "\"") { UseShellExecute = false }))
+            {
+                Assert.True(p.WaitForExit(900000), "prosody.sh did not finish");
+                Assert.Equal(0, p.ExitCode);
+            }
+        }
+
+        /// <summary>A plain XMPP client on prosody: approves every subscription request and records what arrives.</summary>
+        private class XmppPeer
+        {
+            public readonly agsXMPP.XmppClientConnection Con = new agsXMPP.XmppClientConnection();
+            private readonly List<string> _seen = new List<string>();
+
+            public XmppPeer(string user, string password)
+            {
+                bool on = false;
+                Con.Server = XmppHost;
+                Con.Username = user;
+                Con.Password = password;
+                Con.Resource = "peer";
+                Con.OnLogin += s => on = true;
+                Con.OnMessage += (s, m) => Add("msg " + m.From.User + ": " + m.Body);
+                Con.OnPresence += (s, p) =>
+                {
+                    Add("presence " + p.From.User + " " + p.Type);
+                    if (p.Type == Xmpp.PresenceType.subscribe) Con.Send(new Xmpp.Presence { Type = Xmpp.PresenceType.subscribed, To = new agsXMPP.Jid(p.From.Bare) });
+                };
+                Con.Open();
+                Until(() => on, "for " + user + "'s sign-in");
+                Con.SendMyPresence();
+            }
+
+            private void Add(string e) { lock (_seen) _seen.Add(e); }
+            public bool Has(string e) { lock (_seen) return _seen.Contains(e); }
+            public void Subscribe(string user) { Con.Send(new Xmpp.Presence { Type = Xmpp.PresenceType.subscribe, To = new agsXMPP.Jid(user + "@" + XmppHost) }); }
+            public void Say(string user, string text) { Con.Send(new Xmpp.Message { Type = Xmpp.MessageType.chat, To = new agsXMPP.Jid(user + "@" + XmppHost), Body = text }); }
+        }
+
+        /// <summary>alice and bob have each other on their rosters (kept by prosody); returns bob, signed in.</summary>
+        private static XmppPeer Befriend()
+        {
+            StartProsody();
+            XmppPeer alice = new XmppPeer("alice", "secret1"), bob = new XmppPeer("bob", "secret2");
+            alice.Subscribe("bob");
+            bob.Subscribe("alice");
+            Until(() => alice.Has("presence bob available") && bob.Has("presence alice available"), "for the subscriptions");
+            alice.Con.Close();
+            Until(() => bob.Has("presence alice unavailable"), "for alice's peer to leave");
+            return bob;
+        }
+
+        /// <summary>
+        /// alice signs in through the main window's connect menu; bob (a plain client) is in her tree, his message opens
+        /// the network's chat window, her reply reaches him; his leaving and coming back show in the tree, and the
+        /// disconnect menu signs her off and closes the window.
+        /// </summary>
+        private static void XmppThroughMainWindow(frmMainhWnd main, bool google)
+        {
+            XmppPeer bob = Befriend();
+            Buddy.Medium medium = google ? Buddy.Medium.GoogleUser : Buddy.Medium.JabberUser;
+            ButtonItemImage status = new ButtonItemImage(main, google ? "btnGoogleStatus" : "btnJabberStatus");
+            int on = google ? 15 : 17, off = google ? 16 : 18;
+            if (google)
+            {
+                // A name without a domain is taken to be on the Google server setting.
+                Settings.strGoogleUsername = "alice";
+                Settings.strGooglePassword = "secret1";
+                Settings._google_server = XmppHost;
+            }
+            else
+            {
+                Settings.strJabberUsername = "alice";
+                Settings.strJabberPassword = "secret1";
+                Settings._jabber_server = Settings._jabber_connect_server = XmppHost;
+                Settings._jabber_port = 5222;
+            }
+            Call(main, google ? "mnuGoogleConnect_Click" : "mnuJabberConnect_Click", null, EventArgs.Empty);
+            Until(() => bob.Has("presence alice available") && status.Index == on, "for the sign-in");
+            Node node = null;
+            Until(() => Online(main, node = BuddyNode(main, "bob", medium)) && node.ImageIndex == on, "for bob in the tree");
+
+            bob.Say("alice", "hello alice");
+            Control chat = ChatWindow<Control>("frmChatContainer_alice_bob");
+            Assert.IsType(google ? typeof(ctrlGoogleTalkChat) : typeof(ctrlJabberChat), chat);
+            Assert.Contains("[bob]: hello alice", Incoming(chat));
+            Type(chat, "hi bob");
+            Until(() => bob.Has("msg alice: hi bob"), "for the reply");
+            Assert.Contains("[alice]: hi bob", Incoming(chat));
+            bob.Say("alice", "later");
+            Until(() => Incoming(chat).Contains("[bob]: later"), "for the second line");
+            Assert.Single(Application.OpenForms.OfType<frmChatContainer>());
+
+            bob.Con.Close();
+            Until(() => !Online(main, node = BuddyNode(main, "bob", medium)) && node != null && node.ImageIndex == off, "for bob offline");
+            bob = new XmppPeer("bob", "secret2");
+            Until(() => Online(main, BuddyNode(main, "bob", medium)) && bob.Has("presence alice available"), "for bob back online");
+
+            Call(main, google ? "mnuGoogleDisconnect_Click" : "mnuJabberDisconnect_Click", null, EventArgs.Empty);
+            Until(() => bob.Has("presence alice unavailable"), "for alice to sign off");
+            Assert.Equal(off, status.Index);
+            Assert.Empty(Application.OpenForms.OfType<frmChatContainer>());
+            bob.Con.Close();
+        }
+
+        private class ButtonItemImage
+        {
+            private readonly object _button;
+            public ButtonItemImage(frmMainhWnd main, string field) { _button = Get(main, field); }
+            public int Index { get { return (int)_button.GetType().GetProperty("ImageIndex").GetValue(_button); } }
+        }
+
+        [Fact]
+        public void Jabber_SignInRosterPresenceAndChatThroughTheMainWindow()
+        {
+            WithMainWindow(main => XmppThroughMainWindow(main, false));
+        }
+
+        [Fact]
+        public void GoogleTalk_SignInRosterPresenceAndChatThroughTheMainWindow()
+        {
+            WithMainWindow(main => XmppThroughMainWindow(main, true));
+        }
+
+        [Fact]
+        public void Msn_SignInAddContactAndAContactsMessageOpensTheChatWindow()
+        {
+            WithMainWindow(main =>
+            {
+                string alice = NewName("alice") + "@msn.example", bob = NewName("bob") + "@msn.example";
+                Msn.Messenger peer = new Msn.Messenger();
+                peer.Credentials.Account = bob;
+                peer.Credentials.Password = "pw2";
+                peer.Connect();
+                Until(() => peer.Connected, "for bob's sign-in");
+                Settings.strMSNUsername = alice;
+                Settings.strMSNPassword = "pw1";
+                Call(main, "mnuMSNConnect_Click", null, EventArgs.Empty);
+                Until(() => main.messenger.Connected, "for alice's sign-in");
+
+                // Added through the Add Contact window (not shown: its Add button's handler runs).
+                using (frmAddContact add = new frmAddContact(main))
+                {
+                    ((ComboBox)Get(add, "cmbNetwork")).SelectedItem = "MSN";
+                    ((TextBox)Get(add, "txtUserName")).Text = bob;
+                    Call(add, "btnAdd_Click", null, EventArgs.Empty);
+                }
+                Until(() => Online(main, BuddyNode(main, bob, Buddy.Medium.MSNUser)), "for bob in the tree");
+
+                List<string> heard = new List<string>();
+                Msn.Conversation talk = peer.CreateConversation();
+                talk.Switchboard.TextMessageReceived += (s, e) => heard.Add(e.Sender.Mail + ": " + e.Message.Text);
+                talk.Invite(peer.Nameserver.ContactList.GetContact(alice));
+                talk.Switchboard.SendTextMessage(new Msn.TextMessage("hello alice"));
+                ctrlMSNChat chat = ChatWindow<ctrlMSNChat>("frmChatContainer_" + alice + "_" + bob);
+                Until(() => Incoming(chat).Contains("[" + bob + "]: hello alice"), "for bob's line");
+                Type(chat, "hi bob");
+                Assert.Equal(new[] { alice + ": hi bob" }, heard);
+
+                peer.Disconnect();
+                Until(() => !Online(main, BuddyNode(main, bob, Buddy.Medium.MSNUser)), "for bob offline");
+            });
         }
 
         #endregion

@@ -1,10 +1,16 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using CSAPIOBJRef.APIObjects;
 using SyraLin.Salesforce;
+using SyraLin.UserControls.Setttings_Controls;
 using Xunit;
 
 namespace SyraLin.Tests
@@ -137,5 +143,268 @@ namespace SyraLin.Tests
         }
 
         #endregion
+    }
+
+    /// <summary>The server stand-in on 127.N.0.21-23 (N from the process id), its data file named by
+    /// $SYRALIN_DATA, a fresh outbox ($SYRALIN_OUTBOX) and a stats events file ($SYRALIN_STATS).</summary>
+    public class WebServicesServerFixture : IDisposable
+    {
+        private static readonly string Net = "127." + (Process.GetCurrentProcess().Id % 250 + 1) + ".0.";
+        public static readonly string A = Net + "21", WC = Net + "22", WV = Net + "23";
+        public readonly string Data = Path.GetTempFileName(), Stats = Path.GetTempFileName(), Outbox = Path.Combine(Path.GetTempPath(), "syralin-outbox-" + Guid.NewGuid().ToString("N"));
+        private readonly Process _server;
+        private readonly StreamReader _said;
+        private readonly StreamWriter _typed;
+
+        public WebServicesServerFixture()
+        {
+            File.WriteAllLines(Data, new[] {
+                "account|1|operator@example.com|" + Encrypt.encrypt("demo") + "|Demo Operator|1|1",
+                "website|1|1|www.example.com", "website|2|1|shop.example.com", "department|1|1|Sales",
+                "feature|9|Language Translation|10", "feature|20|Wallet|0", "feature|22|Web Statistics|5" });
+            Environment.SetEnvironmentVariable("SYRALIN_DATA", Data);
+            Environment.SetEnvironmentVariable("SYRALIN_STATS", Stats);
+            Environment.SetEnvironmentVariable("SYRALIN_OUTBOX", Outbox);
+            _server = Process.Start(new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SyraLinServer.exe"),
+                "A:" + A + " WC:" + WC + " WV:" + WV + " CP:" + A + ":5292 DATA:" + Data) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            _server.OutputDataReceived += (s, e) => { };
+            _server.BeginOutputReadLine();
+            TcpClient control = null;
+            for (int i = 0; i < 100 && control == null; i++)
+                try { control = new TcpClient(A, 5292) { ReceiveTimeout = 10000 }; } catch (SocketException) { Thread.Sleep(100); }
+            _said = new StreamReader(control.GetStream());
+            _typed = new StreamWriter(control.GetStream()) { AutoFlush = true };
+            Command("paid 20", "feature 20");
+        }
+
+        /// <summary>Sends a control-port command and waits for the server's line that starts with expect.</summary>
+        public void Command(string line, string expect)
+        {
+            _typed.WriteLine(line);
+            while (!_said.ReadLine().StartsWith(expect)) { }
+        }
+
+        /// <summary>The mails in the outbox, as text.</summary>
+        public string[] Mails { get { return Directory.Exists(Outbox) ? Directory.GetFiles(Outbox).Select(File.ReadAllText).ToArray() : new string[0]; } }
+
+        public void Dispose()
+        {
+            _server.Kill();
+            foreach (string v in new[] { "SYRALIN_DATA", "SYRALIN_STATS", "SYRALIN_OUTBOX" }) Environment.SetEnvironmentVariable(v, null);
+            File.Delete(Data);
+            File.Delete(Stats);
+            if (Directory.Exists(Outbox)) Directory.Delete(Outbox, true);
+        }
+    }
+
+    // S3 account creation and forgot password, S23 stats and S13 language pairs, each from the main
+    // window as the program opens them, against the server, web service and translation stand-ins.
+    public class WebServicesProgramTests : IClassFixture<WebServicesServerFixture>, IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        private readonly WebServicesServerFixture _server;
+        private readonly SynchronizationContext _oldContext = SynchronizationContext.Current;
+        private readonly IWebProxy _oldProxy = WebRequest.DefaultWebProxy;
+        private readonly bool _notices = Settings.disableNotification;
+        private readonly System.Windows.Forms.Timer _dialogTimer = new System.Windows.Forms.Timer { Interval = 100 };
+        /// <summary>What the message boxes said; each is answered Yes.</summary>
+        private readonly List<string> _said = new List<string>();
+        private frmMainhWnd _main;
+        private TranslationServer.TranslationServer _translator;
+
+        public WebServicesProgramTests(WebServicesServerFixture server)
+        {
+            _server = server;
+            // As on the program's UI thread: completed events come back through the message loop.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // Balloon notices are not these jobs' concern, and a disposed one keeps ticking (BalloonNotifyEX).
+            Settings.disableNotification = true;
+            _dialogTimer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", Any);
+                    _said.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                    f.DialogResult = DialogResult.Yes;
+                }
+            };
+            _dialogTimer.Start();
+        }
+
+        public void Dispose()
+        {
+            _dialogTimer.Stop();
+            if (_main != null)
+            {
+                Call(_main, "mnuSyraLinDisconnect_Click", null, EventArgs.Empty);
+                _main.Dispose();
+            }
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            if (_translator != null) _translator.Stop();
+            WebRequest.DefaultWebProxy = _oldProxy;
+            SynchronizationContext.SetSynchronizationContext(_oldContext);
+            Settings.disableNotification = _notices;
+        }
+
+        private static object Get(object o, string field) { return o.GetType().GetField(field, Any).GetValue(o); }
+        private static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, Any).Invoke(o, args); }
+
+        private static void Until(Func<bool> done, string what)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
+                // A balloon closed in an earlier test keeps its timer, whose tick then fails (a fault in BalloonNotifyEX).
+                try { Application.DoEvents(); } catch (NullReferenceException e) when (e.StackTrace.Contains("BalloonNotifyEX.timer_notification_Tick")) { }
+                Thread.Sleep(20);
+            }
+        }
+
+        private static void Press(Control root, string text)
+        {
+            Button b = Find<Button>(root, x => x.Text == text && x.Enabled && x.Visible);
+            Assert.True(b != null, "no enabled button " + text);
+            b.PerformClick();
+        }
+
+        private static T Find<T>(Control root, Func<T, bool> match) where T : Control
+        {
+            foreach (Control c in root.Controls)
+            {
+                T found = c is T && match((T)c) ? (T)c : Find(c, match);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        /// <summary>The main window, pointed at the server stand-in with these stored credentials (the first-run account form closed).</summary>
+        private frmMainhWnd OpenMain(string email, string password)
+        {
+            Settings.mAccountServer_Host = WebServicesServerFixture.A;
+            Settings.mWebChatServer_Host = WebServicesServerFixture.WC;
+            Settings.mWebVisitorServer_Host = WebServicesServerFixture.WV;
+            Settings.mAccountServer_PORT = Settings.mWebChatServer_PORT = Settings.mWebVisitorServer_PORT = 5222;
+            Settings.strSyraLinUsername = email;
+            Settings.strSyraLinPassword = password;
+            _main = new frmMainhWnd();
+            _main.Show();
+            Application.DoEvents();
+            foreach (frmAccountCreation first in Application.OpenForms.OfType<frmAccountCreation>().ToList()) first.Close();
+            return _main;
+        }
+
+        /// <summary>The main window's Connect, as the menu and the login panel do it.</summary>
+        private void Connect()
+        {
+            Call(_main, "mnuSyraLinConnect_Click", null, EventArgs.Empty);
+            // The menus are enabled once the sign-in has completed.
+            Until(() => _main.MyAuthItem != null && ((DevComponents.DotNetBar.ButtonItem)Get(_main, "btnQTask_Stats")).Enabled, "the sign-in");
+        }
+
+        [Fact]
+        public void CreatedAccount_GetsAWelcomeMail_SignsIn_AndItsForgottenPasswordIsMailed()
+        {
+            string email = "owner-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.org";
+            OpenMain("", "");
+            Call(_main, "linkCreateSyraLinAccount_LinkClicked", null, null);
+            frmAccountCreation f = Application.OpenForms.OfType<frmAccountCreation>().Single();
+            Press(f, "Next >");                       // welcome
+            Press(f, "Next >");                       // new customer
+            Press(f, "Next >");                       // licence not agreed: refused
+            Assert.Contains("End User Licence Agreement", _said.Last());
+            ((CheckBox)Get(f, "chkEULA")).Checked = true;
+            Press(f, "Next >");
+            f.txtDomain.Text = "http://www.newshop.example";
+            f.txtEmail.Text = f.txtConfirmEmail.Text = email;
+            f.txtPassword.Text = f.txtConfirmPassword.Text = "s3cret";
+            f.txtSecurityQuestion.Text = "Pet?";
+            f.txtSecurityAnswer.Text = "Rex";
+            f.txtUsername.Text = "New Owner";
+            f.txtPhoneNumber.Text = "555-0100";
+            Press(f, "Next >");                       // account information
+            Press(f, "Next >");                       // confirm: asked, answered Yes, sent over ClientP
+            Assert.Equal("Are you sure you would like to create this account?", _said.Last());
+            Until(() => f.Text.EndsWith("Account Created!"), "the server's answer");
+            Assert.Contains("csuid=", ((TextBox)Get(f, "textBox1")).Text);
+            Until(() => _server.Mails.Any(m => m.StartsWith("To: " + email)), "the welcome mail");
+            Assert.Contains("Subject: SyraLin Account Administration", _server.Mails.Single(m => m.StartsWith("To: " + email)));
+            Assert.Equal(email, Settings.strSyraLinUsername);
+            Press(f, "Finish");
+
+            // The stored sign-in is the new account's; its company has the new site.
+            Connect();
+            Assert.True(_main.MyAuthItem.PassedAuth);
+            Assert.Equal("newshop.example", Assert.Single(_main.CS_AGSXMPP_Client.Websites.Cast<oWebsite>()).Domain);
+
+            // Forgot password, from the login panel's link.
+            ((Control)Get(_main, "txtUserLoginEmail")).Text = email;
+            Call(_main, "linkLabel_ForgotPassword_LinkClicked", null, null);
+            Assert.Equal("Your password has been emailed to: " + email, _said.Last());
+            Assert.Contains(_server.Mails, m => m.StartsWith("To: " + email) && m.Contains("Subject: SyraLin password reminder"));
+        }
+
+        [Fact]
+        public void ForgotPassword_ForNoSuchAccount_MailsNothing()
+        {
+            OpenMain("", "");
+            ((Control)Get(_main, "txtUserLoginEmail")).Text = "nobody@example.org";
+            Call(_main, "linkLabel_ForgotPassword_LinkClicked", null, null);
+            Assert.DoesNotContain(_server.Mails, m => m.StartsWith("To: nobody@example.org"));
+        }
+
+        [Fact]
+        public void Stats_UniqueVisitorsChartHasOneItemPerDayWithTheFilesCounts()
+        {
+            // 5 March: v1 twice and v2; 6 March: none; 7 March: v3; other site and other days left out.
+            File.WriteAllLines(_server.Stats, new[] {
+                "view\t2024-03-05T09:10:00\t1\tv1\t/\tWindows\ten\tFirefox", "view\t2024-03-05T15:00:00\t1\tv1\t/shop\tWindows\ten\tFirefox",
+                "view\t2024-03-05T23:59:00\t1\tv2\t/\tLinux\tde\tChrome", "view\t2024-03-07T08:00:00\t1\tv3\t/\tMac\tfr\tSafari",
+                "view\t2024-03-07T08:00:00\t2\tv4\t/\tMac\tfr\tSafari", "view\t2024-03-08T00:00:00\t1\tv5\t/\tMac\tfr\tSafari" });
+            _server.Command("paid 22", "feature 22");
+            OpenMain("operator@example.com", "demo");
+            Connect();
+            Until(() => FeatureManager.IsActiveFeature(22), "web statistics to be paid");
+            Call(_main, "btnQTask_Stats_Click", null, EventArgs.Empty);
+            frmGraphs g = Application.OpenForms.OfType<frmGraphs>().Single();
+
+            ComboBox site = (ComboBox)Get(g, "cmbWebsite");
+            site.SelectedIndex = site.Items.IndexOf("www.example.com");
+            ((ComboBox)Get(g, "cmbGraphType")).SelectedItem = SyraLin.syralin.stats.GraphType.Unique_Visitors;
+            ((DateTimePicker)Get(g, "dateTimePicker1")).Value = new DateTime(2024, 3, 5, 14, 0, 0);
+            ((DateTimePicker)Get(g, "dateTimePicker2")).Value = new DateTime(2024, 3, 7, 10, 0, 0);
+            Call(g, "btnGetGraph_Click", Get(g, "btnGetGraph"), EventArgs.Empty);
+            Until(() => Get(g, "_StatChart") != null, "the chart");
+
+            object chart = Get(Get(g, "_StatChart"), "graph");
+            IEnumerable<object> series = ((System.Collections.IEnumerable)chart.GetType().GetProperty("SeriesCollection").GetValue(chart)).Cast<object>();
+            var items = ((System.Collections.IEnumerable)Get(series.Single(), "Elements")).Cast<dotnetCHARTING.WinForms.Element>();
+            Assert.Equal(new[] { 2.0, 0, 1 }, items.Select(e => e.YValue));
+            Assert.Equal(new[] { 5, 6, 7 }, items.Select(e => e.XDateTime.Day));
+            Assert.Empty(_said);
+        }
+
+        [Fact]
+        public void LanguagePanel_ListsTheServersInstalledPairs()
+        {
+            string glossary = Path.Combine(Path.GetDirectoryName(_server.Data), Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(glossary, "en\tes\thello\thola\nde\ten\thallo\thello\n");
+            _translator = new TranslationServer.TranslationServer(glossary, 0);
+            _translator.Start();
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", _translator.Port);
+            _server.Command("paid 9", "feature 9");
+            OpenMain("operator@example.com", "demo");
+            Connect();
+            Until(() => FeatureManager.IsActiveFeature(9), "translation to be paid");
+
+            frmSettingshWnd settings = new frmSettingshWnd(_main, InitialSettingsForm.Language);
+            settings.Show();
+            ctlSettings_LanguageMgmt panel = (ctlSettings_LanguageMgmt)Get(settings, "_SettingsLanguage");
+            ListView choose = (ListView)Get(panel, "listChooseLanguagePair"), installed = (ListView)Get(panel, "listInstalledLanguagePairs");
+            Until(() => Get(panel, "_Translation") == null && !(bool)Get(panel, "worker_running"), "the pairs from the server");
+            string[] have = installed.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+            Assert.Equal(new[] { "German to English", "English to Spanish" }.Except(have).OrderBy(x => x), choose.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(x => x));
+            File.Delete(glossary);
+        }
     }
 }

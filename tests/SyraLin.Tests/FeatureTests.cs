@@ -1,0 +1,344 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CSAPIOBJRef.APIObjects;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using SyraLin.UserControls.FOD_Controls;
+using Xunit;
+
+namespace SyraLin.Tests
+{
+    /// <summary>
+    /// The SyraLin server stand-in with an account, one site, one department and its features, on three
+    /// addresses of 127.41.x (ClientP always uses port 5222; x differs from run to run so that runs at the same time do not meet).
+    /// </summary>
+    public class FeatureServerFixture : IDisposable
+    {
+        public readonly string A, WC, WV;
+        private readonly Process _server;
+        private readonly string _data = Path.Combine(Path.GetTempPath(), "syralin-fod-" + Guid.NewGuid().ToString("N") + ".txt");
+        private readonly TcpClient _control;
+        private readonly StreamReader _said;
+        private readonly StreamWriter _typed;
+
+        public FeatureServerFixture()
+        {
+            string net = "127.41." + new Random().Next(1, 255) + ".";
+            A = net + "1"; WC = net + "2"; WV = net + "3";
+            File.WriteAllLines(_data, new[] {
+                "account|1|operator@example.com|" + Encrypt.encrypt("demo") + "|Demo Operator|1|1",
+                "account|2|agent@example.com|" + Encrypt.encrypt("agent") + "|Demo Agent|0|1",
+                "website|1|1|www.example.com", "department|1|1|Sales",
+                "feature|2|Departments|5", "feature|4|Operator Seats|10", "feature|6|Multiple Websites|5",
+                "feature|15|Chat Window Templates|5", "feature|20|Wallet|0", "feature|24|Conference Rooms|5", "feature|25|Exit Poll|2" });
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SyraLinServer.exe");
+            _server = Process.Start(new ProcessStartInfo(exe, "A:" + A + " WC:" + WC + " WV:" + WV + " CP:" + A + ":5294 DATA:" + _data)
+            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            _server.OutputDataReceived += (s, e) => { };
+            _server.BeginOutputReadLine();
+            for (int i = 0; i < 100 && _control == null; i++)
+                try { _control = new TcpClient(A, 5294) { ReceiveTimeout = 10000 }; } catch (SocketException) { Thread.Sleep(100); }
+            _said = new StreamReader(_control.GetStream());
+            _typed = new StreamWriter(_control.GetStream()) { AutoFlush = true };
+        }
+
+        /// <summary>Sends a control-port command and waits for the server's line that starts with expect.</summary>
+        public void Command(string line, string expect)
+        {
+            _typed.WriteLine(line);
+            while (!_said.ReadLine().StartsWith(expect)) { }
+        }
+
+        public void Dispose()
+        {
+            _control.Close();
+            _server.Kill();
+            File.Delete(_data);
+        }
+    }
+
+    // S22/S23: the feature window opened from the main window after its own sign-in to the server stand-in.
+    public class FeatureTests : IClassFixture<FeatureServerFixture>, IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        private readonly FeatureServerFixture _server;
+        private System.Windows.Forms.Timer _dialogTimer;
+        private readonly Dictionary<Type, Func<Form, bool>> _scripts = new Dictionary<Type, Func<Form, bool>>();
+        private readonly HashSet<Form> _handled = new HashSet<Form>();
+        /// <summary>What the message boxes and other unscripted dialogs said (each is answered No / closed).</summary>
+        private readonly List<string> _said = new List<string>();
+        /// <summary>Questions answered Yes (by their start); all others are answered No.</summary>
+        private readonly List<string> _yes = new List<string>();
+        /// <summary>The last value the server sent for each feature.</summary>
+        private readonly ConcurrentDictionary<int, string> _values = new ConcurrentDictionary<int, string>();
+        private frmMainhWnd _main;
+
+        public FeatureTests(FeatureServerFixture server)
+        {
+            _server = server;
+        }
+
+        public void Dispose()
+        {
+            if (_main != null)
+            {
+                Call(_main, "mnuSyraLinDisconnect_Click", null, EventArgs.Empty);
+                _main.Dispose();
+                _dialogTimer.Dispose();
+            }
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+        }
+
+        #region Helpers
+        private static object Get(object o, string field) { return o.GetType().GetField(field, Any).GetValue(o); }
+        private static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, Any).Invoke(o, args); }
+        private static T Find<T>(Control root, Func<T, bool> match) where T : Control
+        {
+            foreach (Control c in root.Controls)
+            {
+                T found = c as T != null && match((T)c) ? (T)c : Find(c, match);
+                if (found != null) return found;
+            }
+            return null;
+        }
+        private static void Press(Control root, string text) { Find<Button>(root, b => b.Text == text && b.Enabled).PerformClick(); }
+
+        private static void Until(Func<bool> done, string what)
+        {
+            DateTime end = DateTime.Now.AddSeconds(15);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Scripts the next dialog of type T: the step runs on each tick until it returns true (it fills and clicks).</summary>
+        private void On<T>(Func<T, bool> step) where T : Form { _scripts[typeof(T)] = f => step((T)f); }
+
+        private void AnswerDialogs()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!f.Modal || f.IsDisposed || _handled.Contains(f)) continue;
+                Func<Form, bool> step;
+                if (_scripts.TryGetValue(f.GetType(), out step))
+                {
+                    // Run outside this tick: a timer does not tick again while its handler runs, and a step may open a message box.
+                    _handled.Add(f);
+                    f.BeginInvoke((MethodInvoker)delegate { if (step(f)) _scripts.Remove(f.GetType()); else _handled.Remove(f); });
+                    continue;
+                }
+                _handled.Add(f);
+                FieldInfo text = f.GetType().GetField("msgbox_text", Any);
+                string said = text != null ? (string)text.GetValue(f) : string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text));
+                _said.Add(said);
+                f.DialogResult = _yes.Any(said.StartsWith) ? DialogResult.Yes : DialogResult.No;
+            }
+        }
+
+        private string Said(Action act)
+        {
+            int before = _said.Count;
+            act();
+            Until(() => Application.OpenForms.Cast<Form>().All(f => !f.Modal), "the dialogs to close");
+            return string.Join(" | ", _said.Skip(before));
+        }
+
+        /// <summary>Signs in as the program does: server and account settings, the main window, its Connect menu.</summary>
+        private frmWalletCreation SignIn()
+        {
+            Settings.mAccountServer_Host = _server.A;
+            Settings.mWebChatServer_Host = _server.WC;
+            Settings.mWebVisitorServer_Host = _server.WV;
+            Settings.mAccountServer_PORT = Settings.mWebChatServer_PORT = Settings.mWebVisitorServer_PORT = 5222;
+            Settings.strSyraLinUsername = "operator@example.com";
+            Settings.strSyraLinPassword = "demo";
+            Settings.SyraLinConnectOnStartup = false;
+            // Dialogs are answered from this thread's message loop, where the forms live.
+            _dialogTimer = new System.Windows.Forms.Timer { Interval = 100 };
+            _dialogTimer.Tick += delegate { AnswerDialogs(); };
+            _dialogTimer.Start();
+            _main = new frmMainhWnd();
+            _main.Show();
+            Application.DoEvents();
+            foreach (frmAccountCreation first in Application.OpenForms.OfType<frmAccountCreation>().ToList()) first.Close();
+            Call(_main, "mnuSyraLinConnect_Click", null, EventArgs.Empty);
+            _main.CS_AGSXMPP_Client.UpdateFeatureOnDemand += x => _values[x.ID] = x.FODValue;
+            // The wallet is not set up, so the main window asks for it once the sign-in is complete.
+            Until(() => Application.OpenForms.OfType<frmWalletCreation>().Any(), "the sign-in and the wallet form");
+            return Application.OpenForms.OfType<frmWalletCreation>().Single();
+        }
+
+        private frmFeatureContainer OpenFromMenu(string menu)
+        {
+            Call(_main, menu, null, EventArgs.Empty);
+            frmFeatureContainer f = (frmFeatureContainer)Get(_main, "_frmFeaturesOnDemandController");
+            Application.DoEvents();
+            return f;
+        }
+
+        private string Sent(int feature) { string v; return _values.TryGetValue(feature, out v) ? v : null; }
+
+        private static Control Page(frmFeatureContainer f) { return (Control)Get(f, "_CurrentPage"); }
+        #endregion
+
+        [Fact]
+        public void Unpaid_TheWalletAndEachFeatureStopAtTheirGate()
+        {
+            foreach (string f in new[] { "2", "4", "6", "20" }) _server.Command("unpaid " + f, "feature " + f);
+            frmWalletCreation wallet = SignIn();
+
+            // The wallet form sends the card; the server does not verify it, so nothing is subscribed.
+            foreach (KeyValuePair<string, TextBox> field in (Dictionary<string, TextBox>)Get(wallet, "_Fields"))
+                field.Value.Text = field.Key == "CCNumber" ? "4111111111111111" : "x";
+            Press(wallet, "Create Wallet");
+            Label status = (Label)Get(wallet, "lblStatus");
+            Until(() => status.Text.StartsWith("The wallet could not be verified"), "the wallet answer");
+            Assert.False(FeatureManager.IsActiveFeature(20));
+            Press(wallet, "Later");
+
+            // Departments: the window opens on the feature's management page, not the department page.
+            frmFeatureContainer fod = OpenFromMenu("btnQTask_Departments_Click");
+            ctrlFeatureManagement manage = Assert.IsType<ctrlFeatureManagement>(Page(fod));
+            Assert.False(((ButtonX)Get(manage, "btnConfigure")).Enabled);
+            Assert.Contains("need to have a wallet setup", Said(() => Call(manage, "btnBuyNow_Click", null, EventArgs.Empty)));
+            Assert.False(FeatureManager.IsActiveFeature(2));
+
+            // A trial is asked for (the page thanks at once); the server's answer leaves the feature unpaid and the page gated.
+            Said(() => Call(manage, "btn7DayTrial_Click", null, EventArgs.Empty));
+            Until(() => !FeatureManager.GetFeature(2).IsOnTrial, "the server's answer to the trial");
+            fod.HandleFeatureUserControl(frmFeatureContainer.FeatureType.DepartmentManager, null, true);
+            Assert.IsType<ctrlFeatureManagement>(Page(fod));
+
+            // Websites: the page opens (the first site is free) but adding a site is refused.
+            fod.HandleFeatureUserControl(frmFeatureContainer.FeatureType.MultipleWebsiteSupport, null, true);
+            ctrlWebsiteManager sites = Assert.IsType<ctrlWebsiteManager>(Page(fod));
+            Assert.Contains("This feature is not active", Said(() => sites.newWebsiteToolStripMenuItem_Click(null, EventArgs.Empty)));
+            Assert.Single(fod._WebsiteList);
+
+            // Operators: without paid seats the wizard asks for a trial or subscription; a subscription needs a wallet.
+            ExplorerButton(fod, "btnOperators").RaiseClick();
+            ctrlOperatorManager opPage = Assert.IsType<ctrlOperatorManager>(Page(fod));
+            string stayedOn = null;
+            On<frmAddNewOperatorWizard>(f =>
+            {
+                if (!(bool)Get(f, "FormLoaded")) return false;
+                ((RadioButton)Get(f, "radioStartSubscription")).Checked = true;
+                Press(f, "Next >");
+                stayedOn = ((Wizard)Get(f, "wizard1")).SelectedPage.Name;
+                Press(f, "Cancel");
+                return true;
+            });
+            Assert.Contains("need to have a wallet setup", Said(() => opPage.btnAddNewOperator_Click(null, EventArgs.Empty)));
+            Assert.Equal("wizardPageEnableFeature", stayedOn);
+            Assert.Equal(2, _main.CS_AGSXMPP_Client.Operators.Cast<oOperator>().Select(o => o.ID).Distinct().Count());
+        }
+
+        [Fact]
+        public void Paid_OperatorsDepartmentsAndWebsitesPagesAddThroughTheServer()
+        {
+            foreach (string f in new[] { "2", "4", "6" }) _server.Command("unpaid " + f, "feature " + f);
+            Press(SignIn(), "Later");
+            frmFeatureContainer fod = OpenFromMenu("btnQTask_Departments_Click");
+            Assert.IsType<ctrlFeatureManagement>(Page(fod));
+
+            // Marked paid on the server: the window's Departments button appears and opens the department page.
+            _server.Command("paid 2", "feature 2");
+            Until(() => FeatureManager.IsActiveFeature(2), "departments to be paid");
+            Until(() => ExplorerButton(fod, "btnDepartments") != null, "the Departments button");
+            ExplorerButton(fod, "btnDepartments").RaiseClick();
+            ctrlDepartmentManager deptPage = Assert.IsType<ctrlDepartmentManager>(Page(fod));
+            On<frmAddDepartment>(f =>
+            {
+                if (((ComboBox)Get(f, "cbWebsitesAddDepartment")).Items.Count == 0) return false;
+                ((TextBox)Get(f, "txtAddDepartmentName")).Text = "Billing";
+                Press(f, "Finish");
+                return true;
+            });
+            Assert.Equal("", Said(deptPage.CreateNewDepartment));
+            Until(() => fod._DepartmentList.Cast<oDepartment>().Any(d => d.Name == "Billing"), "the new department");
+            DataGridView grid = (DataGridView)Get(deptPage, "dgDepartments");
+            Until(() => grid.Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => "Billing".Equals(c.Value))), "the department in the page's grid");
+
+            // Websites, paid with one site: adding one sends the site and one more seat, which the server keeps.
+            _server.Command("paid 6 1", "feature 6");
+            Until(() => FeatureManager.IsActiveFeature(6) && ExplorerButton(fod, "btnWebsites") != null, "the Websites button");
+            ExplorerButton(fod, "btnWebsites").RaiseClick();
+            ctrlWebsiteManager sitePage = Assert.IsType<ctrlWebsiteManager>(Page(fod));
+            On<frmAddWebsite>(f => { ((TextBox)Get(f, "txtDomain")).Text = "blog.example.com"; Press(f, "Add Website"); return true; });
+            Assert.Equal("", Said(() => sitePage.newWebsiteToolStripMenuItem_Click(null, EventArgs.Empty)));
+            Until(() => fod._WebsiteList.Any(w => w.Domain == "blog.example.com") && Sent(6) == "2", "the new site and its seat");
+
+            // Operators, paid: the wizard adds an operator, whom the server then lists; the page counts three seats.
+            _server.Command("paid 4", "feature 4");
+            Until(() => FeatureManager.IsActiveFeature(4), "operator seats to be paid");
+            ExplorerButton(fod, "btnOperators").RaiseClick();
+            ctrlOperatorManager opPage = Assert.IsType<ctrlOperatorManager>(Page(fod));
+            On<frmAddNewOperatorWizard>(f =>
+            {
+                if (((System.Collections.ArrayList)Get(f, "_WebsiteList")).Count < 2) return false;
+                ((TextBox)Get(f, "txtAddOperatorName")).Text = "New Agent";
+                ((TextBox)Get(f, "txtAddOperatorEmail")).Text = "new.agent@example.com";
+                ((TextBox)Get(f, "txtAddOperatorPassword")).Text = "secret";
+                for (int i = 0; i < 6 && !Find<Button>(f, b => b.Text == "Finish").Enabled; i++) Press(f, "Next >");
+                Press(f, "Finish");
+                return true;
+            });
+            Said(() => opPage.btnAddNewOperator_Click(null, EventArgs.Empty));
+            Until(() => _main.CS_AGSXMPP_Client.Operators.Cast<oOperator>().Any(o => o.Email == "new.agent@example.com"), "the new operator");
+            Until(() => _said.Any(s => s.StartsWith("Operator creation completed")) && Sent(4) == "3", "the page's answer and the seats");
+        }
+
+        [Fact]
+        public void Paid_TemplatesConferenceRoomsAndExitPollPagesRoundTripTheServer()
+        {
+            foreach (string f in new[] { "15", "24", "25" }) _server.Command("paid " + f, "feature " + f);
+            Press(SignIn(), "Later");
+            frmFeatureContainer fod = OpenFromMenu("btnQTask_ConferenceRooms_Click");
+
+            // Conference rooms: a new room comes back in the page's room list.
+            ctrlConferenceRoom rooms = Assert.IsType<ctrlConferenceRoom>(Page(fod));
+            ((TextBoxItem)Get(rooms, "txtRoomSubject")).TextBox.Text = "Weekly review";
+            _yes.Add("Are you sure you would like to create");
+            Said(() => Call(rooms, "btnCreateConferenceRoom_Click", null, EventArgs.Empty));
+            ItemContainer roomList = (ItemContainer)Get(rooms, "roomContainer");
+            Until(() => roomList.SubItems.Cast<BaseItem>().Any(b => b.Text.Contains("Subject: Weekly review")), "the new room");
+
+            // Chat window templates: a template made with the default logo is stored and listed by the page.
+            fod.HandleFeatureUserControl(frmFeatureContainer.FeatureType.LogoConversationControl, null, true);
+            ctrlLogoConversation templates = Assert.IsType<ctrlLogoConversation>(Page(fod));
+            Until(() => ((Panel)Get(templates, "panelManagePopups")).Parent.Controls.GetChildIndex((Panel)Get(templates, "panelManagePopups")) == 0, "the templates to load");
+            ((TextBoxX)Get(templates, "txtTemplateName")).Text = "Evening";
+            Assert.DoesNotContain("You must", Said(() => Call(templates, "btnCreateTemplate_Click", null, EventArgs.Empty)));
+            ComboBox listed = (ComboBox)Get(templates, "cmbSelectAvailableTemplate");
+            Until(() => listed.Items.Contains("Evening"), "the new template");
+
+            // Exit poll: a visitor's answer (sent here as the chat server would store it) is listed; turning the poll on is kept.
+            Until(() => _main.CS_AGSXMPP_Client.VisitorChatServerConnected, "the chat server sign-in");
+            _main.CS_AGSXMPP_Client.ExitPollUpdate(new oExitPoll { WebsiteID = 1, VisitorName = "Alice", VisitorEmail = "alice@example.com", ExitPollComments = "Quick answers", UpdateType = CSAPIOBJRef.ObjectUpdateType.Add });
+            fod.HandleFeatureUserControl(frmFeatureContainer.FeatureType.ExitPoll, null, true);
+            ctrlExitPoll poll = Assert.IsType<ctrlExitPoll>(Page(fod));
+            DataGridView polls = (DataGridView)Get(poll, "dgExitPoll");
+            Until(() => polls.Rows.Count == 1 && "Alice".Equals(polls.Rows[0].Cells["colName"].Value), "the visitor's answer");
+            ((CheckBox)Get(poll, "chkEnableExitPoll")).Checked = true;
+            Until(() => Sent(25) == "1", "the poll to be turned on");
+            Call(poll, "dgExitPoll_CellClick", polls, new DataGridViewCellEventArgs(3, 0));
+            Assert.Contains(Application.OpenForms.OfType<frmExitPoll>(), f => f.Text == "Exit Poll: Alice");
+        }
+
+        private static ButtonItem ExplorerButton(frmFeatureContainer f, string name)
+        {
+            return ((ExplorerBarGroupItem)Get(f, "grpOperatorSeats")).SubItems.Cast<BaseItem>().OfType<ButtonItem>().FirstOrDefault(b => b.Name == name);
+        }
+    }
+}
