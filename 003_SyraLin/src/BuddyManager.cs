@@ -61,7 +61,7 @@ namespace SyraLin
 				if (File.Exists(buddiesPath))
 				{
 					XmlDocument xmlDocument = new XmlDocument();
-					xmlDocument.Load(buddiesPath);
+					xmlDocument.LoadXml(File.ReadAllText(buddiesPath));
 					// Integer arithmetic in this block is checked. With zero nodes, Count - 1 is
 					// -1 and the loop body never runs.
 					checked
@@ -428,7 +428,7 @@ namespace SyraLin
 		public static void fillGroupList()
 		{
 			XmlDocument xmlDocument = new XmlDocument();
-			xmlDocument.Load(buddiesPath);
+			xmlDocument.LoadXml(File.ReadAllText(buddiesPath));
 			if (_groupList == null)
 			{
 				_groupList = new ArrayList();

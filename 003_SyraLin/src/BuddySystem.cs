@@ -135,7 +135,7 @@ namespace SyraLin
                 // Load runs before the File.Exists check, so a missing file throws here and the
                 // catch returns null; the check that follows is only reached once the load has
                 // succeeded.
-                buddiesDetailsXmlFile.Load(path);
+                buddiesDetailsXmlFile.LoadXml(File.ReadAllText(path));
                 Node tempNode = new Node();
                 XmlNodeList nodesList = buddiesDetailsXmlFile.SelectNodes("//buddiesdetails//buddiesgroups//group");
                 if (File.Exists(path))
@@ -295,7 +295,7 @@ namespace SyraLin
             if (File.Exists(BuddyManager.buddiesPath))
             {
                 XmlDocument buddiesXmlFile = new XmlDocument();
-                buddiesXmlFile.Load(BuddyManager.buddiesPath);
+                buddiesXmlFile.LoadXml(File.ReadAllText(BuddyManager.buddiesPath));
                 XmlNodeList buddyNodesList = buddiesXmlFile.SelectNodes("//buddiesdetails//buddies//buddy");
                 for (int i = 0; i < buddyNodesList.Count; i++)
                 {
@@ -453,7 +453,7 @@ namespace SyraLin
                 NodeComparer comparer = new NodeComparer(_Type);
                 string path = BuddyManager.buddiesPath;
                 XmlDocument buddiesDetailsXmlFile = new XmlDocument();
-                buddiesDetailsXmlFile.Load(path);
+                buddiesDetailsXmlFile.LoadXml(File.ReadAllText(path));
                 XmlNodeList nodesList = buddiesDetailsXmlFile.SelectNodes("//buddiesdetails//buddiesgroups//group");
                 if (File.Exists(path))
                 {

@@ -164,6 +164,7 @@ namespace SyraLin.Tests
             Settings.strSyraLinUsername = "operator@example.com";
             Settings.strSyraLinPassword = "demo";
             Settings.SyraLinConnectOnStartup = false;
+            Settings.disableNotification = true; // balloon notices are not what these jobs are about
             // Dialogs are answered from this thread's message loop, where the forms live.
             _dialogTimer = new System.Windows.Forms.Timer { Interval = 100 };
             _dialogTimer.Tick += delegate { AnswerDialogs(); };

@@ -248,6 +248,7 @@ namespace SyraLin.Tests
                 {
                     dialogs.Start();
                     Settings.SyraLinConnectOnStartup = false;
+                    Settings.disableNotification = true; // balloon notices are not what these jobs are about
                     main = new frmMainhWnd();
                     main.Show();
                     Application.DoEvents();
@@ -257,6 +258,7 @@ namespace SyraLin.Tests
                 catch (Exception ex) { failed = ExceptionDispatchInfo.Capture(ex); }
                 finally
                 {
+                    lock (XmppPeer.All) foreach (XmppPeer peer in XmppPeer.All) peer.Con.Close();
                     foreach (string menu in new[] { "mnuJabberDisconnect_Click", "mnuGoogleDisconnect_Click", "mnuMSNDisconnect_Click" })
                         try { Call(main, menu, null, EventArgs.Empty); } catch (Exception) { }
                     dialogs.Dispose();
@@ -287,7 +289,7 @@ namespace SyraLin.Tests
         }
 
         /// <summary>Types a line in a chat control and presses Send.</summary>
-        private static void Type(Control chat, string line)
+        private static void Send(Control chat, string line)
         {
             ((RichTextBox)Get(chat, "txtOutgoing")).Text = line;
             ((Button)Get(chat, "btnSendMessage")).PerformClick();
@@ -311,6 +313,7 @@ namespace SyraLin.Tests
         /// <summary>A plain XMPP client on prosody: approves every subscription request and records what arrives.</summary>
         private class XmppPeer
         {
+            public static readonly List<XmppPeer> All = new List<XmppPeer>();
             public readonly agsXMPP.XmppClientConnection Con = new agsXMPP.XmppClientConnection();
             private readonly List<string> _seen = new List<string>();
 
@@ -321,6 +324,7 @@ namespace SyraLin.Tests
                 Con.Username = user;
                 Con.Password = password;
                 Con.Resource = "peer";
+                lock (All) All.Add(this);
                 Con.OnLogin += s => on = true;
                 Con.OnMessage += (s, m) => Add("msg " + m.From.User + ": " + m.Body);
                 Con.OnPresence += (s, p) =>
@@ -335,6 +339,7 @@ namespace SyraLin.Tests
 
             private void Add(string e) { lock (_seen) _seen.Add(e); }
             public bool Has(string e) { lock (_seen) return _seen.Contains(e); }
+            public void Forget() { lock (_seen) _seen.Clear(); }
             public void Subscribe(string user) { Con.Send(new Xmpp.Presence { Type = Xmpp.PresenceType.subscribe, To = new agsXMPP.Jid(user + "@" + XmppHost) }); }
             public void Say(string user, string text) { Con.Send(new Xmpp.Message { Type = Xmpp.MessageType.chat, To = new agsXMPP.Jid(user + "@" + XmppHost), Body = text }); }
         }
@@ -349,6 +354,7 @@ namespace SyraLin.Tests
             Until(() => alice.Has("presence bob available") && bob.Has("presence alice available"), "for the subscriptions");
             alice.Con.Close();
             Until(() => bob.Has("presence alice unavailable"), "for alice's peer to leave");
+            bob.Forget();
             return bob;
         }
 
@@ -361,7 +367,7 @@ namespace SyraLin.Tests
         {
             XmppPeer bob = Befriend();
             Buddy.Medium medium = google ? Buddy.Medium.GoogleUser : Buddy.Medium.JabberUser;
-            ButtonItemImage status = new ButtonItemImage(main, google ? "btnGoogleStatus" : "btnJabberStatus");
+            DevComponents.DotNetBar.BubbleButton status = (DevComponents.DotNetBar.BubbleButton)Get(main, google ? "btnGoogleStatus" : "btnJabberStatus");
             int on = google ? 15 : 17, off = google ? 16 : 18;
             if (google)
             {
@@ -378,7 +384,7 @@ namespace SyraLin.Tests
                 Settings._jabber_port = 5222;
             }
             Call(main, google ? "mnuGoogleConnect_Click" : "mnuJabberConnect_Click", null, EventArgs.Empty);
-            Until(() => bob.Has("presence alice available") && status.Index == on, "for the sign-in");
+            Until(() => bob.Has("presence alice available") && status.ImageIndex == on, "for the sign-in");
             Node node = null;
             Until(() => Online(main, node = BuddyNode(main, "bob", medium)) && node.ImageIndex == on, "for bob in the tree");
 
@@ -386,7 +392,7 @@ namespace SyraLin.Tests
             Control chat = ChatWindow<Control>("frmChatContainer_alice_bob");
             Assert.IsType(google ? typeof(ctrlGoogleTalkChat) : typeof(ctrlJabberChat), chat);
             Assert.Contains("[bob]: hello alice", Incoming(chat));
-            Type(chat, "hi bob");
+            Send(chat, "hi bob");
             Until(() => bob.Has("msg alice: hi bob"), "for the reply");
             Assert.Contains("[alice]: hi bob", Incoming(chat));
             bob.Say("alice", "later");
@@ -400,16 +406,9 @@ namespace SyraLin.Tests
 
             Call(main, google ? "mnuGoogleDisconnect_Click" : "mnuJabberDisconnect_Click", null, EventArgs.Empty);
             Until(() => bob.Has("presence alice unavailable"), "for alice to sign off");
-            Assert.Equal(off, status.Index);
+            Assert.Equal(off, status.ImageIndex);
             Assert.Empty(Application.OpenForms.OfType<frmChatContainer>());
             bob.Con.Close();
-        }
-
-        private class ButtonItemImage
-        {
-            private readonly object _button;
-            public ButtonItemImage(frmMainhWnd main, string field) { _button = Get(main, field); }
-            public int Index { get { return (int)_button.GetType().GetProperty("ImageIndex").GetValue(_button); } }
         }
 
         [Fact]
@@ -456,7 +455,7 @@ namespace SyraLin.Tests
                 talk.Switchboard.SendTextMessage(new Msn.TextMessage("hello alice"));
                 ctrlMSNChat chat = ChatWindow<ctrlMSNChat>("frmChatContainer_" + alice + "_" + bob);
                 Until(() => Incoming(chat).Contains("[" + bob + "]: hello alice"), "for bob's line");
-                Type(chat, "hi bob");
+                Send(chat, "hi bob");
                 Assert.Equal(new[] { alice + ": hi bob" }, heard);
 
                 peer.Disconnect();

@@ -61,7 +61,7 @@ namespace SyraLin.Objects.Language_Pairs
 				{
 					#region Read LanguagePair.xml - Populate Language Pair
 					XmlDocument xmlDocLanguagePairs = new XmlDocument();
-					xmlDocLanguagePairs.Load(Environment.GetFolderPath(System.Environment.SpecialFolder.Personal)+"\\SyraLin\\"+@"\LanguagePair\"+"LanguagePair.xml");
+					xmlDocLanguagePairs.LoadXml(File.ReadAllText(Environment.GetFolderPath(System.Environment.SpecialFolder.Personal)+"\\SyraLin\\"+@"\LanguagePair\"+"LanguagePair.xml"));
 					XmlNodeList nodesLanguagePairs = xmlDocLanguagePairs.SelectNodes("//LanguagePair//Pair");
 					for (int i=0;i<nodesLanguagePairs.Count;i++)
 					{
