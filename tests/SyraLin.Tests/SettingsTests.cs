@@ -183,8 +183,13 @@ namespace SyraLin.Tests
             finally
             {
                 Settings.intMaxToStack = saved;
-                first.Dispose();
-                second.Dispose();
+                // With no main window to take them off the list, their timers are stopped here, or they
+                // would tick on into the next test's message loop.
+                foreach (BalloonNotifyEX balloon in new[] { first, second })
+                {
+                    ((System.Windows.Forms.Timer)typeof(BalloonNotifyEX).GetField("timer_notification", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(balloon))?.Dispose();
+                    balloon.Dispose();
+                }
             }
         }
     }
