@@ -194,6 +194,7 @@ namespace SyraLin
 
                             break;
                         case UserPresence.Away:
+                        case UserPresence.AwayToWeb:
                             Settings.boolIsGlobalAway = false;
 
                             btnGlobalStatus.Text = "Set Global Away";
@@ -257,6 +258,7 @@ namespace SyraLin
                                                 ((oOperator)node_child.Tag).Presence = UserPresence.NotAvailable;
                                                 break;
                                             case UserPresence.Away:
+                                            case UserPresence.AwayToWeb:
                                                 node_child.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
                                                 node_child.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 
@@ -335,6 +337,7 @@ namespace SyraLin
                         // available. It calls each network's menu handler with null arguments, so
                         // those handlers must accept a null sender and null EventArgs.
                         case UserPresence.Away:
+                        case UserPresence.AwayToWeb:
                             _Client.ChangePresence(UserPresence.NotAvailable);
                             _MyStatus = UserPresence.NotAvailable;
 

@@ -215,8 +215,11 @@ namespace SyraLin.Tests
         public WebServicesProgramTests(WebServicesServerFixture server)
         {
             _server = server;
-            // As on the program's UI thread: completed events come back through the message loop.
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // Completed events come on pool threads and the forms Invoke onto this thread. Mono's
+            // WindowsFormsSynchronizationContext, which each new control installs, posts to the thread
+            // that made the first one, maybe another test's, where they would never run.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(null);
             // Balloon notices are not these jobs' concern, and a disposed one keeps ticking (BalloonNotifyEX).
             Settings.disableNotification = true;
             _dialogTimer.Tick += delegate
@@ -243,6 +246,7 @@ namespace SyraLin.Tests
             if (_translator != null) _translator.Stop();
             WebRequest.DefaultWebProxy = _oldProxy;
             SynchronizationContext.SetSynchronizationContext(_oldContext);
+            WindowsFormsSynchronizationContext.AutoInstall = true;
             Settings.disableNotification = _notices;
         }
 
