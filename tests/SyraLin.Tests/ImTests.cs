@@ -262,6 +262,7 @@ namespace SyraLin.Tests
                     foreach (string menu in new[] { "mnuJabberDisconnect_Click", "mnuGoogleDisconnect_Click", "mnuMSNDisconnect_Click" })
                         try { Call(main, menu, null, EventArgs.Empty); } catch (Exception) { }
                     dialogs.Dispose();
+                    if (main != null) main.Dispose();
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
                     BuddyManager.buddiesPath = buddies;
                     Directory.Delete(dir, true);
