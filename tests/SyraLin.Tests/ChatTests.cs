@@ -27,11 +27,7 @@ namespace SyraLin.Tests
 
         public ChatTests(SyraLinServerFixture server)
         {
-            foreach (EventInfo ev in typeof(ClientP).GetEvents())
-            {
-                ParameterExpression[] args = ev.EventHandlerType.GetMethod("Invoke").GetParameters().Select(p => Expression.Parameter(p.ParameterType)).ToArray();
-                ev.AddEventHandler(_client, Expression.Lambda(ev.EventHandlerType, Expression.Empty(), args).Compile());
-            }
+            TestHelpers.HandleAllEvents(_client);
             _client.StatusNotification += n => { if (n.NoticeType == NotificationType.Login_Complete) _loginCompleted.Set(); };
             _client.VisitorChatServerOnline += () => _chatOpen.Set();
         }

@@ -13,6 +13,32 @@ using Xunit;
 
 namespace SyraLin.Tests
 {
+    /// <summary>What several test classes share.</summary>
+    internal static class TestHelpers
+    {
+        /// <summary>ClientP raises its events without null checks, so every one gets an empty handler.</summary>
+        public static void HandleAllEvents(ClientP client)
+        {
+            foreach (EventInfo ev in typeof(ClientP).GetEvents())
+            {
+                ParameterExpression[] args = ev.EventHandlerType.GetMethod("Invoke").GetParameters().Select(p => Expression.Parameter(p.ParameterType)).ToArray();
+                ev.AddEventHandler(client, Expression.Lambda(ev.EventHandlerType, Expression.Empty(), args).Compile());
+            }
+        }
+
+        /// <summary>Pumps the window messages until done holds, failing after 15 seconds.</summary>
+        public static void Until(Func<bool> done, string what)
+        {
+            DateTime end = DateTime.Now.AddSeconds(15);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+    }
+
     /// <summary>Runs the SyraLin server stand-in on 127.N.0.11-13 (N from the process id, so that two
     /// test runs on one machine don't meet) with its own accounts.</summary>
     public class SyraLinServerFixture : IDisposable
@@ -56,12 +82,7 @@ namespace SyraLin.Tests
 
         public ClientPTests(SyraLinServerFixture server)
         {
-            // ClientP raises its events without null checks, so every one gets a handler.
-            foreach (EventInfo ev in typeof(ClientP).GetEvents())
-            {
-                ParameterExpression[] args = ev.EventHandlerType.GetMethod("Invoke").GetParameters().Select(p => Expression.Parameter(p.ParameterType)).ToArray();
-                ev.AddEventHandler(_client, Expression.Lambda(ev.EventHandlerType, Expression.Empty(), args).Compile());
-            }
+            TestHelpers.HandleAllEvents(_client);
             _client.LoggedIn += a => _loggedIn = a;
             _client.FailedLogin += a => { _failed = a; _loginCompleted.Set(); };
             _client.StatusNotification += n => { if (n.NoticeType == NotificationType.Login_Complete) _loginCompleted.Set(); };

@@ -111,16 +111,7 @@ namespace SyraLin.Tests
         }
         private static void Press(Control root, string text) { Find<Button>(root, b => b.Text == text && b.Enabled).PerformClick(); }
 
-        private static void Until(Func<bool> done, string what)
-        {
-            DateTime end = DateTime.Now.AddSeconds(15);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
+        private static void Until(Func<bool> done, string what) { TestHelpers.Until(done, what); }
 
         /// <summary>Scripts the next dialog of type T: the step runs on each tick until it returns true (it fills and clicks).</summary>
         private void On<T>(Func<T, bool> step) where T : Form { _scripts[typeof(T)] = f => step((T)f); }

@@ -41,11 +41,7 @@ namespace SyraLin.Tests
             _typed = new StreamWriter(_control.GetStream()) { AutoFlush = true };
             StreamReader said = new StreamReader(_control.GetStream());
             new Thread(() => { try { string l; while ((l = said.ReadLine()) != null) _visitorSide.Enqueue(l); } catch (Exception) { } }) { IsBackground = true }.Start();
-            foreach (EventInfo ev in typeof(ClientP).GetEvents())
-            {
-                ParameterExpression[] args = ev.EventHandlerType.GetMethod("Invoke").GetParameters().Select(p => Expression.Parameter(p.ParameterType)).ToArray();
-                ev.AddEventHandler(_agent, Expression.Lambda(ev.EventHandlerType, Expression.Empty(), args).Compile());
-            }
+            TestHelpers.HandleAllEvents(_agent);
             // Balloon notices are not what these jobs are about.
             Settings.disableNotification = true;
             _dialogs.Tick += delegate { AnswerDialogs(); };
@@ -77,16 +73,7 @@ namespace SyraLin.Tests
             }
         }
 
-        private static void Until(Func<bool> done, string what)
-        {
-            DateTime end = DateTime.Now.AddSeconds(15);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
+        private static void Until(Func<bool> done, string what) { TestHelpers.Until(done, what); }
 
         /// <summary>Types a line on the visitor side (the control port) and returns the server's first line that starts with expect.</summary>
         private string Visitor(string line, string expect)

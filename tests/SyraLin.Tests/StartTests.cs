@@ -222,16 +222,7 @@ namespace SyraLin.Tests
         private T Get<T>(string field) { return (T)typeof(frmMainhWnd).GetField(field, Any).GetValue(_main); }
         private void Call(string method, params object[] args) { typeof(frmMainhWnd).GetMethod(method, Any).Invoke(_main, args); }
 
-        private static void Until(Func<bool> done, string what)
-        {
-            DateTime end = DateTime.Now.AddSeconds(15);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
+        private static void Until(Func<bool> done, string what) { TestHelpers.Until(done, what); }
 
         private void OpenWindow()
         {
@@ -338,11 +329,7 @@ namespace SyraLin.Tests
         private void SignInWatched()
         {
             _agent = new ClientP(SyraLinServerFixture.A, 5222, SyraLinServerFixture.WC, 5222, SyraLinServerFixture.WV, 5222, false);
-            foreach (EventInfo ev in typeof(ClientP).GetEvents())
-            {
-                ParameterExpression[] args = ev.EventHandlerType.GetMethod("Invoke").GetParameters().Select(p => Expression.Parameter(p.ParameterType)).ToArray();
-                ev.AddEventHandler(_agent, Expression.Lambda(ev.EventHandlerType, Expression.Empty(), args).Compile());
-            }
+            TestHelpers.HandleAllEvents(_agent);
             bool agentIn = false;
             // As a console does (its tree nodes hold the client's operators), the watcher keeps each change it is told.
             _agent.OperatorPresenceChange += p =>
