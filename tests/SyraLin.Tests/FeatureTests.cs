@@ -318,6 +318,12 @@ namespace SyraLin.Tests
             // Exit poll: a visitor's answer (sent here as the chat server would store it) is listed; turning the poll on is kept.
             Until(() => _main.CS_AGSXMPP_Client.VisitorChatServerConnected, "the chat server sign-in");
             _main.CS_AGSXMPP_Client.ExitPollUpdate(new oExitPoll { WebsiteID = 1, VisitorName = "Alice", VisitorEmail = "alice@example.com", ExitPollComments = "Quick answers", UpdateType = CSAPIOBJRef.ObjectUpdateType.Add });
+            // The answer goes in over the chat connection and the page asks over the account one: wait until the server holds it.
+            int stored = 0;
+            ClientAPI.ClientP.dgExitPoll count = l => stored = l.Count;
+            _main.CS_AGSXMPP_Client.ExitPollDetails += count;
+            Until(() => { _main.CS_AGSXMPP_Client.GetExitPollDetails(new oExitPoll { WebsiteID = 1, UpdateType = CSAPIOBJRef.ObjectUpdateType.Export }); Thread.Sleep(100); return stored == 1; }, "the server to store the answer");
+            _main.CS_AGSXMPP_Client.ExitPollDetails -= count;
             fod.HandleFeatureUserControl(frmFeatureContainer.FeatureType.ExitPoll, null, true);
             ctrlExitPoll poll = Assert.IsType<ctrlExitPoll>(Page(fod));
             DataGridView polls = (DataGridView)Get(poll, "dgExitPoll");
