@@ -193,7 +193,7 @@ namespace SyraLin
                                 // The loop starts at index 1 and stops on the first null entry, so
                                 // only the entries from 1 up to that first null are compared with
                                 // the handle.
-                                for (int i = 1; i < skypeFriends.Count; i++)
+                                for (int i = 1; i <= skypeFriends.Count; i++)
                                 {
                                     if (skypeFriends[i] == null) { break; }
                                     if (skypeFriends[i].Handle == sContact)
@@ -328,7 +328,7 @@ namespace SyraLin
                                 UserCollection skypeFriends = m_objSkype.GetFriendList();
                                 // Same index-1 loop as in BlockBuddy; removal sends nothing to
                                 // Skype beyond setting BuddyStatus on matching friends.
-                                for (int i = 1; i < skypeFriends.Count; i++)
+                                for (int i = 1; i <= skypeFriends.Count; i++)
                                 {
                                     if (skypeFriends[i] == null) { break; }
                                     if (skypeFriends[i].Handle == sContact)

@@ -1,7 +1,8 @@
 // Stand-in for the Skype COM API library (Interop.SKYPEAPILib) in SyraLin's build.
 // There is no COM and no Skype client here: Access plays a local Skype client that attaches at once,
-// holds a friend list (empty, since no Skype network is reachable) and places calls whose status
-// changes are raised as CallStatusChanged.
+// holds a friend list, places calls whose status changes are raised as CallStatusChanged, and hears
+// its contacts through FromContact (the one member SyraLin does not call: a test or host plays the
+// Skype network with it).
 using System.Collections.Generic;
 
 namespace SKYPEAPILib
@@ -94,6 +95,22 @@ namespace SKYPEAPILib
             Call call = new Call { Owner = this, Type = SkypeCallType.clsOutgoing };
             call.Status = SkypeCallProgress.cpsRinging;
             return call;
+        }
+
+        /// <summary>
+        /// A contact is heard from: it is a friend with this status (OnlineStatusChanged when the status
+        /// changes), and a body that is not null arrives as ChatMessageReceived.
+        /// </summary>
+        public void FromContact(string handle, SkypeOnlineStatus status, string body)
+        {
+            User user = _friends.Find(u => u.Handle == handle);
+            if (user == null) _friends.Add(user = new User { Handle = handle });
+            if (user.OnlineStatus != status)
+            {
+                user.OnlineStatus = status;
+                if (OnlineStatusChanged != null) OnlineStatusChanged(user, status);
+            }
+            if (body != null && ChatMessageReceived != null) ChatMessageReceived(user, body);
         }
 
         internal void RaiseCallStatus(Call call) { if (CallStatusChanged != null) CallStatusChanged(call, call.Status); }

@@ -18,7 +18,8 @@ using Msn = XihSolutions.DotMSN;
 namespace SyraLin.Tests
 {
     // S16 AIM/ICQ through OscarChatClient against the OscarLib stand-in; S18 Yahoo through YmsgClient against stubs/YahooServer;
-    // S19 Google Talk/Jabber and S17 MSN through the main window (prosody on 127.0.0.4 from .ci/prosody.sh; the DotMSN stand-in).
+    // S19 Google Talk/Jabber and S17 MSN through the main window (prosody on 127.0.0.4 from .ci/prosody.sh; the DotMSN stand-in);
+    // S20 Skype through the main window, its contacts played with the SKYPEAPILib stand-in's FromContact.
     public class ImTests
     {
         private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
@@ -211,7 +212,7 @@ namespace SyraLin.Tests
 
         #endregion
 
-        #region Main window: Google Talk, Jabber, MSN
+        #region Main window: Google Talk, Jabber, MSN, Skype
 
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         private const string XmppHost = "127.0.0.4";
@@ -220,10 +221,10 @@ namespace SyraLin.Tests
         private static void Call(object o, string method, params object[] args) { o.GetType().GetMethod(method, Any).Invoke(o, args); }
 
         /// <summary>
-        /// Runs the test on a thread of its own with the main window, answering (and recording) any modal dialog;
-        /// the window and its chat windows are closed afterwards.
+        /// Runs the test on a thread of its own with the main window, answering (and recording) any modal dialog,
+        /// which must be the titles given; the window and its chat windows are closed afterwards.
         /// </summary>
-        private static void WithMainWindow(Action<frmMainhWnd> test)
+        private static void WithMainWindow(Action<frmMainhWnd> test, params string[] notices)
         {
             ExceptionDispatchInfo failed = null;
             List<string> said = new List<string>();
@@ -272,7 +273,7 @@ namespace SyraLin.Tests
             ui.Start();
             Assert.True(ui.Join(120000), "the test did not finish");
             if (failed != null) failed.Throw();
-            Assert.Empty(said);
+            Assert.Equal(notices, said);
         }
 
         private static Node BuddyNode(frmMainhWnd main, string name, Buddy.Medium medium)
@@ -462,6 +463,52 @@ namespace SyraLin.Tests
                 peer.Disconnect();
                 Until(() => !Online(main, BuddyNode(main, bob, Buddy.Medium.MSNUser)), "for bob offline");
             });
+        }
+
+        /// <summary>
+        /// Skype chats run in Skype's own window: a contact's message only marks the contact as chatting in the tree.
+        /// </summary>
+        [Fact]
+        public void Skype_SignInContactsChatAndDialPadThroughTheMainWindow()
+        {
+            WithMainWindow(main =>
+            {
+                SKYPEAPILib.Access skype = main.m_objSkype;
+                List<string> calls = new List<string>();
+                skype.CallStatusChanged += (c, s) => calls.Add(c.Type + " " + s);
+                TextBox number = (TextBox)Get(main, "txtPhoneNumber");
+                ((ComboBox)Get(main, "cmbDialPadCallType")).SelectedIndex = 0;
+                number.Text = "5551234567";
+                Call(main, "dialerBtnTalk_Click", null, EventArgs.Empty); // not signed in: a notice, no call
+                Assert.Empty(calls);
+
+                skype.FromContact("carol", SKYPEAPILib.SkypeOnlineStatus.olOnline, null);
+                Settings.strSkypeUsername = "operator.one";
+                Settings.strSkypePassword = "pw";
+                Call(main, "mnuSkypeConnect_Click", null, EventArgs.Empty);
+                Assert.Equal(7, ((DevComponents.DotNetBar.BubbleButton)Get(main, "btnSkypeStatus")).ImageIndex);
+                Node carol = BuddyNode(main, "carol", Buddy.Medium.SkypeUser);
+                Assert.True(Online(main, carol));
+                skype.FromContact("dave", SKYPEAPILib.SkypeOnlineStatus.olOnline, null);
+                Assert.True(Online(main, BuddyNode(main, "dave", Buddy.Medium.SkypeUser)));
+
+                skype.FromContact("carol", SKYPEAPILib.SkypeOnlineStatus.olOnline, "hello");
+                Assert.Equal(55, carol.ImageIndex);
+                Assert.Equal(1, ((Buddy)carol.Key).IsChatting);
+
+                Call(main, "dialerBtnTalk_Click", null, EventArgs.Empty);
+                Assert.Equal("15551234567", number.Text);
+                Call(main, "dialerBtnEnd_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "clsOutgoing cpsRinging", "clsOutgoing cpsCancelled" }, calls);
+                Assert.Equal("", number.Text);
+
+                skype.FromContact("dave", SKYPEAPILib.SkypeOnlineStatus.olOffline, null);
+                Node dave = BuddyNode(main, "dave", Buddy.Medium.SkypeUser);
+                Assert.False(Online(main, dave));
+                Assert.Equal(12, dave.ImageIndex);
+                Call(main, "mnuSkypeDisconnect_Click", null, EventArgs.Empty);
+                Assert.False(Online(main, BuddyNode(main, "carol", Buddy.Medium.SkypeUser)));
+            }, "Skype not connected");
         }
 
         #endregion
