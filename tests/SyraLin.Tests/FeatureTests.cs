@@ -2,6 +2,8 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
@@ -38,7 +40,9 @@ namespace SyraLin.Tests
                 "account|2|agent@example.com|" + Encrypt.encrypt("agent") + "|Demo Agent|0|1",
                 "website|1|1|www.example.com", "department|1|1|Sales",
                 "feature|2|Departments|5", "feature|4|Operator Seats|10", "feature|6|Multiple Websites|5",
-                "feature|15|Chat Window Templates|5", "feature|20|Wallet|0", "feature|24|Conference Rooms|5", "feature|25|Exit Poll|2" });
+                "feature|10|Icon Editor|5", "feature|11|Popup Control|5", "feature|15|Chat Window Templates|5", "feature|20|Wallet|0", "feature|24|Conference Rooms|5", "feature|25|Exit Poll|2",
+                "feature|1|VOIP Callback|5", "feature|5|Inline Flash Chat|5", "feature|9|Language Translation|10", "feature|12|Auction Support|5", "feature|13|External Chat Links|5",
+                "feature|16|Page Thumbnails|5", "feature|17|Auto Chat Invites|5", "feature|21|LiveLook|20", "feature|23|Salesforce Integration|10" });
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SyraLinServer.exe");
             _server = Process.Start(new ProcessStartInfo(exe, "A:" + A + " WC:" + WC + " WV:" + WV + " CP:" + A + ":5294 DATA:" + _data)
             { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
@@ -182,6 +186,12 @@ namespace SyraLin.Tests
         private string Sent(int feature) { string v; return _values.TryGetValue(feature, out v) ? v : null; }
 
         private static Control Page(frmFeatureContainer f) { return (Control)Get(f, "_CurrentPage"); }
+
+        /// <summary>Whether the page's panel is in front of its siblings (the page's way of showing one of its views).</summary>
+        private static bool Front(Control page, string panel) { Control p = (Control)Get(page, panel); return p.Parent.Controls.GetChildIndex(p) == 0; }
+
+        /// <summary>How many times a page has said a template of this name was saved.</summary>
+        private int Saved(string name) { return _said.Count(s => s.Contains("Template Name: " + name + " was saved")); }
         #endregion
 
         [Fact]
@@ -294,7 +304,7 @@ namespace SyraLin.Tests
         [Fact]
         public void Paid_TemplatesConferenceRoomsAndExitPollPagesRoundTripTheServer()
         {
-            foreach (string f in new[] { "15", "24", "25" }) _server.Command("paid " + f, "feature " + f);
+            foreach (string f in new[] { "10", "11", "15", "24", "25" }) _server.Command("paid " + f, "feature " + f);
             Press(SignIn(), "Later");
             frmFeatureContainer fod = OpenFromMenu("btnQTask_ConferenceRooms_Click");
 
@@ -306,14 +316,53 @@ namespace SyraLin.Tests
             ItemContainer roomList = (ItemContainer)Get(rooms, "roomContainer");
             Until(() => roomList.SubItems.Cast<BaseItem>().Any(b => b.Text.Contains("Subject: Weekly review")), "the new room");
 
-            // Chat window templates: a template made with the default logo is stored and listed by the page.
+            // Chat window templates: a template made with the default logo is stored; the server's answer ends the upload and lists it.
             fod.HandleFeatureUserControl(frmFeatureContainer.FeatureType.LogoConversationControl, null, true);
             ctrlLogoConversation templates = Assert.IsType<ctrlLogoConversation>(Page(fod));
-            Until(() => ((Panel)Get(templates, "panelManagePopups")).Parent.Controls.GetChildIndex((Panel)Get(templates, "panelManagePopups")) == 0, "the templates to load");
+            Until(() => Front(templates, "panelManagePopups"), "the templates to load");
             ((TextBoxX)Get(templates, "txtTemplateName")).Text = "Evening";
             Assert.DoesNotContain("You must", Said(() => Call(templates, "btnCreateTemplate_Click", null, EventArgs.Empty)));
             ComboBox listed = (ComboBox)Get(templates, "cmbSelectAvailableTemplate");
-            Until(() => listed.Items.Contains("Evening"), "the new template");
+            Until(() => listed.Items.Contains("Evening") && Saved("Evening") == 1 && Front(templates, "panelManagePopups"), "the new template");
+
+            // Its edit with a new logo and chat name ends on the server's answer; listed anew, the template has both.
+            string gif = Path.Combine(Path.GetTempPath(), "syralin-" + Guid.NewGuid().ToString("N") + ".gif");
+            using (Bitmap image = new Bitmap(16, 16)) image.Save(gif, ImageFormat.Gif);
+            ComboBox editable = (ComboBox)Get(templates, "cmbEditTemplates");
+            editable.SelectedItem = "Evening";
+            Call(templates, "cmbEditTemplates_SelectionChangeCommitted", editable, EventArgs.Empty);
+            ((Control)Get(templates, "txtEditChatName")).Text = "Your name";
+            ((Control)Get(templates, "txtEditedPoweredByImage")).Text = gif;
+            Said(() => Call(templates, "btnSaveEditedTemplate_Click", null, EventArgs.Empty));
+            Until(() => Saved("Evening") == 2, "the edit's answer");
+            Call(templates, "LoadAvailableWindowTemplates", 1);
+            Until(() => ((System.Collections.ArrayList)Get(templates, "_WindowDesignItems")).Cast<oWindowDesign>()
+                .Any(d => d.TemplateName == "Evening" && d.ChatName == "Your name" && d.LogoImageBinaryData != null), "the edited template listed");
+
+            // Icons: an uploaded online/offline pair comes back done and listed, and again when the page lists the site anew.
+            fod.HandleFeatureUserControl(frmFeatureContainer.FeatureType.IconEditor, null, true);
+            ctrlIconManager icons = Assert.IsType<ctrlIconManager>(Page(fod));
+            Until(() => Front(icons, "panelManageTemplate"), "the icons to load");
+            foreach (string box in new[] { "txtSyraLinIconTemplateOnline", "txtSyraLinIconTemplateOffline" }) ((Control)Get(icons, box)).Text = gif;
+            ((Control)Get(icons, "txtSyraLinIconTemplateName")).Text = "Sunrise";
+            Assert.Equal("", Said(() => Call(icons, "btnSyraLinIconTemplateUpload_Click", null, EventArgs.Empty)));
+            ComboBox iconList = (ComboBox)Get(icons, "cmbSyraLinIconAvailableTemplates");
+            Until(() => iconList.Items.Contains("Sunrise") && ((Control)Get(icons, "btnSyraLinIconTemplateUpload")).Enabled, "the uploaded icons");
+            Call(icons, "cmbSiteIconManagerWebsites_SelectionChangeCommitted", null, EventArgs.Empty);
+            Until(() => iconList.Items.Contains("Sunrise"), "the icons listed anew");
+
+            // Popups: a saved popup comes back done and listed, and again when the page lists the site anew.
+            fod.HandleFeatureUserControl(frmFeatureContainer.FeatureType.PopupControl, null, true);
+            ctrlPopupControl popups = Assert.IsType<ctrlPopupControl>(Page(fod));
+            Until(() => Front(popups, "panelManagePopups"), "the popups to load");
+            foreach (string box in new[] { "txtCreateTemplateBgImage", "txtCreateTemplateYesImage", "txtCreateTemplateNoImage" }) ((Control)Get(popups, box)).Text = gif;
+            ((Control)Get(popups, "txtTemplateName")).Text = "Spring sale";
+            string said = Said(() => Call(popups, "btnCreateNewPopup_Click", null, EventArgs.Empty));
+            ComboBox popupList = (ComboBox)Get(popups, "cmbPopupTemplates");
+            Until(() => popupList.Items.Contains("Spring sale") && Saved("Spring sale") == 1, "the saved popup; the page said: " + said);
+            Call(popups, "comboBoxManageTabWebsites_SelectionChangeCommitted", null, EventArgs.Empty);
+            Until(() => popupList.Items.Contains("Spring sale"), "the popups listed anew");
+            File.Delete(gif);
 
             // Exit poll: a visitor's answer (sent here as the chat server would store it) is listed; turning the poll on is kept.
             Until(() => _main.CS_AGSXMPP_Client.VisitorChatServerConnected, "the chat server sign-in");
