@@ -21,7 +21,7 @@ namespace SyraLinServer
     {
         public int ID, Parent;
         public string Email, Password, Name;
-        public bool Admin;
+        public bool Admin, SalesAgent;
         public UserPresence Presence = UserPresence.Offline;
     }
 
@@ -246,15 +246,28 @@ namespace SyraLinServer
                 case "A oIconItem":
                 case "A oPopupItem":
                 case "A oWindowDesign":
+                    // Read by value: a page's name and the one ClientP routes are one member (APIENUMS.cs), printed as either.
                     string at = e is oIconItem ? "IconItemAction" : "ItemAction";
-                    op = Op(e.GetTag(at));
-                    if (op == "get")
+                    IconItemAction act = (IconItemAction)e.GetTagEnum(at, typeof(IconItemAction));
+                    if (act == IconItemAction.Get)
                     {
                         foreach (Element t in Items(e.TagName).Where(x => x.GetTag("WebsiteID") == e.GetTag("WebsiteID"))) c.Send(Set(Copy(t), at, IconItemAction.Add));
                         Notice(c, e is oIconItem ? NotificationType.IconTemplates_Loaded : e is oPopupItem ? NotificationType.PopupTemplates_Loaded : NotificationType.WindowTemplates_Loaded);
                     }
-                    else c.Send(Set(Apply(e, "ID", op), at, op == "add" ? IconItemAction.Add : op == "delete" ? IconItemAction.Delete
-                        : e is oIconItem ? IconItemAction.UploadIcon : e is oPopupItem ? IconItemAction.Edit : IconItemAction.Update));
+                    else if (act == IconItemAction.SetActive)
+                    {
+                        Element site = Items("oWebsite").FirstOrDefault(x => x.GetTag("ID") == e.GetTag("WebsiteID"));
+                        if (site != null) site.SetTag(e is oIconItem ? "Active_Icon_Template_ID" : e is oPopupItem ? "PopupInviteHtml" : "Active_Window_Template_ID", e.GetTag("ID"));
+                    }
+                    else
+                    {
+                        // An upload is a new item, and so is an update of ID 0 (a chat window template made with its own logo).
+                        Apply(e, "ID", act == IconItemAction.Delete ? "delete" : act == IconItemAction.UploadIcon || e.GetTagInt("ID") <= 0 ? "add" : "update");
+                        // The pages list again after a delete and finish an edit saved without a new logo themselves; the rest
+                        // wait for their action back done (a logo assigned comes back as the template's update).
+                        if (act != IconItemAction.Delete && act != IconItemAction.UpdateTemplate)
+                            c.Send(Set(Set(e, at.Replace("Action", "Status"), IconItemAction.Done), at, act == IconItemAction.AssignBinaryImage ? IconItemAction.Update : act));
+                    }
                     break;
                 case "A oArchivedConversation":
                     if (op == "add") Items(e.TagName).Add(Copy(e));
@@ -302,6 +315,7 @@ namespace SyraLinServer
             reply.DisplayName = acc.Name;
             reply.Password = acc.Password;
             reply.IsAdmin = acc.Admin;
+            reply.IsSalesAgent = acc.SalesAgent;
             reply.EnableIM = true;
             reply.Presence = acc.Presence;
             reply.AuthMessage = "Welcome " + acc.Name;
@@ -388,7 +402,13 @@ namespace SyraLinServer
             string type = u.GetTag("UpdateType") ?? "";
             string op = Op(type);
             Account a = Accounts.FirstOrDefault(x => x.ID == u.OperatorID);
-            if (type.StartsWith("Sales") || type == "IsSalesAgent") { }
+            // ClientP takes the answer to a sales-agent change as SalesAgentChange, to a Salesforce credential change as SalesAgentUpdate.
+            if (type == "IsSalesAgent" || type == "SalesForceCred")
+            {
+                if (a != null && type == "IsSalesAgent") a.SalesAgent = u.IsSalesAgent;
+                u.UpdateType = type == "IsSalesAgent" ? OperatorUpdateType.SalesAgentChange : OperatorUpdateType.SalesAgentUpdate;
+            }
+            else if (type.StartsWith("Sales")) { }
             else if (op == "add")
             {
                 if (Accounts.Any(x => string.Equals(x.Email, u.Email, StringComparison.OrdinalIgnoreCase)))
@@ -552,6 +572,13 @@ namespace SyraLinServer
                     PushChat(r);
                     Print("chat " + r.Help_Session_ID + " requested by " + guest.Visitor_UniqueID);
                     return;
+                case "typing":
+                    oChatRequest typing = Items("oChatRequest").Cast<oChatRequest>().FirstOrDefault(x => x.Help_Session_ID == n);
+                    if (typing == null) break;
+                    typing.Guest_Typing = w.Length > 2 && w[2] == "1" ? 1 : 0;
+                    PushChat(typing);
+                    Print("typing in chat " + n + ": " + typing.Guest_Typing);
+                    return;
                 case "say":
                     oChatRequest c = Items("oChatRequest").Cast<oChatRequest>().FirstOrDefault(x => x.Help_Session_ID == n);
                     if (c == null) break;
@@ -681,7 +708,7 @@ namespace SyraLinServer
             return new oOperator
             {
                 ID = o.ID, Email = o.Email, Username = o.Name, Password = o.Password, WebsiteID = websiteID, DepartmentID = dept == null ? 0 : dept.GetTagInt("ID"),
-                IsAdmin = o.Admin, EnableIM = true, Presence = online ? o.Presence : UserPresence.Offline, UpdateType = ObjectUpdateType.Insert
+                IsAdmin = o.Admin, IsSalesAgent = o.SalesAgent, EnableIM = true, Presence = online ? o.Presence : UserPresence.Offline, UpdateType = ObjectUpdateType.Insert
             };
         }
 

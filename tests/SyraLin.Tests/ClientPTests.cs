@@ -54,7 +54,7 @@ namespace SyraLin.Tests
             File.WriteAllLines(_data, new[] {
                 "account|1|operator@example.com|" + Encrypt.encrypt("demo") + "|Demo Operator|1|1",
                 "account|2|agent@example.com|" + Encrypt.encrypt("agent") + "|Demo Agent|0|1",
-                "website|1|1|www.example.com", "website|2|1|shop.example.com", "department|1|1|Sales", "feature|1|Operator Seats|10" });
+                "website|1|1|www.example.com", "website|2|1|shop.example.com", "department|1|1|Sales", "feature|4|Operator Seats|10" });
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SyraLinServer.exe");
             _server = Process.Start(new ProcessStartInfo(exe, "A:" + A + " WC:" + WC + " WV:" + WV + " CP:" + A + ":" + ControlPort + " DATA:" + _data)
             { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
@@ -106,7 +106,7 @@ namespace SyraLin.Tests
             Assert.Equal(new[] { "shop.example.com", "www.example.com" }, _client.Websites.Cast<oWebsite>().Select(w => w.Domain).OrderBy(d => d));
             Assert.Equal(new[] { "agent@example.com", "operator@example.com" }, _client.Operators.Cast<oOperator>().Select(o => o.Email).Distinct().OrderBy(e => e));
             Assert.Equal("operator@example.com", _client.MyOperatorItem.Email);
-            Assert.False(_client.IsActiveFeature(1));
+            Assert.False(_client.IsActiveFeature(4));
         }
 
         [Fact]

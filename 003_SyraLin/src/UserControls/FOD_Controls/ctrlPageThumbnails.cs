@@ -101,6 +101,7 @@ namespace SyraLin.UserControls.FOD_Controls
             Begining_CacheThumbnail = Settings.boolCacheThumbnails;
             Begining_ThumbnailCacheTime = Settings.ThumbnailCacheTime;
             _Skip = false;
+            _shown = true;
 
         }
         private void ShowThumbnailImages()

@@ -97,6 +97,7 @@ namespace SyraLin.UserControls.FOD_Controls
                         int TotalSalesAgents = 0;
                         switch (OperatorInfo.UpdateType)
                         {
+                            case CSAPIOBJRef.OperatorUpdateType.SalesAgentChange: // the server's answer to IsSalesAgent
                             case CSAPIOBJRef.OperatorUpdateType.IsSalesAgent:
                                 foreach (DataGridViewRow op in dataGridViewOperators.Rows)
                                 {
@@ -148,6 +149,7 @@ namespace SyraLin.UserControls.FOD_Controls
                                     _ParentForm.MainForm.CS_AGSXMPP_Client.FeatureOnDemandUpdate(_FOD);                                    
                                 }
                                 break;
+                            case CSAPIOBJRef.OperatorUpdateType.SalesAgentUpdate: // the server's answer to SalesForceCred
                             case CSAPIOBJRef.OperatorUpdateType.SalesForceCred:
                                 // A credential change restarts the main form's session only when
                                 // it is for the logged-in user, that user is a sales agent, and
