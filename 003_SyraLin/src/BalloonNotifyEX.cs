@@ -146,7 +146,7 @@ namespace SyraLin
             StartNotifyTimer();
         }
 
-        private void TaskNotification_Disposed(object sender, EventArgs e) { }
+        private void TaskNotification_Disposed(object sender, EventArgs e) { timer_notification?.Dispose(); }
 
         /// <summary>
         /// Clearing frmMain makes the click handlers return early if they fire after closing.
@@ -155,6 +155,7 @@ namespace SyraLin
         {
             UnhookEvents();
             frmMain = null;
+            timer_notification?.Dispose();
             timer_notification = null;
             ObjItem = null;
         }

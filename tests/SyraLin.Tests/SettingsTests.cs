@@ -179,17 +179,18 @@ namespace SyraLin.Tests
                 Assert.Equal(BalloonNotifyEX.TaskState.raising, second.TaskNotifyState);
                 Assert.True(second.Visible);
                 Assert.True(stack.IsFirstNotification(second));
+
+                // A balloon closed other than by its own buttons or timer, or disposed, stops ticking
+                // (a tick on it would throw).
+                first.Close();
+                second.Dispose();
+                for (int i = 0; i < 15; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
             }
             finally
             {
                 Settings.intMaxToStack = saved;
-                // With no main window to take them off the list, their timers are stopped here, or they
-                // would tick on into the next test's message loop.
-                foreach (BalloonNotifyEX balloon in new[] { first, second })
-                {
-                    ((System.Windows.Forms.Timer)typeof(BalloonNotifyEX).GetField("timer_notification", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(balloon))?.Dispose();
-                    balloon.Dispose();
-                }
+                first.Dispose();
+                second.Dispose();
             }
         }
     }

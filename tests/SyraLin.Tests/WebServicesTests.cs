@@ -220,7 +220,7 @@ namespace SyraLin.Tests
             // that made the first one, maybe another test's, where they would never run.
             WindowsFormsSynchronizationContext.AutoInstall = false;
             SynchronizationContext.SetSynchronizationContext(null);
-            // Balloon notices are not these jobs' concern, and a disposed one keeps ticking (BalloonNotifyEX).
+            // Balloon notices are not these jobs' concern.
             Settings.disableNotification = true;
             _dialogTimer.Tick += delegate
             {
@@ -259,8 +259,7 @@ namespace SyraLin.Tests
             while (!done())
             {
                 Assert.True(DateTime.Now < end, "timed out waiting for " + what);
-                // A balloon closed in an earlier test keeps its timer, whose tick then fails (a fault in BalloonNotifyEX).
-                try { Application.DoEvents(); } catch (NullReferenceException e) when (e.StackTrace.Contains("BalloonNotifyEX.timer_notification_Tick")) { }
+                Application.DoEvents();
                 Thread.Sleep(20);
             }
         }
@@ -385,6 +384,8 @@ namespace SyraLin.Tests
             var items = ((System.Collections.IEnumerable)Get(series.Single(), "Elements")).Cast<dotnetCHARTING.WinForms.Element>();
             Assert.Equal(new[] { 2.0, 0, 1 }, items.Select(e => e.YValue));
             Assert.Equal(new[] { 5, 6, 7 }, items.Select(e => e.XDateTime.Day));
+            // The Y axis reaches the highest count, not the last day's.
+            Assert.Equal(2f, ((dotnetCHARTING.WinForms.Chart)chart).YAxis.ScaleRange.ValueHigh);
             Assert.Empty(_said);
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using stats = SyraLin.syralin.stats;
 using dotnetCHARTING.WinForms;
@@ -123,11 +124,9 @@ namespace SyraLin.UserControls
                         {
                             // Y axis
                             float min = 0.5f;
-                            // The Y range ends at the count of the last item, so the list must
-                            // arrive sorted by ascending count for every bar to fit. With counts
-                            // 3, 7 and 12 the axis runs from 0.5 to 12. IndexOf(n) is used here to
-                            // fetch the item at position n.
-                            float max = ((stats.GraphItem)_GraphItems.IndexOf(_GraphItems.Count - 1)).count;
+                            // The Y range ends at the highest count, so every bar fits. With
+                            // counts 3, 12 and 7 the axis runs from 0.5 to 12.
+                            float max = _GraphItems.Cast<stats.GraphItem>().Max(x => x.count);
                             graph.YAxis.Scale = dotnetCHARTING.WinForms.Scale.Range;
                             graph.YAxis.ScaleRange = new ScaleRange(min, max);
                             // Extra ticks at both ends make 0.5 and the top count show as labels
@@ -263,9 +262,9 @@ namespace SyraLin.UserControls
 
                             // Y axis
                             float min = 0.5f;
-                            // For Total_Platforms the top of the Y range is again the last item's
+                            // For Total_Platforms the top of the Y range is again the highest
                             // count.
-                            float max = ((stats.GraphItem)_GraphItems.IndexOf(_GraphItems.Count - 1)).count;
+                            float max = _GraphItems.Cast<stats.GraphItem>().Max(x => x.count);
                             graph.YAxis.Scale = dotnetCHARTING.WinForms.Scale.Range;
                             graph.YAxis.ScaleRange = new ScaleRange(min, max);
                             graph.YAxis.ExtraTicks.Add(new AxisTick(max));
@@ -393,9 +392,8 @@ namespace SyraLin.UserControls
 
                             // Y axis
                             float min = 0.5f;
-                            // Same rule as above: the last item's count is the top of the Y range,
-                            // so the items must be sorted by ascending count.
-                            float max = ((stats.GraphItem)_GraphItems.IndexOf(_GraphItems.Count - 1)).count;
+                            // Same rule as above: the highest count is the top of the Y range.
+                            float max = _GraphItems.Cast<stats.GraphItem>().Max(x => x.count);
                             graph.YAxis.Scale = dotnetCHARTING.WinForms.Scale.Range;
                             graph.YAxis.ScaleRange = new ScaleRange(min, max);
                             graph.YAxis.ExtraTicks.Add(new AxisTick(max));
@@ -512,7 +510,7 @@ namespace SyraLin.UserControls
 
                             // Y axis
                             float min = 0.5f;
-                            float max = ((stats.GraphItem)_GraphItems.IndexOf(_GraphItems.Count - 1)).count;
+                            float max = _GraphItems.Cast<stats.GraphItem>().Max(x => x.count);
                             graph.YAxis.Scale = dotnetCHARTING.WinForms.Scale.Range;
                             graph.YAxis.ScaleRange = new ScaleRange(min, max);
                             graph.YAxis.ExtraTicks.Add(new AxisTick(max));
@@ -631,9 +629,8 @@ namespace SyraLin.UserControls
 
                             // Y axis
                             float min = 0.5f;
-                            // For page views the top of the Y range is again the last item's
-                            // count.
-                            float max = ((stats.GraphItem)_GraphItems.IndexOf(_GraphItems.Count - 1)).count;
+                            // For page views the top of the Y range is again the highest count.
+                            float max = _GraphItems.Cast<stats.GraphItem>().Max(x => x.count);
                             graph.YAxis.Scale = dotnetCHARTING.WinForms.Scale.Range;
                             graph.YAxis.ScaleRange = new ScaleRange(min, max);
                             graph.YAxis.ExtraTicks.Add(new AxisTick(max));
@@ -756,7 +753,7 @@ namespace SyraLin.UserControls
                             float min = 0.5f;
                             // For landing page views the top of the Y range is again the last
                             // item's count.
-                            float max = ((stats.GraphItem)_GraphItems.IndexOf(_GraphItems.Count - 1)).count;
+                            float max = _GraphItems.Cast<stats.GraphItem>().Max(x => x.count);
                             graph.YAxis.Scale = dotnetCHARTING.WinForms.Scale.Range;
                             graph.YAxis.ScaleRange = new ScaleRange(min, max);
                             graph.YAxis.ExtraTicks.Add(new AxisTick(max));
