@@ -305,7 +305,7 @@ namespace SyraLin
                         {
                             if (site.ID != WebVisitor.WebsiteID)
                             {
-                                break;
+                                continue;
                             }
                             siteName = site.Domain;
                             break;

@@ -185,6 +185,7 @@ namespace DevComponents.DotNetBar
         public ComboBox.ObjectCollection Items { get { return box.Items; } }
         public int SelectedIndex { get { return box.SelectedIndex; } set { box.SelectedIndex = value; } }
         public string SelectedText { get { return box.SelectedItem == null ? "" : box.SelectedItem.ToString(); } }
+        public new string Text { get { return box.Text; } set { box.Text = value; } }
         public event EventHandler SelectedIndexChanged;
         internal override ToolStripItem CreateView(bool inMenu) { return new ToolStripControlHost(box); }
     }

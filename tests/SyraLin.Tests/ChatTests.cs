@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
@@ -19,7 +21,8 @@ using Xunit;
 namespace SyraLin.Tests
 {
     // S7 web chat through the chat control and its container against the server stand-in; S10 transcripts, S9 canned
-    // responses, S6 IP filters and the chat request staleness rule.
+    // responses and greetings, S6 IP filters and the chat request staleness rule; through the main window: S5 the visitor
+    // grid, S6 the IP filter list, S7 the request box (deny, accept), the visitor's typing and transfer.
     public class ChatTests : IClassFixture<SyraLinServerFixture>, IDisposable
     {
         private readonly ClientP _client = new ClientP(SyraLinServerFixture.A, 5222, SyraLinServerFixture.WC, 5222, SyraLinServerFixture.WV, 5222, false);
@@ -32,7 +35,236 @@ namespace SyraLin.Tests
             _client.VisitorChatServerOnline += () => _chatOpen.Set();
         }
 
-        public void Dispose() { _client.LogOff(); }
+        public void Dispose()
+        {
+            _client.LogOff();
+            if (_dialogs != null) _dialogs.Stop();
+            if (_main != null)
+            {
+                Call(_main, "mnuSyraLinDisconnect_Click", null, EventArgs.Empty);
+                _main.Dispose();
+            }
+            foreach (Form f in Application.OpenForms.Cast<Form>().Except(_before).ToList()) f.Dispose();
+            if (_control != null) _control.Close();
+            Settings.disableNotification = _notices;
+            Settings.disableSounds = _sounds;
+            Settings.SyraLin_View_Mode = _viewMode;
+            Settings.boolFilterIPs = _filtering;
+        }
+
+        #region The main window (S5, S6, S7 as the program joins them)
+        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        private readonly List<Form> _before = Application.OpenForms.Cast<Form>().ToList();
+        private readonly bool _notices = Settings.disableNotification, _sounds = Settings.disableSounds, _filtering = Settings.boolFilterIPs;
+        private readonly int _viewMode = Settings.SyraLin_View_Mode;
+        private readonly List<string> _said = new List<string>();
+        private readonly ConcurrentQueue<string> _visitorSide = new ConcurrentQueue<string>();
+        private readonly List<string> _heard = new List<string>();
+        private System.Windows.Forms.Timer _dialogs;
+        private TcpClient _control;
+        private StreamWriter _typed;
+        private frmMainhWnd _main;
+
+        private static object Get(object o, string field) { return o.GetType().GetField(field, Any).GetValue(o); }
+        private static object Call(object o, string method, params object[] args)
+        {
+            for (Type t = o.GetType(); ; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(method, Any | BindingFlags.DeclaredOnly);
+                if (m != null) return m.Invoke(o, args);
+            }
+        }
+
+        /// <summary>Types a line on the visitor side (the control port); returns the server's first line starting with expect.</summary>
+        private string Visitor(string line, string expect)
+        {
+            if (line != null) _typed.WriteLine(line);
+            string found = null;
+            TestHelpers.Until(() => { string l; while (found == null && _visitorSide.TryDequeue(out l)) if (l.StartsWith(expect)) found = l; return found != null; }, "\"" + expect + "\" on the visitor side");
+            return found;
+        }
+
+        /// <summary>Signs operator@example.com in through the main window's Connect menu in the given view; modal dialogs
+        /// are recorded and answered Yes/OK.</summary>
+        private void SignIn(int viewMode)
+        {
+            _control = new TcpClient(SyraLinServerFixture.A, SyraLinServerFixture.ControlPort);
+            _typed = new StreamWriter(_control.GetStream()) { AutoFlush = true };
+            StreamReader said = new StreamReader(_control.GetStream());
+            new Thread(() => { try { string l; while ((l = said.ReadLine()) != null) { _visitorSide.Enqueue(l); lock (_heard) _heard.Add(l); } } catch (Exception) { } }) { IsBackground = true }.Start();
+            _dialogs = new System.Windows.Forms.Timer { Interval = 100 };
+            _dialogs.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList().Where(f => f.Modal && !f.IsDisposed && f.DialogResult == DialogResult.None))
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", Any);
+                    _said.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                    f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text.Replace("&", "") == "Yes") ? DialogResult.Yes : DialogResult.OK;
+                }
+            };
+            _dialogs.Start();
+            // Balloons and sounds are not what these jobs are about (winmm's PlaySound throws under Mono).
+            Settings.disableNotification = Settings.disableSounds = true;
+            Settings.mAccountServer_Host = SyraLinServerFixture.A;
+            Settings.mWebChatServer_Host = SyraLinServerFixture.WC;
+            Settings.mWebVisitorServer_Host = SyraLinServerFixture.WV;
+            Settings.mAccountServer_PORT = Settings.mWebChatServer_PORT = Settings.mWebVisitorServer_PORT = 5222;
+            Settings.strSyraLinUsername = "operator@example.com";
+            Settings.strSyraLinPassword = "demo";
+            Settings.SyraLin_View_Mode = viewMode;
+            _main = new frmMainhWnd();
+            _main.Show();
+            Application.DoEvents();
+            foreach (frmAccountCreation first in Application.OpenForms.OfType<frmAccountCreation>().ToList()) first.Close();
+            Call(_main, "mnuSyraLinConnect_Click", null, EventArgs.Empty);
+            TestHelpers.Until(() => Application.OpenForms.OfType<frmWalletCreation>().Any(), "the sign-in and the wallet form");
+            foreach (frmWalletCreation w in Application.OpenForms.OfType<frmWalletCreation>().ToList()) w.Close();
+        }
+
+        private DataGridView Grid { get { return (DataGridView)Get(_main, "dgSiteActivity"); } }
+        private DataGridViewRow Row(string visitor) { return Grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["colRowID"].Value) == visitor); }
+        #endregion
+
+        [Fact]
+        public void VisitorGrid_ShowsPushedVisitors_FiltersThem_ShowsDetailsThumbnailsAndGeo_AndDropsThoseWhoLeave()
+        {
+            SignIn(VIEW_MODE.SYRALIN_GRID_VIEW);
+            string ann = Visitor("visitor Ann 1", "visitor v").Split(' ')[1], ben = Visitor("visitor Ben 2", "visitor v").Split(' ')[1];
+            TestHelpers.Until(() => Row(ann) != null && Row(ben) != null, "the visitors in the grid");
+            Assert.Equal(new object[] { "127.0.0.1", "Unhelped", "www.example.com", "http://www.example.com/" },
+                new[] { "colDisplay", "colStatus", "colWebsiteName", "colCurrentUrl" }.Select(c => Row(ann).Cells[c].Value));
+            Assert.Equal("shop.example.com", Row(ben).Cells["colWebsiteName"].Value);
+
+            // Website, status and idle filters; each one undone shows every row again.
+            Func<bool[]> shown = () => new[] { Row(ann).Visible, Row(ben).Visible };
+            DevComponents.DotNetBar.ComboBoxItem site = (DevComponents.DotNetBar.ComboBoxItem)Get(_main, "cmbByWebsite"), status = (DevComponents.DotNetBar.ComboBoxItem)Get(_main, "cmbByStatus");
+            // (Without Multiple Website Support only the primary website is offered.)
+            site.SelectedIndex = site.Items.IndexOf("www.example.com");
+            Assert.Equal(new[] { true, false }, shown());
+            site.SelectedIndex = 0;
+            status.SelectedIndex = status.Items.IndexOf("Chatting/Being Enagaged");
+            Assert.Equal(new[] { false, false }, shown());
+            status.SelectedIndex = status.Items.IndexOf("Unhelped");
+            Assert.Equal(new[] { true, true }, shown());
+            status.SelectedIndex = 0;
+            DevComponents.DotNetBar.ButtonItem idle = (DevComponents.DotNetBar.ButtonItem)Get(_main, "chkHideIdleVisitors");
+            Row(ann).Cells["colActiveTime"].Value = " (0d 1h 0m 0s)";
+            idle.RaiseClick();
+            Assert.Equal(new[] { false, true }, shown());
+            idle.RaiseClick();
+            Assert.Equal(new[] { true, true }, shown());
+
+            // A click on Ben's row shows his details; with page thumbnails on, the stand-in's snaps fill the previews.
+            System.Drawing.Rectangle cell = Grid.GetCellDisplayRectangle(Grid.Columns["colDisplay"].Index, Row(ben).Index, false);
+            Call(Grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0));
+            SyraLin.UserControls.ctlGridViewBrowserInfo details = (SyraLin.UserControls.ctlGridViewBrowserInfo)Get(_main, "_GridVisitorInfoPanel");
+            Assert.Same(Row(ben).Tag, details.Visitor);
+            ListView facts = (ListView)details.Controls.Find("listDetails", true)[0];
+            Assert.Contains(facts.Items.Cast<ListViewItem>(), i => i.SubItems[0].Text == "Current Page" && i.SubItems[1].Text == "http://shop.example.com/");
+            details.VisualCoBrowsing_Enabled(true);
+            PictureBox preview = (PictureBox)details.Controls["picBrowserPreview"], page = null;
+            TestHelpers.Until(() => preview.BackgroundImage != null && (page = (PictureBox)details.Controls.Find("picPage0", true).FirstOrDefault()) != null && page.BackgroundImage != null, "the thumbnails");
+            Assert.Equal("http://shop.example.com/", preview.Tag);
+            // A thumbnail opens its page; the grid's geo menu opens the locator for the visitor's IP.
+            Call(page, "OnClick", EventArgs.Empty);
+            Assert.Contains(Application.OpenForms.OfType<frmWebExplorer>(), f => f.Text == "http://shop.example.com/");
+            Call(_main, "sToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Contains(Application.OpenForms.OfType<frmWebExplorer>(), f => f.Text == "http://geo.example/GeoIPLocator.aspx?ip=127.0.0.1");
+
+            // S6: an address added and saved in the IP filter list hides its visitors while filtering is on; once it is deleted
+            // there (after a Yes), filtering hides them no more.
+            using (SyraLin.UserControls.frmIpFilterList list = new SyraLin.UserControls.frmIpFilterList(_main))
+            {
+                list.Show();
+                DataGridView ips = (DataGridView)Get(list, "dgIPFilterList");
+                Call(list, "btnAddNewIP_Click", null, EventArgs.Empty);
+                DataGridViewRow added = ips.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colIPAddress"].Value == "Enter the IP here.");
+                added.Cells["colIPAddress"].Value = "127.0.0.1";
+                Call(list, "btnSaveAll_Click", null, EventArgs.Empty);
+                try
+                {
+                    Assert.Contains(IPFilterManager.GetIPFilterList().Cast<IPFilter>(), f => f.IP == "127.0.0.1" && f.HideIP);
+                    DevComponents.DotNetBar.ButtonItem filterIps = (DevComponents.DotNetBar.ButtonItem)Get(_main, "chkFilterIPs");
+                    // (The saved setting may have it on already.)
+                    if (filterIps.Checked) filterIps.RaiseClick();
+                    filterIps.RaiseClick();
+                    Assert.True(Settings.boolFilterIPs);
+                    Assert.Equal(new[] { false, false }, shown());
+                    filterIps.RaiseClick();
+                    Assert.Equal(new[] { true, true }, shown());
+                    Call(ips, "OnCellClick", new DataGridViewCellEventArgs(0, added.Index));
+                    Assert.Empty(ips.Rows);
+                    Assert.DoesNotContain(IPFilterManager.GetIPFilterList().Cast<IPFilter>(), f => f.IP == "127.0.0.1");
+                    filterIps.RaiseClick();
+                    Assert.Equal(new[] { true, true }, shown());
+                    Assert.Equal(new[] { "Are you sure you would like to delete this IP?" }, _said);
+                    _said.Clear();
+                }
+                finally { while (IPFilterManager.RemoveIPFilter(new IPFilter { IP = "127.0.0.1" })) { } }
+            }
+
+            Visitor("leave " + ann, "visitor " + ann + " left");
+            TestHelpers.Until(() => Row(ann) == null, "Ann's row to go");
+            Assert.NotNull(Row(ben));
+            Assert.Empty(_said);
+        }
+
+        [Fact]
+        public void ChatRequestBox_DenyDropsIt_AcceptOpensTheChat_TheVisitorsTypingShows_AndTransferHandsItToTheOtherOperator()
+        {
+            oChatRequest agentGot = null;
+            _client.ChatRequestOperatorEngaged += r => agentGot = r;
+            _client.Login("agent@example.com", "agent", "5.0", UserPresence.Online);
+            Assert.True(_loginCompleted.Wait(15000));
+            SignIn(VIEW_MODE.SYRALIN_LEGACY_VIEW);
+            Panel requests = (Panel)Get(_main, "panelChatRequestContainer");
+            Func<string, SyraLin.UserControls.ctlChatRequestBox> box = id => requests.Controls.OfType<SyraLin.UserControls.ctlChatRequestBox>().FirstOrDefault(b => b.ChattingUserRequest.Help_Session_ID.ToString() == id);
+            string dan = Visitor("visitor Dan 1", "visitor v").Split(' ')[1];
+
+            // Deny takes the box away; the request is nobody's yet, so the server is not told.
+            string first = Visitor("chat " + dan + " Are you open on Sunday?", "chat ").Split(' ')[1];
+            TestHelpers.Until(() => box(first) != null, "the request box");
+            // Under Xvfb with no window manager Mono's Form.Activate throws, which ends the handler before it opens the
+            // Chat Requests pane; the operator opens it.
+            ((DevComponents.DotNetBar.ButtonItem)Get(_main, "btnChatRequestPanel")).RaiseClick();
+            ((Button)box(first).Controls["btnDeny"]).PerformClick();
+            Assert.Null(box(first));
+
+            // Accept takes ownership and opens the chat window.
+            string second = Visitor("chat " + dan + " Hello again", "chat ").Split(' ')[1];
+            TestHelpers.Until(() => box(second) != null, "the second request box");
+            ((DevComponents.DotNetBar.ButtonItem)Get(_main, "btnChatRequestPanel")).RaiseClick();
+            ((Button)box(second).Controls["btnAccept"]).PerformClick();
+            Assert.Equal("chat " + second + " accepted by operator@example.com", Visitor(null, "chat " + second + " accepted"));
+            TestHelpers.Until(() => Application.OpenForms.OfType<frmChatContainer>().Any(f => f.Name == "frmChatContainer_" + dan), "the chat window");
+            frmChatContainer window = Application.OpenForms.OfType<frmChatContainer>().Single(f => f.Name == "frmChatContainer_" + dan);
+            ctrlWebChat chat = (ctrlWebChat)window.GetChatUserControl(window.Name);
+            TestHelpers.Until(() => chat.SessionEnabled && box(second) == null, "the chat to be this operator's");
+
+            // The visitor's typing shows in the window until the line arrives.
+            ToolStripItem typing = (ToolStripItem)Get(window, "lblTypingIndicator");
+            Visitor("typing " + second + " 1", "typing in chat " + second);
+            TestHelpers.Until(() => typing.Text == "Dan is typing...", "the visitor's typing");
+            Visitor("say " + second + " Do you deliver?", "said in chat " + second);
+            TestHelpers.Until(() => chat._ConversationText.Contains("[Dan]: Do you deliver?"), "the visitor's line");
+            Assert.Equal("", typing.Text);
+
+            // Transfer offers the other available operator; choosing him hands the chat over and stops sending here.
+            ToolStripDropDownItem transfer = (ToolStripDropDownItem)Button(chat, "btnTransfer");
+            Call(chat, "btnTransfer_DropDownOpening", transfer, EventArgs.Empty);
+            ToolStripItem agent = transfer.DropDownItems.Cast<ToolStripItem>().Single();
+            Assert.Equal("Demo Agent (agent@example.com)", agent.Text);
+            agent.PerformClick();
+            Assert.Equal("chat " + second + " transferred to agent@example.com", Visitor(null, "chat " + second + " transferred"));
+            TestHelpers.Until(() => agentGot != null, "the chat at the other operator");
+            Assert.Equal(2, agentGot.Mod_ID);
+            Assert.False(chat.SessionEnabled);
+            Assert.Contains("Chat transferred to Demo Agent.", chat._ConversationText);
+            Assert.False(chat.SendMessage("Still there?"));
+            lock (_heard) Assert.DoesNotContain(_heard, l => l.StartsWith("chat " + first + " ended"));
+            Assert.Empty(_said);
+            Logger.DeleteLog(chat.LogName);
+        }
 
         [Fact]
         public void AcceptedChat_SendsTypedLinesToTheVisitor_ShowsTheVisitorsLines_AndEnds()
@@ -159,6 +391,35 @@ namespace SyraLin.Tests
             finally
             {
                 CS_ChatGreetings.WriteNewGreetings(saved, CS_ChatGreetings.Greetings.canned_responses);
+                Settings.strGreetingMessage = greeting;
+                Settings.boolUseGreetingMessage = greet;
+            }
+        }
+
+        [Fact]
+        public void Greetings_AreReadBackWithTheChosenOneMarked_AndTheChosenOneStartsEachAcceptedChat()
+        {
+            CS_ChatGreetings.LoadGreetingResponses(CS_ChatGreetings.Greetings.canned_greetings);
+            ArrayList saved = new ArrayList(CS_ChatGreetings._Greetings);
+            string greeting = Settings.strGreetingMessage;
+            bool greet = Settings.boolUseGreetingMessage;
+            try
+            {
+                CS_ChatGreetings.WriteNewGreetings(new ArrayList { "Hi there!", "Good day, how may I help?" }, CS_ChatGreetings.Greetings.canned_greetings);
+                Settings.strGreetingMessage = "Good day, how may I help?";
+                Settings.boolUseGreetingMessage = true;
+                CS_ChatGreetings.LoadGreetingResponses(CS_ChatGreetings.Greetings.canned_greetings);
+                Assert.Equal(new[] { "\r\nHi there!\r\n", "\r\nGood day, how may I help?\r\n" }, CS_ChatGreetings._Greetings.Cast<string>());
+                Assert.Equal(1, CS_ChatGreetings._greetings_selectionIndex);
+
+                oChatRequest request = new oChatRequest { Help_Session_ID = 11, Guest_User_ID = "v11", Guest_Username = "Kim", Guest_User_IP = "192.0.2.11" };
+                Assert.Equal("Good day, how may I help?", new ctrlWebChat(null, null, request, null, "", false).Controls.Find("txtOutgoing", true)[0].Text);
+                Settings.boolUseGreetingMessage = false;
+                Assert.Equal("", new ctrlWebChat(null, null, request, null, "", false).Controls.Find("txtOutgoing", true)[0].Text);
+            }
+            finally
+            {
+                CS_ChatGreetings.WriteNewGreetings(saved, CS_ChatGreetings.Greetings.canned_greetings);
                 Settings.strGreetingMessage = greeting;
                 Settings.boolUseGreetingMessage = greet;
             }

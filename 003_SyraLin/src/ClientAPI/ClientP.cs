@@ -1864,7 +1864,7 @@ namespace SyraLin.ClientAPI
                         {
                             _IChatRequest.Update(_ChatRequest);
                             UpdateChatRequest(_ChatRequest);
-                            ChatRequestTransferConversation(_ChatRequest);
+                            ChatRequestTransferedConversation(_ChatRequest);
                         }
                         else if (_IChatRequest.ChatRequest.Mod_ID == 0 && _ChatRequest.Mod_ID != 0)
                         {
