@@ -103,8 +103,9 @@ namespace SyraLin.Tests
                 }
             };
             _dialogs.Start();
-            // Balloons and sounds are not what these jobs are about (winmm's PlaySound throws under Mono).
-            Settings.disableNotification = Settings.disableSounds = true;
+            // Balloons are not what these jobs are about; sounds go to the winmm stand-in.
+            Settings.disableNotification = true;
+            Settings.disableSounds = false;
             Settings.mAccountServer_Host = SyraLinServerFixture.A;
             Settings.mWebChatServer_Host = SyraLinServerFixture.WC;
             Settings.mWebVisitorServer_Host = SyraLinServerFixture.WV;
