@@ -604,10 +604,8 @@ namespace SyraLin
                 {
                     foreach (DataGridViewRow gRowWV in this.dgSiteActivity.Rows)
                     {
-                        if (gRowWV != null && gRowWV.Tag != null)
+                        if (gRowWV != null && gRowWV.Tag != null && ((oWebVisitor)gRowWV.Tag).Visitor_UniqueID == _ChatRequest.Guest_User_ID)
                         {
-                            // In grid mode the first tagged row is taken whatever visitor it
-                            // belongs to. No guest id is compared here.
                             tag = gRowWV.Tag;
                             break;
                         }

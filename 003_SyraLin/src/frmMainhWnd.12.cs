@@ -230,7 +230,7 @@ namespace SyraLin
                         else
                             foreach (DataGridViewRow row in dgSiteActivity.Rows)
                             {
-                                if (row != null && row.Tag != null)
+                                if (row != null && row.Tag != null && ((oWebVisitor)row.Tag).Visitor_UniqueID == _oChatRequestTakeOwnerShip.Guest_User_ID)
                                 {
                                     _UserObject = row.Tag;
                                     break;

@@ -204,6 +204,20 @@ namespace SyraLin.Tests
                 finally { while (IPFilterManager.RemoveIPFilter(new IPFilter { IP = "127.0.0.1" })) { } }
             }
 
+            // S7 in the grid: an accepted request's chat window is given the asking visitor, not the grid's first row.
+            string asker = Row(ann).Index == 0 ? ben : ann, asked = Visitor("chat " + asker + " Any discounts?", "chat ").Split(' ')[1];
+            Panel requests = (Panel)Get(_main, "panelChatRequestContainer");
+            SyraLin.UserControls.ctlChatRequestBox request = null;
+            TestHelpers.Until(() => (request = requests.Controls.OfType<SyraLin.UserControls.ctlChatRequestBox>().FirstOrDefault(b => b.ChattingUserRequest.Help_Session_ID.ToString() == asked)) != null, "the request box");
+            ((DevComponents.DotNetBar.ButtonItem)Get(_main, "btnChatRequestPanel")).RaiseClick();
+            ((Button)request.Controls["btnAccept"]).PerformClick();
+            frmChatContainer window = null;
+            TestHelpers.Until(() => (window = Application.OpenForms.OfType<frmChatContainer>().FirstOrDefault(f => f.Name == "frmChatContainer_" + asker)) != null
+                && ((ctrlWebChat)window.GetChatUserControl(window.Name)).SessionEnabled, "the chat window");
+            ctrlWebChat chat = (ctrlWebChat)window.GetChatUserControl(window.Name);
+            Assert.Same(Row(asker).Tag, Get(chat, "_Visitor"));
+            Logger.DeleteLog(chat.LogName);
+
             Visitor("leave " + ann, "visitor " + ann + " left");
             TestHelpers.Until(() => Row(ann) == null, "Ann's row to go");
             Assert.NotNull(Row(ben));
