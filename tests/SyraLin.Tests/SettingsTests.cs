@@ -1,8 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using SyraLin;
+using SyraLin.Objects.Sound_Schemes;
 using SyraLin.UserControls.Setttings_Controls;
 using Xunit;
 
@@ -11,13 +14,26 @@ namespace SyraLin.Tests
     /// <summary>
     /// The buddy list file, the settings panels that store preferences, and the notification stack.
     /// </summary>
-    public class SettingsTests : IDisposable
+    public class SettingsTests : SettingsKept, IClassFixture<SyraLinServerFixture>
     {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         readonly string dir = Path.Combine(Path.GetTempPath(), "syralin-settings-" + Guid.NewGuid().ToString("N"));
         readonly string savedPath = BuddyManager.buddiesPath;
+        // The settings the panels store live under this test's own registry key (the affiliate id names it).
+        readonly string key = "CS-TEST-" + Guid.NewGuid().ToString("N");
+        readonly Timer answer = new Timer { Interval = 100 };
 
         public SettingsTests()
         {
+            Settings.PrivateAffilaiteID = key;
+            Settings.Load();
+            // Every message box a panel asks is answered Yes.
+            answer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                    f.DialogResult = DialogResult.Yes;
+            };
+            answer.Start();
             Directory.CreateDirectory(dir);
             BuddyManager.buddiesPath = Path.Combine(dir, "cs_BuddyList.xml");
             Settings.strAIMUsername = "me_aim";
@@ -25,10 +41,14 @@ namespace SyraLin.Tests
             BuddyManager.Load();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
+            answer.Dispose();
+            foreach (frmSettingshWnd f in Application.OpenForms.OfType<frmSettingshWnd>().ToList()) f.Dispose();
             BuddyManager.buddiesPath = savedPath;
             Directory.Delete(dir, true);
+            Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\" + key, false);
+            base.Dispose();
         }
 
         [Fact]
@@ -107,43 +127,264 @@ namespace SyraLin.Tests
             return (T)panel.Controls.Find(name, true).Single();
         }
 
-        [Fact]
-        public void LookAndFeelPanel_StoresOpacityAndStyleThatSettingsReadsBack()
+        static object Get(object o, string field) { return o.GetType().GetField(field, Any).GetValue(o); }
+        static void Call(object o, string method, params object[] args) { o.GetType().GetMethod(method, Any).Invoke(o, args); }
+        static void Commit(ComboBox box, int index)
         {
-            using (ctlSettings_TransparencySkins panel = new ctlSettings_TransparencySkins(null))
-            {
-                Find<TrackBar>(panel, "trackMainOpacity").Value = 60;
-                Find<TrackBar>(panel, "trackNotificationOpacity").Value = 80;
-            }
-            Settings.Save();
-            Settings.decMainOpacity = 1;
-            Settings.intOpacity = 100;
-            Settings.Load();
-            Assert.Equal(0.6m, Settings.decMainOpacity);
-            Assert.Equal(80, Settings.intOpacity);
-            Settings.decMainOpacity = 1;
-            Settings.intOpacity = 100;
-            Settings.Save();
+            box.SelectedIndex = index;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", Any).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>The settings window opened on a panel as the main window opens it, without a main window.</summary>
+        static frmSettingshWnd Open(InitialSettingsForm panel)
+        {
+            frmSettingshWnd settings = new frmSettingshWnd(null, panel);
+            settings.Show();
+            return settings;
         }
 
         [Fact]
-        public void StatusPanel_StoresAutoAwayThatSettingsReadsBack()
+        public void RegistryPanels_StoreWhatSettingsReadsBackAfterTheWindowCloses()
         {
-            Settings.boolAutoAway = true;
-            Settings.minutesForAutoAway = 10;
-            using (ctlSettings_StatusMgmt panel = new ctlSettings_StatusMgmt(null))
+            Settings.boolEnableStackingNotifications = true;
+            bool reconnect = Properties.Settings.Default.SyraLinReconnectOnDisconnect;
+            frmSettingshWnd settings = Open(InitialSettingsForm.Connections);
+            try
             {
-                Find<NumericUpDown>(panel, "numAutoAwayMinutes").Value = 25;
-                Find<CheckBox>(panel, "chkAutoAway").Checked = false;
+                Control p = (Control)Get(settings, "_SettingsConnections");
+                Find<TextBox>(p, "txtAOLUsername").Text = "me_aim2";
+                Find<TextBox>(p, "txtAOLPassword").Text = "aimpass";
+                Find<TextBox>(p, "txtJabberServer").Text = "xmpp.example";
+                Find<TextBox>(p, "txtJabberServerPort").Text = "5223";
+                Find<CheckBox>(p, "chkICQConnectOnStartup").CheckState = CheckState.Checked;
+
+                settings.SwitchTo(InitialSettingsForm.AlertsNotices);
+                p = (Control)Get(settings, "_SettingsAlertsNotices");
+                Find<CheckBox>(p, "chkBoxDisableSounds").Checked = true;
+                Find<CheckBox>(p, "chkDisableChatNotifications").Checked = true;
+                Find<CheckBox>(p, "chkBalloonLong").Checked = true;
+                Find<NumericUpDown>(p, "UpDownMaxNotificationStack").Value = 2;
+                Find<DomainUpDown>(p, "updown_TotalRings").SelectedItem = "7";
+
+                settings.SwitchTo(InitialSettingsForm.Startup);
+                p = (Control)Get(settings, "_SettingsStartup");
+                Find<CheckBox>(p, "chkSignInOnStart").Checked = true;
+                Find<CheckBox>(p, "chkRememberMe").Checked = true;
+                Find<CheckBox>(p, "chkReconnectOnDisconnect").Checked = !reconnect;
+                Commit(Find<ComboBox>(p, "cmbSignInAs"), 2);
+
+                settings.SwitchTo(InitialSettingsForm.Contacts);
+                Find<CheckBox>((Control)Get(settings, "_SettingsContacts"), "chkShowContactsTreeNode").Checked = false;
+                settings.SwitchTo(InitialSettingsForm.Callbacks);
+                Find<CheckBox>((Control)Get(settings, "_SettingsCallbacks"), "chkCacheCallbacks").Checked = false;
+                settings.SwitchTo(InitialSettingsForm.ManageCannedCategories);
+                Find<CheckBox>((Control)Get(settings, "_SettingsCategoriesManage"), "chk_EnableCannedMessages").Checked = false;
+                settings.SwitchTo(InitialSettingsForm.Status);
+                p = (Control)Get(settings, "_SettingsStatus");
+                Find<NumericUpDown>(p, "numAutoAwayMinutes").Value = 25;
+                Find<CheckBox>(p, "chkAutoAway").Checked = false;
+                settings.SwitchTo(InitialSettingsForm.TransparencySkins);
+                p = (Control)Get(settings, "_SettingsTransparencySkins");
+                Find<TrackBar>(p, "trackMainOpacity").Value = 60;
+                Find<TrackBar>(p, "trackNotificationOpacity").Value = 80;
+
+                // Closing the window is what saves.
+                settings.Close();
+                Settings.strAIMUsername = Settings.strAIMPassword = Settings._jabber_server = "";
+                Settings._jabber_port = 0;
+                Settings.ICQConnectOnStartup = Settings.disableSounds = Settings.boolBalloonLong = Settings.boolRememberMe = Settings.SyraLinConnectOnStartup = false;
+                Settings.boolChatNotifications = Settings.boolAllowIncomingSounds = Settings.bolShowContactsTreeNode = Settings.CacheCallbacks = Settings.boolUseCannedMessages = Settings.boolAutoAway = true;
+                Settings.intMaxToStack = Settings.TotalChatRequestRings = Settings.minutesForAutoAway = Settings.intOpacity = 0;
+                Settings.decMainOpacity = 1;
+                Settings.CSSigninAS = "";
+                Settings.Load();
+
+                Assert.Equal(new object[] { "me_aim2", "aimpass", "xmpp.example", 5223, true },
+                    new object[] { Settings.strAIMUsername, Settings.strAIMPassword, Settings._jabber_server, Settings._jabber_port, Settings.ICQConnectOnStartup });
+                // Disabling sounds turns off each chat sound; one balloon length is kept.
+                Assert.True(Settings.disableSounds);
+                Assert.False(Settings.boolAllowIncomingSounds || Settings.boolAllowSendingSounds || Settings.boolAllowEnterSounds || Settings.boolAllowExitSounds);
+                Assert.False(Settings.boolChatNotifications);
+                Assert.Equal(new[] { false, false, false, true }, new[] { Settings.boolBalloonOff, Settings.boolBalloonShort, Settings.boolBalloonMedium, Settings.boolBalloonLong });
+                Assert.Equal(2, Settings.intMaxToStack);
+                Assert.Equal(7, Settings.TotalChatRequestRings);
+                Assert.True(Settings.SyraLinConnectOnStartup && Settings.boolRememberMe);
+                Assert.Equal("status_away_to_web", Settings.CSSigninAS);
+                Properties.Settings.Default.Reload();
+                Assert.Equal(!reconnect, Properties.Settings.Default.SyraLinReconnectOnDisconnect);
+                Assert.False(Settings.bolShowContactsTreeNode || Settings.CacheCallbacks || Settings.boolUseCannedMessages || Settings.boolAutoAway);
+                Assert.Equal(25, Settings.minutesForAutoAway);
+                Assert.Equal(0.6m, Settings.decMainOpacity);
+                Assert.Equal(80, Settings.intOpacity);
             }
-            Settings.Save();
-            Settings.boolAutoAway = true;
-            Settings.minutesForAutoAway = 10;
-            Settings.Load();
-            Assert.False(Settings.boolAutoAway);
-            Assert.Equal(25, Settings.minutesForAutoAway);
-            Settings.boolAutoAway = true;
-            Settings.Save();
+            finally
+            {
+                settings.Dispose();
+                Properties.Settings.Default.SyraLinReconnectOnDisconnect = reconnect;
+                Properties.Settings.Default.Save();
+            }
+        }
+
+        [Fact]
+        public void SoundSchemes_TheChosenSchemeGivesTheSounds_AndAnEditedSchemeIsKeptUnderItsNewName()
+        {
+            string file = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "SyraLin"), "SoundSchemes.xml");
+            string kept = File.Exists(file) ? File.ReadAllText(file) : null;
+            try
+            {
+                File.Delete(file);
+                Settings.strIncomingSounds = Settings.strOutgoingSounds = @"C:\Sounds\quiet.wav";
+                SoundScheme.CreateSoundScheme();
+                Settings.strIncomingSounds = @"C:\Sounds\in.wav";
+                Settings.strOutgoingSounds = @"C:\Sounds\out.wav";
+                SoundScheme.SaveScheme(1, "Loud");
+                Settings.strIncomingSounds = Settings.strOutgoingSounds = @"C:\Sounds\quiet.wav";
+
+                using (frmSettingshWnd settings = Open(InitialSettingsForm.AlertsNotices))
+                {
+                    Control p = (Control)Get(settings, "_SettingsAlertsNotices");
+                    ComboBox schemes = Find<ComboBox>(p, "cboSoundSchemes");
+                    Assert.Equal(new[] { "Default", "Loud" }, schemes.Items.Cast<string>());
+                    schemes.SelectedIndex = 1;
+                    Assert.Equal("out.wav", Find<RichTextBox>(p, "txtSendMessageSound").Text);
+                    Button edit = Find<Button>(p, "btnSoundScheme");
+                    edit.PerformClick();
+                    schemes.Text = "Loud 2";
+                    Call(p, "cboSoundSchemes_Validated", schemes, EventArgs.Empty);
+                    edit.PerformClick();
+                    Assert.Equal("Edit", edit.Text);
+                    settings.Close();
+                }
+                Settings.strIncomingSounds = "";
+                Settings.Load();
+                Assert.Equal(@"C:\Sounds\in.wav", Settings.strIncomingSounds);
+                SoundScheme.CreateSoundScheme();
+                Assert.Equal(new[] { "Default", "Loud 2" }, SoundScheme._Scheme.Cast<SchemeObject>().Select(x => x.name));
+                Assert.True(((SchemeObject)SoundScheme._Scheme[1]).selected);
+                Assert.Equal(@"C:\Sounds\out.wav", ((SchemeObject)SoundScheme._Scheme[1]).outgoingsound);
+            }
+            finally
+            {
+                if (kept != null) File.WriteAllText(file, kept); else File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ContactsPanel_ListsTheBlockedContacts_AndUnblockingIsKeptInTheBuddyList()
+        {
+            BuddyManager.AddContact("Bob", "bob_aim", true, Buddy.Medium.AIMUser);
+            BuddyManager.AddContact("Ann", "ann@msn.example", false, Buddy.Medium.MSNUser);
+            using (frmSettingshWnd settings = Open(InitialSettingsForm.Contacts))
+            {
+                Control p = (Control)Get(settings, "_SettingsContacts");
+                ListView blocked = Find<ListView>(p, "lstBlockedContacts");
+                Assert.Equal(new[] { "AIM bob_aim" }, blocked.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text));
+
+                // Blocking from the main window adds to the open list.
+                BuddyManager.BlockContact("ann@msn.example", Buddy.Medium.MSNUser);
+                settings.AddBuddiesToBlockList(BuddyManager.FindBuddy("ann@msn.example", Buddy.Medium.MSNUser));
+                Assert.Equal(2, blocked.Items.Count);
+
+                // The row's right-click menu: Unblock.
+                blocked.FocusedItem = blocked.Items[0];
+                Call(p, "lstBlockedContacts_MouseUp", blocked, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                Call(p, "UnblockBuddy", new ToolStripMenuItem("Unblock bob_aim?"), EventArgs.Empty);
+                Assert.Equal(new[] { "ann@msn.example" }, blocked.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+            }
+            BuddyManager.Load();
+            Assert.False(BuddyManager.FindBuddy("bob_aim", Buddy.Medium.AIMUser).blocked);
+            Assert.True(BuddyManager.FindBuddy("ann@msn.example", Buddy.Medium.MSNUser).blocked);
+        }
+
+        [Fact]
+        public void MainWindow_GroupMenu_CreatesRenamesAndDeletesGroupsInTheBuddyList()
+        {
+            BuddyManager.AddContact("Bob", "bob_aim", false, Buddy.Medium.AIMUser);
+            SysRegistry.SetReg("firstload", "false");
+            Settings.disableNotification = true;
+            frmMainhWnd main = new frmMainhWnd();
+            Func<string, Crownwood.DotNetMagic.Controls.Node> node = k => main.treeItems.GetNodeFromKey(k);
+            Func<string[]> groups = () => { BuddyManager.Load(); return BuddyManager._groupList.Cast<BuddyGroups>().Select(g => g.GroupName).ToArray(); };
+            Action<string> answer = name =>
+            {
+                frmGroupName dialog = Application.OpenForms.OfType<frmGroupName>().Single();
+                Find<TextBox>(dialog, "txtGroupName").Text = name;
+                Find<Button>(dialog, "btnOK").PerformClick();
+                Assert.True(dialog.IsDisposed);
+            };
+            try
+            {
+                main.Show();
+                Application.DoEvents();
+                Call(main, "mnuCreateGroup_Click", null, EventArgs.Empty);
+                answer("Friends");
+                Assert.NotNull(node("Friends"));
+                Assert.Equal(new[] { "Friends" }, groups());
+
+                main.treeItems.SelectedNode = node("Friends");
+                Call(main, "mnuRenameGroup_Click", null, EventArgs.Empty);
+                answer("Family");
+                Assert.Null(node("Friends"));
+                Assert.Equal("Family", node("Family").Text);
+                Assert.Equal(new[] { "Family" }, groups());
+
+                main.treeItems.SelectedNode = node("Family");
+                Call(main, "mnuDeleteGroup_Click", null, EventArgs.Empty);
+                Assert.Null(node("Family"));
+                Assert.Empty(groups());
+            }
+            finally
+            {
+                Call(main, "StopAllTimers");
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void BlockedIPsPanel_SendsTheBlockToTheServer_AndListsWhatTheServerKeeps()
+        {
+            SysRegistry.SetReg("firstload", "false");
+            Settings.disableNotification = true;
+            Settings.mAccountServer_Host = SyraLinServerFixture.A;
+            Settings.mWebChatServer_Host = SyraLinServerFixture.WC;
+            Settings.mWebVisitorServer_Host = SyraLinServerFixture.WV;
+            Settings.mAccountServer_PORT = Settings.mWebChatServer_PORT = Settings.mWebVisitorServer_PORT = 5222;
+            Settings.strSyraLinUsername = "agent@example.com";
+            Settings.strSyraLinPassword = "agent";
+            frmMainhWnd main = new frmMainhWnd();
+            try
+            {
+                main.Show();
+                Call(main, "mnuSyraLinConnect_Click", null, EventArgs.Empty);
+                TestHelpers.Until(() => main.MyAuthItem != null && main.CS_AGSXMPP_Client.Websites.Count == 2, "the sign-in");
+                Func<frmSettingshWnd, Control> panel = w => (Control)Get(w, "_SettingsBlockIPManage");
+                Func<Control, string[]> listed = p => Find<ListView>(p, "lvBlockedIPs").Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text).ToArray();
+                using (frmSettingshWnd settings = new frmSettingshWnd(main, InitialSettingsForm.BlockedIPs))
+                {
+                    settings.Show();
+                    Control p = panel(settings);
+                    foreach (string ip in new[] { "198.51.100.7", "198.51.100.8" })
+                    {
+                        Find<TextBox>(p, "txtIP").Text = ip;
+                        Find<Button>(p, "btnBlock").PerformClick();
+                    }
+                    TestHelpers.Until(() => listed(p).Length == 2, "the blocked IPs from the server");
+                    Find<ListView>(p, "lvBlockedIPs").Items[0].Checked = true;
+                    Find<Button>(p, "btnUnblock").PerformClick();
+                    Assert.Equal(new[] { "198.51.100.8 www.example.com" }, listed(p));
+
+                    // Opened again, the panel lists what the server kept.
+                    settings.SwitchTo(InitialSettingsForm.BlockedIPs);
+                    TestHelpers.Until(() => listed(panel(settings)).Length > 0, "the list from the server");
+                    Assert.Equal(new[] { "198.51.100.8 www.example.com" }, listed(panel(settings)));
+                }
+            }
+            finally
+            {
+                Call(main, "mnuSyraLinDisconnect_Click", null, EventArgs.Empty);
+                Call(main, "StopAllTimers");
+                main.Dispose();
+            }
         }
 
         [Fact]
