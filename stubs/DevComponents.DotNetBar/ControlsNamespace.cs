@@ -30,6 +30,13 @@ namespace DevComponents.DotNetBar.Controls
     {
         public bool FocusCuesEnabled { get; set; }
         public event CheckBoxXChangeEventHandler CheckedChangedEx;
+        /// <summary>Raised before the box toggles: SyraLin's Click handlers read the state the click leaves.</summary>
+        public new event EventHandler Click;
+        protected override void OnClick(EventArgs e)
+        {
+            if (Click != null) Click(this, e);
+            base.OnClick(e);
+        }
         protected override void OnCheckedChanged(EventArgs e)
         {
             base.OnCheckedChanged(e);

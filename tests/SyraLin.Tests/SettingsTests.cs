@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using CSAPIOBJRef.APIObjects;
 using SyraLin;
 using SyraLin.Objects.Sound_Schemes;
 using SyraLin.UserControls.Setttings_Controls;
@@ -341,7 +342,7 @@ namespace SyraLin.Tests
         }
 
         [Fact]
-        public void BlockedIPsPanel_SendsTheBlockToTheServer_AndListsWhatTheServerKeeps()
+        public void ServerPanels_BlockedIPsListWhatTheServerKeeps_AndWebsiteSettingsSendTheBoxesNewState()
         {
             SysRegistry.SetReg("firstload", "false");
             Settings.disableNotification = true;
@@ -377,6 +378,18 @@ namespace SyraLin.Tests
                     settings.SwitchTo(InitialSettingsForm.BlockedIPs);
                     TestHelpers.Until(() => listed(panel(settings)).Length > 0, "the list from the server");
                     Assert.Equal(new[] { "198.51.100.8 www.example.com" }, listed(panel(settings)));
+                }
+                // Website settings: a click on a box sends the state the box is turned to.
+                using (frmSettingshWnd settings = new frmSettingshWnd(main, InitialSettingsForm.WebsiteSettings))
+                {
+                    settings.Show();
+                    Control p = (Control)Get(settings, "_SettingsWebsiteSettingss");
+                    CheckBox skip = Find<CheckBox>(p, "chkEnableChatCollection");
+                    oWebsite site = main.GetWebsiteFromArray(((oWebsite)main._WebsiteList[Find<ComboBox>(p, "cmbWebsites").SelectedIndex]).ID);
+                    Call(skip, "OnClick", EventArgs.Empty);
+                    Assert.Equal(skip.Checked ? 1 : 0, site.DirectQue);
+                    Call(skip, "OnClick", EventArgs.Empty);
+                    Assert.Equal(skip.Checked ? 1 : 0, site.DirectQue);
                 }
             }
             finally
