@@ -18,8 +18,9 @@ using Xunit;
 
 namespace SyraLin.Tests
 {
-    // S8 invite, S11 operator chat and admin notices, S12 callbacks: operator@example.com in the main window, signed in
-    // through its Connect menu; agent@example.com through a second ClientP; the visitor side through the control port.
+    // S8 invite, S11 operator chat, B2B chat and admin notices, S12 callbacks: operator@example.com in the main window, signed in
+    // through its Connect menu; agent@example.com (or partner@example.org, another company's) through a second ClientP; the
+    // visitor side through the control port.
     public class OperatorChatTests : IClassFixture<SyraLinServerFixture>, IDisposable
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
@@ -210,6 +211,79 @@ namespace SyraLin.Tests
             _agent.SendOperatorMessage(1, 2, "Demo Agent", "agent@example.com", "Never mind.");
             Until(() => incoming.Text.Contains("[agent@example.com]: Never mind."), "the agent's second line");
             Assert.Single(Application.OpenForms.OfType<frmChatContainer>());
+        }
+
+        [Fact]
+        public void B2BChat_AnOperatorOfAnotherCompanyIsAddedFromTheMainWindow_AndLinesGoBothWays()
+        {
+            List<oSyraLinB2BOperator> partnerGot = new List<oSyraLinB2BOperator>();
+            List<oOperatorMessage> toPartner = new List<oOperatorMessage>();
+            _agent.AddSyraLinB2bOperator += o => { lock (partnerGot) partnerGot.Add(o); };
+            _agent.OperatorChatMessage += m => { lock (toPartner) toPartner.Add(m); };
+            // Each B2B contact is saved in the buddy list, whose default path is built with backslashes.
+            string buddies = BuddyManager.buddiesPath, dir = Path.Combine(Path.GetTempPath(), "b2b-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            BuddyManager.buddiesPath = Path.Combine(dir, "cs_BuddyList.xml");
+            try
+            {
+                SignIn();
+                ManualResetEventSlim done = new ManualResetEventSlim();
+                _agent.StatusNotification += n => { if (n.NoticeType == NotificationType.Login_Complete) done.Set(); };
+                _agent.Login("partner@example.org", "partner", "5.0", UserPresence.Online);
+                Until(() => done.IsSet, "the partner's sign-in");
+
+                // Add Contact asks for an operator's e-mail address and refuses a bare name.
+                string network = null;
+                frmAddContact dialog = null;
+                On<frmAddContact>(add =>
+                {
+                    dialog = add;
+                    TextBox name = (TextBox)Get(add, "txtUserName");
+                    Action press = ((Button)Get(add, "btnAdd")).PerformClick;
+                    network = ((ComboBox)Get(add, "cmbNetwork")).Text;
+                    if (name.Text == "") { name.Text = "partner"; add.BeginInvoke(press); return false; }
+                    if (!_said.Contains("Please enter the operator's e-mail address.")) return false;
+                    name.Text = "partner@example.org";
+                    add.BeginInvoke(press);
+                    return true;
+                });
+                Call(_main, "mnuSyraLinAddContact_Click", null, EventArgs.Empty);
+                dialog.Dispose();
+                Assert.Equal("SyraLin operator (e-mail)", network);
+                Assert.Equal(new[] { "Please enter the operator's e-mail address." }, _said);
+
+                // The server joins the two: each side gets the other as a B2B operator.
+                string key = "oSyraLinB2BOperator_3_1_operator@example.com";
+                Until(() => Tree.GetNodeFromKey(key) != null, "the partner among the contacts");
+                Assert.Equal("Partner Operator [partner@example.org]", Tree.GetNodeFromKey(key).Text);
+                Until(() => { lock (partnerGot) return partnerGot.Any(o => o.Email == "operator@example.com"); }, "the operator at the partner");
+
+                // Send Message on the contact opens the operator chat window; a line goes each way.
+                Tree.SelectedNode = Tree.GetNodeFromKey(key);
+                Call(_main, "mnuSyraLinSendMessage_Click", null, EventArgs.Empty);
+                string win = "frmChatContainer_3_partner@example.org_1_operator@example.com";
+                frmChatContainer window = Application.OpenForms.OfType<frmChatContainer>().Single(f => f.Name == win);
+                ctrlOperatorToOperatorChat chat = (ctrlOperatorToOperatorChat)window.GetChatUserControl(win);
+                RichTextBox incoming = (RichTextBox)Get(chat, "txtIncoming");
+                ((RichTextBox)Get(chat, "txtOutgoing")).Text = "Shall we share the lead?";
+                ((Button)Get(chat, "btnSendMessage")).PerformClick();
+                Until(() => { lock (toPartner) return toPartner.Count > 0; }, "the line at the partner");
+                Assert.Equal(new[] { "operator@example.com", "Shall we share the lead?" }, new[] { toPartner[0].FromOperatorEmail, toPartner[0].ChatMessage });
+                _agent.SendOperatorMessage(1, 3, "Partner Operator", "partner@example.org", "Yes, send it over.");
+                Until(() => incoming.Text.Contains("[partner@example.org]: Yes, send it over."), "the partner's line");
+                Assert.Single(Application.OpenForms.OfType<frmChatContainer>());
+
+                // Removing the contact (after a Yes) takes it from the tree; the server forgets the pair for the other tests.
+                Tree.SelectedNode = Tree.GetNodeFromKey(key);
+                Call(_main, "mnuSyraLinBuddyDelete_Click", null, EventArgs.Empty);
+                Assert.Contains("Are you sure you want to remove this person from your buddy list?", _said);
+                Until(() => Tree.GetNodeFromKey(key) == null, "the contact to go");
+            }
+            finally
+            {
+                BuddyManager.buddiesPath = buddies;
+                Directory.Delete(dir, true);
+            }
         }
 
         [Fact]
