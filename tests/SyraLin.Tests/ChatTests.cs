@@ -106,10 +106,7 @@ namespace SyraLin.Tests
             // Balloons are not what these jobs are about; sounds go to the winmm stand-in.
             Settings.disableNotification = true;
             Settings.disableSounds = false;
-            Settings.mAccountServer_Host = SyraLinServerFixture.A;
-            Settings.mWebChatServer_Host = SyraLinServerFixture.WC;
-            Settings.mWebVisitorServer_Host = SyraLinServerFixture.WV;
-            Settings.mAccountServer_PORT = Settings.mWebChatServer_PORT = Settings.mWebVisitorServer_PORT = 5222;
+            TestHelpers.UseServers(SyraLinServerFixture.A, SyraLinServerFixture.WC, SyraLinServerFixture.WV);
             Settings.strSyraLinUsername = "operator@example.com";
             Settings.strSyraLinPassword = "demo";
             Settings.SyraLin_View_Mode = viewMode;

@@ -27,6 +27,15 @@ namespace SyraLin.Tests
         }
 
         /// <summary>Pumps the window messages until done holds, failing after 15 seconds.</summary>
+        /// <summary>Points SyraLin's account, web chat and web visitor connections at these hosts, on port 5222.</summary>
+        public static void UseServers(string account, string webChat, string webVisitor)
+        {
+            Settings.mAccountServer_Host = account;
+            Settings.mWebChatServer_Host = webChat;
+            Settings.mWebVisitorServer_Host = webVisitor;
+            Settings.mAccountServer_PORT = Settings.mWebChatServer_PORT = Settings.mWebVisitorServer_PORT = 5222;
+        }
+
         public static void Until(Func<bool> done, string what)
         {
             DateTime end = DateTime.Now.AddSeconds(15);

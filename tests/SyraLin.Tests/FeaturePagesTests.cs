@@ -61,10 +61,7 @@ namespace SyraLin.Tests
         private void SignInAndOpenFeatures(params string[] paid)
         {
             foreach (string p in paid) _server.Command("paid " + p, "feature " + p.Split(' ')[0]);
-            Settings.mAccountServer_Host = _server.A;
-            Settings.mWebChatServer_Host = _server.WC;
-            Settings.mWebVisitorServer_Host = _server.WV;
-            Settings.mAccountServer_PORT = Settings.mWebChatServer_PORT = Settings.mWebVisitorServer_PORT = 5222;
+            TestHelpers.UseServers(_server.A, _server.WC, _server.WV);
             Settings.strSyraLinUsername = "operator@example.com";
             Settings.strSyraLinPassword = "demo";
             Settings.SyraLinConnectOnStartup = false;

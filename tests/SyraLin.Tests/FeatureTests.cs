@@ -152,10 +152,7 @@ namespace SyraLin.Tests
         /// <summary>Signs in as the program does: server and account settings, the main window, its Connect menu.</summary>
         private frmWalletCreation SignIn()
         {
-            Settings.mAccountServer_Host = _server.A;
-            Settings.mWebChatServer_Host = _server.WC;
-            Settings.mWebVisitorServer_Host = _server.WV;
-            Settings.mAccountServer_PORT = Settings.mWebChatServer_PORT = Settings.mWebVisitorServer_PORT = 5222;
+            TestHelpers.UseServers(_server.A, _server.WC, _server.WV);
             Settings.strSyraLinUsername = "operator@example.com";
             Settings.strSyraLinPassword = "demo";
             Settings.SyraLinConnectOnStartup = false;

@@ -112,10 +112,7 @@ namespace SyraLin.Tests
         /// <summary>Signs operator@example.com in as the program does: server settings, the main window, its Connect menu.</summary>
         private void SignIn()
         {
-            Settings.mAccountServer_Host = SyraLinServerFixture.A;
-            Settings.mWebChatServer_Host = SyraLinServerFixture.WC;
-            Settings.mWebVisitorServer_Host = SyraLinServerFixture.WV;
-            Settings.mAccountServer_PORT = Settings.mWebChatServer_PORT = Settings.mWebVisitorServer_PORT = 5222;
+            TestHelpers.UseServers(SyraLinServerFixture.A, SyraLinServerFixture.WC, SyraLinServerFixture.WV);
             Settings.strSyraLinUsername = "operator@example.com";
             Settings.strSyraLinPassword = "demo";
             Settings.SyraLin_View_Mode = 0;

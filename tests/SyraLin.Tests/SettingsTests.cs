@@ -346,10 +346,7 @@ namespace SyraLin.Tests
         {
             SysRegistry.SetReg("firstload", "false");
             Settings.disableNotification = true;
-            Settings.mAccountServer_Host = SyraLinServerFixture.A;
-            Settings.mWebChatServer_Host = SyraLinServerFixture.WC;
-            Settings.mWebVisitorServer_Host = SyraLinServerFixture.WV;
-            Settings.mAccountServer_PORT = Settings.mWebChatServer_PORT = Settings.mWebVisitorServer_PORT = 5222;
+            TestHelpers.UseServers(SyraLinServerFixture.A, SyraLinServerFixture.WC, SyraLinServerFixture.WV);
             Settings.strSyraLinUsername = "agent@example.com";
             Settings.strSyraLinPassword = "agent";
             frmMainhWnd main = new frmMainhWnd();

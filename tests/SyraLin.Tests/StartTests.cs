@@ -195,10 +195,7 @@ namespace SyraLin.Tests
             _dialogTimer.Start();
             // As Program does, with this test's own registry key (the affiliate id names it).
             Settings.PrivateAffilaiteID = _key;
-            Settings.mAccountServer_Host = SyraLinServerFixture.A;
-            Settings.mWebChatServer_Host = SyraLinServerFixture.WC;
-            Settings.mWebVisitorServer_Host = SyraLinServerFixture.WV;
-            Settings.mAccountServer_PORT = Settings.mWebChatServer_PORT = Settings.mWebVisitorServer_PORT = 5222;
+            TestHelpers.UseServers(SyraLinServerFixture.A, SyraLinServerFixture.WC, SyraLinServerFixture.WV);
             Settings.Load();
             clPrivateLabelSettings.Load();
             SysRegistry.SetReg("firstload", "false");

@@ -284,10 +284,7 @@ namespace SyraLin.Tests
         /// <summary>The main window, pointed at the server stand-in with these stored credentials (the first-run account form closed).</summary>
         private frmMainhWnd OpenMain(string email, string password)
         {
-            Settings.mAccountServer_Host = WebServicesServerFixture.A;
-            Settings.mWebChatServer_Host = WebServicesServerFixture.WC;
-            Settings.mWebVisitorServer_Host = WebServicesServerFixture.WV;
-            Settings.mAccountServer_PORT = Settings.mWebChatServer_PORT = Settings.mWebVisitorServer_PORT = 5222;
+            TestHelpers.UseServers(WebServicesServerFixture.A, WebServicesServerFixture.WC, WebServicesServerFixture.WV);
             Settings.strSyraLinUsername = email;
             Settings.strSyraLinPassword = password;
             _main = new frmMainhWnd();
