@@ -12,13 +12,14 @@ using CSAPIOBJRef;
 using CSAPIOBJRef.APIObjects;
 using Crownwood.DotNetMagic.Controls;
 using SyraLin.ClientAPI;
+using SyraLin.Objects.Chat_Logger;
 using SyraLin.UserControls.Conversation_Controls;
 using SyraLin.ZALRITO;
 using Xunit;
 
 namespace SyraLin.Tests
 {
-    // S8 invite, S11 operator chat, B2B chat and admin notices, S12 callbacks: operator@example.com in the main window, signed in
+    // S8 invite, S10 chat logs and archives, S11 operator chat, B2B chat and admin notices, S12 callbacks: operator@example.com in the main window, signed in
     // through its Connect menu; agent@example.com (or partner@example.org, another company's) through a second ClientP; the
     // visitor side through the control port.
     public class OperatorChatTests : IClassFixture<SyraLinServerFixture>, IDisposable
@@ -135,6 +136,26 @@ namespace SyraLin.Tests
         }
 
         private TreeControl Tree { get { return (TreeControl)Get(_main, "treeItems"); } }
+
+        /// <summary>The agent writes to the main window, whose chat window answers with line; returns that window.</summary>
+        private frmChatContainer ChatWithAgent(string line)
+        {
+            _agent.SendOperatorMessage(1, 2, "Demo Agent", "agent@example.com", "Are you there?");
+            string key = "frmChatContainer_2_agent@example.com_1_operator@example.com";
+            Until(() => Application.OpenForms.OfType<frmChatContainer>().Any(f => f.Name == key), "the chat window");
+            frmChatContainer window = Application.OpenForms.OfType<frmChatContainer>().Single(f => f.Name == key);
+            ctrlOperatorToOperatorChat chat = (ctrlOperatorToOperatorChat)window.GetChatUserControl(key);
+            ((RichTextBox)Get(chat, "txtOutgoing")).Text = line;
+            ((Button)Get(chat, "btnSendMessage")).PerformClick();
+            return window;
+        }
+
+        /// <summary>The main window's Chat History item: the settings window on its Logs/History panel.</summary>
+        private Control HistoryPanel()
+        {
+            Call(_main, "btnChatHistory_Click", null, EventArgs.Empty);
+            return (Control)Get(Get(_main, "frmSettingsWnd"), "_SettingsLogs");
+        }
         #endregion
 
         [Fact]
@@ -435,6 +456,89 @@ namespace SyraLin.Tests
             Assert.DoesNotContain(deleted, x => x.CallBackID.ToString() == dave);
             view.SelectedIndex = 0;
             Until(() => row(erin) != null, "the other callbacks again");
+        }
+
+        [Fact]
+        public void LogsHistory_AClosedOperatorChatIsArchivedOnTheServer_FoundByDateInTheHistoryPanel_AndShown()
+        {
+            List<oArchivedConversation> agentFinds = new List<oArchivedConversation>();
+            _agent.ArchivedConversations += a => { lock (agentFinds) agentFinds.Add(a); };
+            SignIn();
+            SignInAgent();
+            // The server copy is kept only with Data Preservation (feature 3), marked paid for this test.
+            _typed.WriteLine("paid 3");
+            Until(() => _main.CS_AGSXMPP_Client.IsActiveFeature(3), "Data Preservation");
+            string line = "Archive me " + Guid.NewGuid().ToString("N");
+            try
+            {
+                ChatWithAgent(line).Close();
+                // The server has it for the company: the agent finds it too.
+                Func<oArchivedConversation> stored = () => { lock (agentFinds) return agentFinds.FirstOrDefault(a => a.ConversationText.Contains(line)); };
+                Until(() =>
+                {
+                    _agent.ArchivedConversationUpdate(new oArchivedConversation { ParentWebsiteID = 1, UpdateType = ObjectUpdateType.Get });
+                    Thread.Sleep(200);
+                    return stored() != null;
+                }, "the archive on the server");
+                Assert.Equal(1, stored().OperatorID);
+                Assert.Contains("[agent@example.com]: Are you there?", stored().ConversationText);
+
+                // The history panel searches the archive by date, lists the chat and shows its text when it is chosen.
+                Control panel = HistoryPanel();
+                ListView found = (ListView)Get(panel, "lvArchive");
+                TextBox shown = (TextBox)Get(panel, "txtConversation");
+                Button search = (Button)Get(panel, "btnSearch");
+                ((System.Windows.Forms.TabControl)Get(panel, "tabLogs")).SelectedIndex = 1;
+                search.PerformClick();
+                Func<ListViewItem> row = () => found.Items.Cast<ListViewItem>().FirstOrDefault(i => ((oArchivedConversation)i.Tag).ConversationText.Contains(line));
+                Until(() => row() != null, "the chat among the archives");
+                Assert.Equal("www.example.com", row().SubItems[2].Text);
+                row().Selected = true;
+                Assert.Contains("[operator@example.com]: " + line + "\r\n", shown.Text);
+
+                // Chats outside the dates searched for are not listed.
+                ((DateTimePicker)Get(panel, "dtFrom")).Value = DateTime.Today.AddDays(1);
+                ((DateTimePicker)Get(panel, "dtTo")).Value = DateTime.Today.AddDays(2);
+                int answers = 0;
+                _main.CS_AGSXMPP_Client.ArchivedConversations += a => Interlocked.Increment(ref answers);
+                search.PerformClick();
+                Until(() => answers > 0, "the server's answer");
+                Application.DoEvents();
+                Assert.Empty(found.Items);
+                Assert.Equal("", shown.Text);
+            }
+            finally { Logger.DeleteLog("agent_syralin"); _typed.WriteLine("unpaid 3"); }
+        }
+
+        [Fact]
+        public void LogsHistory_AClosedOperatorChatIsLoggedOnThisComputer_AndTheHistoryPanelListsViewsAndDeletesTheLog()
+        {
+            SignIn();
+            SignInAgent();
+            string line = "Log me " + Guid.NewGuid().ToString("N");
+            try
+            {
+                ChatWithAgent(line).Close();
+                Control panel = HistoryPanel();
+                ListBox logs = (ListBox)Get(panel, "lstLogs");
+                Assert.Contains("agent_syralin", logs.Items.Cast<string>());
+
+                // View opens the log in the program's browser window.
+                logs.SelectedItem = "agent_syralin";
+                ((Button)Get(panel, "btnViewLog")).PerformClick();
+                frmWebExplorer history = Application.OpenForms.OfType<frmWebExplorer>().Last();
+                string file = history.Text, log = File.ReadAllText(file);
+                history.Close();
+                Assert.Contains("[agent@example.com]: Are you there?", log);
+                Assert.Contains("[operator@example.com]: " + line, log);
+
+                // Delete asks first, then removes the file and its entry.
+                ((Button)Get(panel, "btnDeleteLog")).PerformClick();
+                Assert.Equal(new[] { "Delete the conversation log of agent_syralin?" }, _said);
+                Assert.DoesNotContain("agent_syralin", logs.Items.Cast<string>());
+                Assert.False(File.Exists(file));
+            }
+            finally { Logger.DeleteLog("agent_syralin"); }
         }
     }
 }
