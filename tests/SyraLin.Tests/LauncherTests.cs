@@ -3,19 +3,22 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using Launcher;
 using Xunit;
 
 namespace SyraLin.Tests
 {
-    // L2/L3 through clPatchManager against the update-server stand-in, reached as a proxy like http_proxy does.
+    // L2/L3 through clPatchManager, L1/L4 through the launcher window, against the update-server stand-in
+    // reached as a proxy like http_proxy does.
     public class LauncherTests : IDisposable
     {
         private readonly string _data = Path.Combine(Path.GetTempPath(), "launchertest-" + Guid.NewGuid().ToString("N"));
         private readonly IWebProxy _oldProxy = WebRequest.DefaultWebProxy;
         private UpdateServer.UpdateServer _server;
         private readonly List<string> _events = new List<string>();
+        private frmLauncher _form;
 
         private clPatchManager Start(string version)
         {
@@ -38,8 +41,33 @@ namespace SyraLin.Tests
             return pm;
         }
 
+        // As Program.Main does, minus Application.Run: the window's Load starts the version check.
+        private frmLauncher ShowLauncher(string version)
+        {
+            Start(version);
+            _form = new frmLauncher();
+            _form.Show();
+            return _form;
+        }
+
+        private static Control Find(Form f, string name) { return f.Controls.Find(name, true)[0]; }
+
+        private static bool Pump(Func<bool> done, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
+            return done();
+        }
+
         public void Dispose()
         {
+            if (_form != null && !_form.IsDisposed)
+            {   // end through the code's own Start SyraLin path, which stops the countdown timer
+                Button start = (Button)Find(_form, "btnStartSyraLin");
+                start.Enabled = true;
+                start.PerformClick();
+                _form.Dispose();
+            }
             if (_server != null) _server.Stop();
             WebRequest.DefaultWebProxy = _oldProxy;
             Directory.Delete(_data, true);
@@ -102,6 +130,53 @@ namespace SyraLin.Tests
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
             Watch(new clPatchManager()).CheckServerVersion();
             Assert.Equal(new[] { "error" }, _events);
+        }
+    
+        [Fact]
+        public void WindowWithNoUpdateCountsDownThenStartsSyraLinAndCloses()
+        {
+            frmLauncher form = ShowLauncher("4.9.0.0");
+            Control status = Find(form, "lblStatus"), start = Find(form, "btnStartSyraLin");
+            Assert.Equal("I am behind a firewall.", Find(form, "chkEnableFireWallPorts").Text);
+            Assert.True(Find(form, "webBrowserBelvirioSite").Visible);
+            List<string> texts = new List<string>();
+            start.TextChanged += (s, e) => texts.Add(start.Text);
+
+            Assert.True(Pump(() => status.Text == "No Patch Is Available.", 10), status.Text);
+            Assert.True(start.Enabled);
+            Assert.True(Pump(() => form.IsDisposed, 15), "launcher still open after the countdown");
+            Assert.Equal(10, texts.Count);
+            Assert.Equal("Start SyraLin (10)", texts[0]);
+            Assert.Equal("Start SyraLin (1)", texts[9]);
+        }
+
+        [Fact]
+        public void WindowInstallsFoundUpdateThenStartButtonCloses()
+        {
+            string name = "lt-" + Guid.NewGuid().ToString("N") + ".txt";
+            string patch = Path.Combine(_data, "UPDATES/V5/PATCHES/5.0.0.3");
+            Directory.CreateDirectory(patch);
+            File.WriteAllText(Path.Combine(patch, "fileinfo.xml"), "<FileInfo><File>" + name + "</File></FileInfo>");
+            File.WriteAllText(Path.Combine(patch, name), "patched");
+            frmLauncher form = ShowLauncher("5.0.0.3");
+            Control start = Find(form, "btnStartSyraLin"), version = Find(form, "lblDownloadingVersion");
+            List<bool> enabled = new List<bool>();
+            start.EnabledChanged += (s, e) => enabled.Add(start.Enabled);
+            try
+            {
+                Assert.True(Pump(() => version.Text == "Update success!", 15), version.Text);
+                Assert.Equal("SyraLin v: 5.0.0.3 has successfully been installed.", Find(form, "lblStatus").Text);
+                Assert.Equal("Patch Installed.", Find(form, "progressDownloading").Text);
+                Assert.Equal(new[] { false, true }, enabled); // disabled while the update runs
+                Assert.Equal("patched", File.ReadAllText(Path.Combine(Application.StartupPath, name)));
+
+                ((Button)start).PerformClick();
+                Assert.True(form.IsDisposed);
+            }
+            finally
+            {
+                File.Delete(Path.Combine(Application.StartupPath, name));
+            }
         }
     }
 }
