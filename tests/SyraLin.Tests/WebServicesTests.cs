@@ -9,7 +9,11 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using CSAPIOBJRef.APIObjects;
+using SyraLin.Objects.Chat_Logger;
+using SyraLin.Objects.Language_Pairs;
 using SyraLin.Salesforce;
+using SyraLin.UserControls;
+using SyraLin.UserControls.Conversation_Controls;
 using SyraLin.UserControls.Setttings_Controls;
 using Xunit;
 
@@ -161,7 +165,7 @@ namespace SyraLin.Tests
             File.WriteAllLines(Data, new[] {
                 "account|1|operator@example.com|" + Encrypt.encrypt("demo") + "|Demo Operator|1|1",
                 "website|1|1|www.example.com", "website|2|1|shop.example.com", "department|1|1|Sales",
-                "feature|9|Language Translation|10", "feature|20|Wallet|0", "feature|22|Web Statistics|5" });
+                "feature|9|Language Translation|10", "feature|20|Wallet|0", "feature|22|Web Statistics|5", "feature|23|Salesforce Integration|10" });
             Environment.SetEnvironmentVariable("SYRALIN_DATA", Data);
             Environment.SetEnvironmentVariable("SYRALIN_STATS", Stats);
             Environment.SetEnvironmentVariable("SYRALIN_OUTBOX", Outbox);
@@ -177,11 +181,16 @@ namespace SyraLin.Tests
             Command("paid 20", "feature 20");
         }
 
-        /// <summary>Sends a control-port command and waits for the server's line that starts with expect.</summary>
-        public void Command(string line, string expect)
+        /// <summary>Sends a control-port command and returns the server's first line that starts with expect.</summary>
+        public string Command(string line, string expect) { return Command(line, l => l.StartsWith(expect)); }
+
+        /// <summary>Sends a control-port command (none if null) and returns the server's first line that matches.</summary>
+        public string Command(string line, Func<string, bool> match)
         {
-            _typed.WriteLine(line);
-            while (!_said.ReadLine().StartsWith(expect)) { }
+            if (line != null) _typed.WriteLine(line);
+            string said;
+            while (!match(said = _said.ReadLine())) { }
+            return said;
         }
 
         /// <summary>The mails in the outbox, as text.</summary>
@@ -197,8 +206,9 @@ namespace SyraLin.Tests
         }
     }
 
-    // S3 account creation and forgot password, S23 stats and S13 language pairs, each from the main
-    // window as the program opens them, against the server, web service and translation stand-ins.
+    // S3 account creation and forgot password, S23 stats, S13 language pairs and translation of a web chat, S14 the
+    // Salesforce panel of a web chat, each from the main window as the program opens them, against the server, web
+    // service, Salesforce and translation stand-ins.
     public class WebServicesProgramTests : IClassFixture<WebServicesServerFixture>, IDisposable
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
@@ -407,6 +417,131 @@ namespace SyraLin.Tests
             string[] have = installed.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
             Assert.Equal(new[] { "German to English", "English to Spanish" }.Except(have).OrderBy(x => x), choose.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(x => x));
             File.Delete(glossary);
+        }
+
+        /// <summary>Has the visitor name ask for a chat on the first site and accepts it in the main window's request box.</summary>
+        private ctrlWebChat AcceptChat(string name, string question, out frmChatContainer window, out string session)
+        {
+            string visitor = _server.Command("visitor " + name + " 1", l => l.StartsWith("visitor v") && l.Contains(" on ")).Split(' ')[1];
+            string id = session = _server.Command("chat " + visitor + " " + question, l => l.EndsWith(" requested by " + visitor)).Split(' ')[1];
+            Panel requests = (Panel)Get(_main, "panelChatRequestContainer");
+            ctlChatRequestBox box = null;
+            Until(() => (box = requests.Controls.OfType<ctlChatRequestBox>().FirstOrDefault(b => b.ChattingUserRequest.Help_Session_ID.ToString() == id)) != null, "the request box");
+            ((DevComponents.DotNetBar.ButtonItem)Get(_main, "btnChatRequestPanel")).RaiseClick();
+            ((Button)box.Controls["btnAccept"]).PerformClick();
+            frmChatContainer w = null;
+            Until(() => (w = Application.OpenForms.OfType<frmChatContainer>().FirstOrDefault(f => f.Name == "frmChatContainer_" + visitor)) != null
+                && ((ctrlWebChat)w.GetChatUserControl(w.Name)).SessionEnabled, "the chat window");
+            window = w;
+            return (ctrlWebChat)w.GetChatUserControl(w.Name);
+        }
+
+        [Fact]
+        public void WebChat_SalesforcePanel_SavesALeadAndACaseWithTheVisitorsDataAndTranscript()
+        {
+            _server.Command("paid 23", "feature 23");
+            OpenMain("operator@example.com", "demo");
+            Connect();
+            Until(() => FeatureManager.IsActiveFeature(23), "Salesforce integration to be paid");
+            // The operator's Salesforce sign-in, as the Salesforce integration page keeps it.
+            _main.MyAuthItem.SalesForceUsername = "operator@acme.example";
+            _main.MyAuthItem.SalesForcePassword = "secret";
+            _main.MyAuthItem.SalesForceSecurityToken = "TOKEN";
+            frmChatContainer window;
+            string session;
+            ctrlWebChat chat = AcceptChat("Ann", "Need a quote", out window, out session);
+            _server.Command("say " + session + " Twenty chairs please", "said in chat " + session);
+            Until(() => chat._ConversationText.Contains("[Ann]: Twenty chairs please"), "the visitor's line");
+
+            ((ToolStrip)chat.Controls.Find("toolStrip1", true)[0]).Items["btnSalesforce"].PerformClick();
+            ctrlSalesforce panel = Find<ctrlSalesforce>(window, p => true);
+            Func<string, Control> box = name => (Control)Get(panel, name);
+            Until(() => box("textBoxFirstName").Text == "Ann", "the panel to take the visitor's name");
+            string email = "ann-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.org";
+            foreach (string[] f in new[] { new[] { "LastName", "Lee" }, new[] { "Company", "Acme" }, new[] { "Title", "Buyer" }, new[] { "Website", "www.acme.example" },
+                new[] { "Phone", "555-123-4567" }, new[] { "Email", email }, new[] { "Street", "1 Main St" }, new[] { "City", "Albany" }, new[] { "State", "NY" },
+                new[] { "Country", "USA" }, new[] { "PostalCode", "12201" }, new[] { "OpNotes", "Wants twenty chairs" } })
+                box("textBox" + f[0]).Text = f[1];
+            ((Button)box("buttonXSaveLead")).PerformClick();
+            Assert.Contains(_said, m => m.StartsWith("A lead was created successfully with an ID: 00Q"));
+            // The lead is also recorded on the SyraLin server.
+            _server.Command(null, "sales lead stored from operator@example.com");
+
+            // The operator opens the Case Info tab.
+            ((DevComponents.DotNetBar.TabControl)box("tabControlSalesforce")).SelectedTab = (DevComponents.DotNetBar.TabItem)Get(panel, "tabItemCaseInfo");
+            Assert.Equal("Ann", box("textBoxCaseName").Text);
+            foreach (string[] f in new[] { new[] { "Company", "Acme" }, new[] { "Phone", "555-123-4567" }, new[] { "Email", email }, new[] { "OpNotes", "Chairs arrived broken" } })
+                box("textBoxCase" + f[0]).Text = f[1];
+            ((Button)box("buttonXSaveCase")).PerformClick();
+            Assert.True(_said.Any(m => m.StartsWith("A case was created successfully with an ID: 500")), string.Join(" | ", _said));
+
+            // What the Salesforce stand-in now holds: the lead and the case, each with a task holding the transcript.
+            SyraLin.sforce.SforceService sf = new SyraLin.sforce.SforceService();
+            sf.SessionHeaderValue = new SyraLin.sforce.SessionHeader { sessionId = sf.login("auditor@acme.example", "x").sessionId };
+            Func<string, string[]> one = soql => sf.query(soql).records.Single().Any.Select(e => e.InnerText).ToArray();
+            string[] lead = one("select Id, FirstName, LastName, Company, LeadSource, Description from Lead where Email='" + email + "'");
+            Assert.Equal(new[] { "Ann", "Lee", "Acme", "1", "[operator@example.com] said: Wants twenty chairs" }, lead.Skip(1));
+            string[] kase = one("select Id, SuppliedName, SuppliedCompany, Origin, Description from Case where SuppliedEmail='" + email + "'");
+            Assert.Equal(new[] { "Ann", "Acme", "1", "[operator@example.com] said: Chairs arrived broken" }, kase.Skip(1));
+            foreach (string task in new[] { "WhoId='" + lead[0], "WhatId='" + kase[0] })
+            {
+                string[] t = one("select Subject, Description from Task where " + task + "'");
+                Assert.Equal("Need a quote", t[0]);
+                Assert.Contains("[Ann]: Twenty chairs please", t[1]);
+                Assert.Contains("IP Address: 127.0.0.1", t[1]);
+            }
+            Assert.DoesNotContain(_said, m => m.Contains("error"));
+            Logger.DeleteLog(chat.LogName);
+        }
+
+        [Fact]
+        public void WebChat_TranslatesBothWaysThroughTheChosenLanguagePair_UntilSwitchedOff()
+        {
+            string glossary = Path.Combine(Path.GetDirectoryName(_server.Data), Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(glossary, "en\tfr\thello\tbonjour\nen\tfr\tthanks\tmerci\nen\tfr\torder\tcommande\nfr\ten\tbonjour\thello\nfr\ten\tmerci\tthanks\n");
+            _translator = new TranslationServer.TranslationServer(glossary, 0);
+            _translator.Start();
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", _translator.Port);
+            // The operator's installed pairs, as the language settings keep them.
+            string installed = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\SyraLin\\" + @"\LanguagePair\" + "LanguagePair.xml";
+            string before = File.Exists(installed) ? File.ReadAllText(installed) : null;
+            ListView pairs = new ListView();
+            pairs.Items.Add("English to French");
+            CS_LanguagePairs.CreateLanguagePair(pairs);
+            pairs.Dispose();
+            try
+            {
+                _server.Command("paid 9", "feature 9");
+                OpenMain("operator@example.com", "demo");
+                Connect();
+                Until(() => FeatureManager.IsActiveFeature(9), "translation to be paid");
+                frmChatContainer window;
+                string session;
+                ctrlWebChat chat = AcceptChat("Luc", "Bonjour", out window, out session);
+
+                ToolStripComboBox choose = (ToolStripComboBox)Get(window, "cmbLanguagePairs");
+                ToolStripButton translate = (ToolStripButton)Get(window, "btnTranslate");
+                choose.SelectedIndex = choose.Items.IndexOf("English to French");
+                translate.PerformClick();
+                Assert.True(window.boolTranslationOn);
+                Assert.True(chat.SendMessage("Hello, thanks for the order"));
+                Assert.Equal("reply " + session + " operator@example.com: Bonjour, merci for the commande", _server.Command(null, "reply " + session));
+                Assert.Contains("[SYSTEM TRANSLATION]: Bonjour, merci for the commande", chat._ConversationText);
+                _server.Command("say " + session + " Bonjour, merci", "said in chat " + session);
+                Until(() => chat._ConversationText.Contains("[Luc]: Hello, thanks"), "the visitor's line in English");
+
+                translate.PerformClick();
+                Assert.False(window.boolTranslationOn);
+                Assert.True(chat.SendMessage("Hello"));
+                Assert.Equal("reply " + session + " operator@example.com: Hello", _server.Command(null, "reply " + session));
+                Assert.Empty(_said);
+                Logger.DeleteLog(chat.LogName);
+            }
+            finally
+            {
+                if (before != null) File.WriteAllText(installed, before); else File.Delete(installed);
+                File.Delete(glossary);
+            }
         }
     }
 }
