@@ -562,10 +562,11 @@ namespace SyraLinServer
                     oWebVisitor guest = Visitor(w);
                     if (guest == null) break;
                     Element dept = Items("oDepartment").FirstOrDefault(x => x.GetTagInt("WebsiteID") == guest.WebsiteID);
+                    bool mail = w.Length > 2 && w[2].StartsWith("email=");
                     oChatRequest r = new oChatRequest
                     {
                         Help_Session_ID = ++NextId, Guest_User_ID = guest.Visitor_UniqueID, Guest_User_IP = guest.IP, Guest_Username = guest.GuestUserInfo.Substring(5),
-                        Guest_Email = "", Inital_Help_Question = rest(2), WebsiteID = guest.WebsiteID, DepartmentID = dept == null ? 0 : dept.GetTagInt("ID"),
+                        Guest_Email = mail ? w[2].Substring(6) : "", Inital_Help_Question = rest(mail ? 3 : 2), WebsiteID = guest.WebsiteID, DepartmentID = dept == null ? 0 : dept.GetTagInt("ID"),
                         Initator_ID = guest.Visitor_UniqueID, Mod_User_ID = "", Mod_Username = "", Session_StartDate = DateTime.Now, Guest_Last_Ping = DateTime.Now
                     };
                     Items("oChatRequest").Add(r);
@@ -613,7 +614,7 @@ namespace SyraLinServer
                     Print("feature " + n + " " + w[0]);
                     return;
             }
-            Print("cannot do \"" + line.Trim() + "\"; commands: visitor <name> [websiteID] | leave <visitor> | chat <visitor> <question> | say <chat> <text> | callback <name> <phone> <question> | paid|trial|unpaid <featureID> [value]");
+            Print("cannot do \"" + line.Trim() + "\"; commands: visitor <name> [websiteID] | leave <visitor> | chat <visitor> [email=<address>] <question> | say <chat> <text> | typing <chat> 1|0 | callback <name> <phone> <question> | paid|trial|unpaid <featureID> [value]");
         }
 
         static oWebVisitor Visitor(string[] w)

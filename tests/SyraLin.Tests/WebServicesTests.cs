@@ -419,11 +419,12 @@ namespace SyraLin.Tests
             File.Delete(glossary);
         }
 
-        /// <summary>Has the visitor name ask for a chat on the first site and accepts it in the main window's request box.</summary>
-        private ctrlWebChat AcceptChat(string name, string question, out frmChatContainer window, out string session)
+        /// <summary>Has the visitor name (giving email, if any) ask for a chat on the first site and accepts it in the main window's request box.</summary>
+        private ctrlWebChat AcceptChat(string name, string question, out frmChatContainer window, out string session, string email = null)
         {
             string visitor = _server.Command("visitor " + name + " 1", l => l.StartsWith("visitor v") && l.Contains(" on ")).Split(' ')[1];
-            string id = session = _server.Command("chat " + visitor + " " + question, l => l.EndsWith(" requested by " + visitor)).Split(' ')[1];
+            string asked = "chat " + visitor + (email == null ? "" : " email=" + email) + " " + question;
+            string id = session = _server.Command(asked, l => l.EndsWith(" requested by " + visitor)).Split(' ')[1];
             Panel requests = (Panel)Get(_main, "panelChatRequestContainer");
             ctlChatRequestBox box = null;
             Until(() => (box = requests.Controls.OfType<ctlChatRequestBox>().FirstOrDefault(b => b.ChattingUserRequest.Help_Session_ID.ToString() == id)) != null, "the request box");
@@ -449,17 +450,18 @@ namespace SyraLin.Tests
             _main.MyAuthItem.SalesForceSecurityToken = "TOKEN";
             frmChatContainer window;
             string session;
-            ctrlWebChat chat = AcceptChat("Ann", "Need a quote", out window, out session);
+            string email = "ann-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.org";
+            ctrlWebChat chat = AcceptChat("Ann", "Need a quote", out window, out session, email);
             _server.Command("say " + session + " Twenty chairs please", "said in chat " + session);
             Until(() => chat._ConversationText.Contains("[Ann]: Twenty chairs please"), "the visitor's line");
 
-            ((ToolStrip)chat.Controls.Find("toolStrip1", true)[0]).Items["btnSalesforce"].PerformClick();
-            ctrlSalesforce panel = Find<ctrlSalesforce>(window, p => true);
+            ctrlSalesforce panel = OpenSalesforce(chat, window, "Ann");
             Func<string, Control> box = name => (Control)Get(panel, name);
-            Until(() => box("textBoxFirstName").Text == "Ann", "the panel to take the visitor's name");
-            string email = "ann-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.org";
+            // No record has the chat's e-mail yet: no matching tab, and Lead Info is open with the visitor's e-mail.
+            Assert.Equal("Lead Info:", Tabs(panel));
+            Assert.Equal(email, box("textBoxEmail").Text);
             foreach (string[] f in new[] { new[] { "LastName", "Lee" }, new[] { "Company", "Acme" }, new[] { "Title", "Buyer" }, new[] { "Website", "www.acme.example" },
-                new[] { "Phone", "555-123-4567" }, new[] { "Email", email }, new[] { "Street", "1 Main St" }, new[] { "City", "Albany" }, new[] { "State", "NY" },
+                new[] { "Phone", "555-123-4567" }, new[] { "Street", "1 Main St" }, new[] { "City", "Albany" }, new[] { "State", "NY" },
                 new[] { "Country", "USA" }, new[] { "PostalCode", "12201" }, new[] { "OpNotes", "Wants twenty chairs" } })
                 box("textBox" + f[0]).Text = f[1];
             ((Button)box("buttonXSaveLead")).PerformClick();
@@ -491,7 +493,44 @@ namespace SyraLin.Tests
                 Assert.Contains("IP Address: 127.0.0.1", t[1]);
             }
             Assert.DoesNotContain(_said, m => m.Contains("error"));
-            Logger.DeleteLog(chat.LogName);
+
+            // A later chat from the same e-mail: the panel offers the saved lead and case on its matching tabs, and picking
+            // the lead loads it with its logged call.
+            frmChatContainer window2;
+            ctrlWebChat again = AcceptChat("Ann", "Any news?", out window2, out session, email);
+            ctrlSalesforce found = OpenSalesforce(again, window2, "Ann");
+            Assert.Equal("Matching Leads: Matching Leads, Matching Cases", Tabs(found));
+            Assert.Equal(new[] { "Lead ID: " + lead[0] + "\r\nName: Lee Ann (" + email + ")", "None" }, ((Label[])Get(found, "l")).Select(x => x.Text));
+            Assert.Equal(new[] { "Case ID: " + kase[0] + "\r\nName: Ann (" + email + ")", "None" }, ((Label[])Get(found, "Cl")).Select(x => x.Text));
+            ((RadioButton[])Get(found, "r"))[0].Checked = true;
+            Assert.Equal(0, (int)Get(found, "selected_lead_index"));
+            Assert.Equal("Lead Info: Matching Leads, Matching Cases", Tabs(found));
+            Assert.Equal(new[] { "Lee", "Acme", "Albany" }, new[] { "textBoxLastName", "textBoxCompany", "textBoxCity" }.Select(b => ((Control)Get(found, b)).Text));
+            string calls = ((Control)Get(found, "textBoxChatTranscript")).Text;
+            Assert.StartsWith("Need a quote\r\n", calls);
+            Assert.Contains("[Ann]: Twenty chairs please", calls);
+
+            // A chat from an e-mail nobody has is offered nothing.
+            frmChatContainer window3;
+            ctrlWebChat other = AcceptChat("Bob", "Hello", out window3, out session, "bob-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.org");
+            Assert.Equal("Lead Info:", Tabs(OpenSalesforce(other, window3, "Bob")));
+            foreach (ctrlWebChat c in new[] { chat, again, other }) Logger.DeleteLog(c.LogName);
+        }
+
+        /// <summary>Opens the chat window's Salesforce panel and waits for it to take the visitor's name.</summary>
+        private ctrlSalesforce OpenSalesforce(ctrlWebChat chat, frmChatContainer window, string name)
+        {
+            ((ToolStrip)chat.Controls.Find("toolStrip1", true)[0]).Items["btnSalesforce"].PerformClick();
+            ctrlSalesforce panel = Find<ctrlSalesforce>(window, p => true);
+            Until(() => ((Control)Get(panel, "textBoxFirstName")).Text == name, "the panel to take the visitor's name");
+            return panel;
+        }
+
+        /// <summary>The Salesforce panel's open tab, then the matching tabs it shows.</summary>
+        private static string Tabs(ctrlSalesforce panel)
+        {
+            DevComponents.DotNetBar.TabControl tabs = (DevComponents.DotNetBar.TabControl)Get(panel, "tabControlSalesforce");
+            return (tabs.SelectedTab.Text + ": " + string.Join(", ", tabs.Tabs.Where(t => t.Visible && t.Text.StartsWith("Matching")).Select(t => t.Text))).TrimEnd();
         }
 
         [Fact]
