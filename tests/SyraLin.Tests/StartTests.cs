@@ -362,6 +362,17 @@ namespace SyraLin.Tests
         }
 
         [Fact]
+        public void AutoAway_OnceIdleLongerThanItsMinutes_ShowsAwayToTheOtherOperators()
+        {
+            SignInWatched();
+            // No keyboard or mouse reaches this X server, so any idle time is over zero minutes.
+            Settings.minutesForAutoAway = 0;
+            Call("CheckIdleTimer_Tick", null, EventArgs.Empty);
+            Until(() => _seen == UserPresence.Away, "away once idle");
+            Assert.True(Settings.boolIsGlobalAway);
+        }
+
+        [Fact]
         public void AwayToWeb_FromTheStatusMenu_ReachesTheOtherOperators()
         {
             SignInWatched();
