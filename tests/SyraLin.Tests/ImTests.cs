@@ -228,6 +228,9 @@ namespace SyraLin.Tests
         {
             ExceptionDispatchInfo failed = null;
             List<string> said = new List<string>();
+            // Mono's WindowsFormsSynchronizationContext posts through a control made on the thread that first uses the type;
+            // made here, it stays on the tests' thread instead of the short-lived one below.
+            RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
             Thread ui = new Thread(() =>
             {
                 _ui = true;
