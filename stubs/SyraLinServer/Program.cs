@@ -465,7 +465,7 @@ namespace SyraLinServer
         {
             Account me = c.Account;
             int id = e.GetTagInt(e is oChatRequestTakeOwnerShip ? "HelpSessionID" : "Help_Session_ID");
-            oChatRequest chat = Items("oChatRequest").Cast<oChatRequest>().FirstOrDefault(x => x.Help_Session_ID == id);
+            oChatRequest chat = ChatById(id);
             if (e is oChatRequest)
             {
                 oChatRequest invite = (oChatRequest)e;
@@ -513,6 +513,8 @@ namespace SyraLinServer
             chat.Operator_EnterDate = DateTime.Now;
             PushChat(chat);
         }
+
+        static oChatRequest ChatById(int id) { return Items("oChatRequest").Cast<oChatRequest>().FirstOrDefault(x => x.Help_Session_ID == id); }
 
         static void PushChat(oChatRequest chat) { Broadcast(Company(chat.WebsiteID), "WC", Copy(chat)); }
 
@@ -574,14 +576,14 @@ namespace SyraLinServer
                     Print("chat " + r.Help_Session_ID + " requested by " + guest.Visitor_UniqueID);
                     return;
                 case "typing":
-                    oChatRequest typing = Items("oChatRequest").Cast<oChatRequest>().FirstOrDefault(x => x.Help_Session_ID == n);
+                    oChatRequest typing = ChatById(n);
                     if (typing == null) break;
                     typing.Guest_Typing = w.Length > 2 && w[2] == "1" ? 1 : 0;
                     PushChat(typing);
                     Print("typing in chat " + n + ": " + typing.Guest_Typing);
                     return;
                 case "say":
-                    oChatRequest c = Items("oChatRequest").Cast<oChatRequest>().FirstOrDefault(x => x.Help_Session_ID == n);
+                    oChatRequest c = ChatById(n);
                     if (c == null) break;
                     oChatRequestMessage m = new oChatRequestMessage { Help_Comment_ID = ++NextId, Help_Session_ID = n, Guest_Name = c.Guest_Username, Guest_User_ID = c.Guest_User_ID, ChatMessage = rest(2) };
                     if (c.Mod_ID > 0) To(c.Mod_ID, "WC", m); else Broadcast(Company(c.WebsiteID), "WC", m);
