@@ -751,8 +751,8 @@ namespace SyraLin.UserControls
 
                             // Y axis
                             float min = 0.5f;
-                            // For landing page views the top of the Y range is again the last
-                            // item's count.
+                            // For landing page views the top of the Y range is again the highest
+                            // count.
                             float max = _GraphItems.Cast<stats.GraphItem>().Max(x => x.count);
                             graph.YAxis.Scale = dotnetCHARTING.WinForms.Scale.Range;
                             graph.YAxis.ScaleRange = new ScaleRange(min, max);
