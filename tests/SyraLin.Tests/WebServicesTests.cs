@@ -221,6 +221,7 @@ namespace SyraLin.Tests
         private readonly List<string> _said = new List<string>();
         private frmMainhWnd _main;
         private TranslationServer.TranslationServer _translator;
+        private string _glossary;
 
         public WebServicesProgramTests(WebServicesServerFixture server)
         {
@@ -254,6 +255,7 @@ namespace SyraLin.Tests
             }
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             if (_translator != null) _translator.Stop();
+            if (_glossary != null) File.Delete(_glossary);
             WebRequest.DefaultWebProxy = _oldProxy;
             SynchronizationContext.SetSynchronizationContext(_oldContext);
             WindowsFormsSynchronizationContext.AutoInstall = true;
@@ -399,11 +401,7 @@ namespace SyraLin.Tests
         [Fact]
         public void LanguagePanel_ListsTheServersInstalledPairs()
         {
-            string glossary = Path.Combine(Path.GetDirectoryName(_server.Data), Guid.NewGuid().ToString("N") + ".txt");
-            File.WriteAllText(glossary, "en\tes\thello\thola\nde\ten\thallo\thello\n");
-            _translator = new TranslationServer.TranslationServer(glossary, 0);
-            _translator.Start();
-            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", _translator.Port);
+            StartTranslator("en\tes\thello\thola\nde\ten\thallo\thello\n");
             _server.Command("paid 9", "feature 9");
             OpenMain("operator@example.com", "demo");
             Connect();
@@ -416,7 +414,17 @@ namespace SyraLin.Tests
             Until(() => Get(panel, "_Translation") == null && !(bool)Get(panel, "worker_running"), "the pairs from the server");
             string[] have = installed.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
             Assert.Equal(new[] { "German to English", "English to Spanish" }.Except(have).OrderBy(x => x), choose.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(x => x));
-            File.Delete(glossary);
+        }
+
+        /// <summary>Starts the translation stand-in with these glossary lines and sends the web requests to it, as
+        /// http_proxy does; Dispose stops it and deletes the glossary.</summary>
+        private void StartTranslator(string glossary)
+        {
+            _glossary = Path.Combine(Path.GetDirectoryName(_server.Data), Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(_glossary, glossary);
+            _translator = new TranslationServer.TranslationServer(_glossary, 0);
+            _translator.Start();
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", _translator.Port);
         }
 
         /// <summary>Has the visitor name (giving email, if any) ask for a chat on the first site and accepts it in the main window's request box.</summary>
@@ -536,11 +544,7 @@ namespace SyraLin.Tests
         [Fact]
         public void WebChat_TranslatesBothWaysThroughTheChosenLanguagePair_UntilSwitchedOff()
         {
-            string glossary = Path.Combine(Path.GetDirectoryName(_server.Data), Guid.NewGuid().ToString("N") + ".txt");
-            File.WriteAllText(glossary, "en\tfr\thello\tbonjour\nen\tfr\tthanks\tmerci\nen\tfr\torder\tcommande\nfr\ten\tbonjour\thello\nfr\ten\tmerci\tthanks\n");
-            _translator = new TranslationServer.TranslationServer(glossary, 0);
-            _translator.Start();
-            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", _translator.Port);
+            StartTranslator("en\tfr\thello\tbonjour\nen\tfr\tthanks\tmerci\nen\tfr\torder\tcommande\nfr\ten\tbonjour\thello\nfr\ten\tmerci\tthanks\n");
             // The operator's installed pairs, as the language settings keep them.
             string installed = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\SyraLin\\" + @"\LanguagePair\" + "LanguagePair.xml";
             string before = File.Exists(installed) ? File.ReadAllText(installed) : null;
@@ -579,7 +583,6 @@ namespace SyraLin.Tests
             finally
             {
                 if (before != null) File.WriteAllText(installed, before); else File.Delete(installed);
-                File.Delete(glossary);
             }
         }
     }
