@@ -585,6 +585,7 @@ namespace SyraLinServer
                 case "say":
                     oChatRequest c = ChatById(n);
                     if (c == null) break;
+                    c.Guest_Typing = 0; // a sent line ends the visitor's typing
                     oChatRequestMessage m = new oChatRequestMessage { Help_Comment_ID = ++NextId, Help_Session_ID = n, Guest_Name = c.Guest_Username, Guest_User_ID = c.Guest_User_ID, ChatMessage = rest(2) };
                     if (c.Mod_ID > 0) To(c.Mod_ID, "WC", m); else Broadcast(Company(c.WebsiteID), "WC", m);
                     Print("said in chat " + n);

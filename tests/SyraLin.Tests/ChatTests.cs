@@ -285,7 +285,9 @@ namespace SyraLin.Tests
             oChatRequestTakeOwnerShip taken = null;
             ManualResetEventSlim requested = new ManualResetEventSlim(), owned = new ManualResetEventSlim(), said = new ManualResetEventSlim();
             oChatRequestMessage visitorSaid = null;
-            _client.AddChatRequest += r => { request = r; requested.Set(); };
+            string visitor = null;
+            // The server also sends the chats other tests left open; this one waits for its own visitor's.
+            _client.AddChatRequest += r => { if (visitor != null && r.Guest_User_ID == visitor) { request = r; requested.Set(); } };
             _client.ChatRequestOwnershipTakenByYou += t => { taken = t; owned.Set(); };
             _client.ChatRequestMessage += m => { visitorSaid = m; said.Set(); };
             _client.Login("operator@example.com", "demo", "5.0", UserPresence.Online);
@@ -299,7 +301,7 @@ namespace SyraLin.Tests
                 Func<string, string> expect = prefix => { string l; while (!(l = visitorSide.ReadLine()).StartsWith(prefix)) { } return l; };
 
                 typed.WriteLine("visitor Bob 1");
-                string visitor = expect("visitor ").Split(' ')[1];
+                visitor = expect("visitor ").Split(' ')[1];
                 typed.WriteLine("chat " + visitor + " Any discounts?");
                 Assert.True(requested.Wait(10000));
                 _client.TakeChatRequestOwnership(request);

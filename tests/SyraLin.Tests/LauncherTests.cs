@@ -41,11 +41,13 @@ namespace SyraLin.Tests
             return pm;
         }
 
-        // As Program.Main does, minus Application.Run: the window's Load starts the version check.
-        private frmLauncher ShowLauncher(string version)
+        // As Program.Main does, minus Application.Run: the window's Load starts the version check, whose
+        // answer may already come while Show maps the window, so a test hooks the window before.
+        private frmLauncher ShowLauncher(string version, Action<frmLauncher> before = null)
         {
             Start(version);
             _form = new frmLauncher();
+            if (before != null) before(_form);
             _form.Show();
             return _form;
         }
@@ -135,12 +137,11 @@ namespace SyraLin.Tests
         [Fact]
         public void WindowWithNoUpdateCountsDownThenStartsSyraLinAndCloses()
         {
-            frmLauncher form = ShowLauncher("4.9.0.0");
+            List<string> texts = new List<string>();
+            frmLauncher form = ShowLauncher("4.9.0.0", f => { Control b = Find(f, "btnStartSyraLin"); b.TextChanged += (s, e) => texts.Add(b.Text); });
             Control status = Find(form, "lblStatus"), start = Find(form, "btnStartSyraLin");
             Assert.Equal("I am behind a firewall.", Find(form, "chkEnableFireWallPorts").Text);
             Assert.True(Find(form, "webBrowserBelvirioSite").Visible);
-            List<string> texts = new List<string>();
-            start.TextChanged += (s, e) => texts.Add(start.Text);
 
             Assert.True(Pump(() => status.Text == "No Patch Is Available.", 10), status.Text);
             Assert.True(start.Enabled);
@@ -158,10 +159,9 @@ namespace SyraLin.Tests
             Directory.CreateDirectory(patch);
             File.WriteAllText(Path.Combine(patch, "fileinfo.xml"), "<FileInfo><File>" + name + "</File></FileInfo>");
             File.WriteAllText(Path.Combine(patch, name), "patched");
-            frmLauncher form = ShowLauncher("5.0.0.3");
-            Control start = Find(form, "btnStartSyraLin"), version = Find(form, "lblDownloadingVersion");
             List<bool> enabled = new List<bool>();
-            start.EnabledChanged += (s, e) => enabled.Add(start.Enabled);
+            frmLauncher form = ShowLauncher("5.0.0.3", f => { Control b = Find(f, "btnStartSyraLin"); b.EnabledChanged += (s, e) => enabled.Add(b.Enabled); });
+            Control start = Find(form, "btnStartSyraLin"), version = Find(form, "lblDownloadingVersion");
             try
             {
                 Assert.True(Pump(() => version.Text == "Update success!", 15), version.Text);

@@ -164,6 +164,7 @@ namespace SyraLin.Tests
             SignIn();
             string visitor = Visitor("visitor Carol 1", "visitor v").Split(' ')[1];
             Until(() => Tree.GetNodeFromKey("oWebVisitor_" + visitor) != null, "the visitor in the tree");
+            Until(() => _main.CS_AGSXMPP_Client.VisitorChatServerConnected, "the chat server sign-in");
 
             // The visitor's node, then Send Message from its menu.
             Tree.SelectedNode = Tree.GetNodeFromKey("oWebVisitor_" + visitor);
@@ -359,6 +360,15 @@ namespace SyraLin.Tests
             Func<string, oCallbackRequest> atAgent = id => agentSees.FirstOrDefault(x => x.CallBackID.ToString() == id);
             SignIn();
             SignInAgent();
+            // Both chat connections sign in after Login_Complete; an answer on each shows the server has them.
+            foreach (ClientP client in new[] { _main.CS_AGSXMPP_Client, _agent })
+            {
+                bool answered = false;
+                client.CallbackRequestUpdate += list => answered = true;
+                Until(() => client.VisitorChatServerConnected, "the chat connection's sign-in");
+                client.GetCallbackMessages(new oCallbackRequest { HasRead = -1, WebsiteID = -1 });
+                Until(() => answered, "the chat server's callbacks");
+            }
             DataGridView grid = (DataGridView)Get(_main, "dgCallBack");
             Func<string, DataGridViewRow> row = id => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["colCallbackID"].Value) == id);
             ToolStripMenuItem possession = (ToolStripMenuItem)Get(_main, "mnuTakePossession");
@@ -451,9 +461,15 @@ namespace SyraLin.Tests
             Assert.Null(row(dave));
             oCallbackRequest[] deleted = null;
             _agent.GetDeletedCallBackList += list => deleted = list.Cast<oCallbackRequest>().ToArray();
-            _agent.GetDeletedCallbackMessages(new oCallbackRequest { OperatorID = -1, WebsiteID = -1 });
-            Until(() => deleted != null, "the deleted callbacks at the agent");
-            Assert.DoesNotContain(deleted, x => x.CallBackID.ToString() == dave);
+            // The delete went over the main window's chat connection and the agent asks over its account one: asked until it is gone.
+            Until(() =>
+            {
+                if (deleted != null && !deleted.Any(x => x.CallBackID.ToString() == dave)) return true;
+                deleted = null;
+                _agent.GetDeletedCallbackMessages(new oCallbackRequest { OperatorID = -1, WebsiteID = -1 });
+                Thread.Sleep(100);
+                return false;
+            }, "the callback gone for good at the agent");
             view.SelectedIndex = 0;
             Until(() => row(erin) != null, "the other callbacks again");
         }

@@ -27,6 +27,7 @@ namespace SyraLin.Tests
         private readonly IWebProxy _oldProxy = WebRequest.DefaultWebProxy;
         private TranslationServer.TranslationServer _translator;
         private string _glossary;
+        private readonly SynchronizationContext _oldContext = SynchronizationContext.Current;
 
         public WebServicesTests()
         {
@@ -36,6 +37,7 @@ namespace SyraLin.Tests
 
         public void Dispose()
         {
+            SynchronizationContext.SetSynchronizationContext(_oldContext);
             WebRequest.DefaultWebProxy = _oldProxy;
             if (_translator != null) _translator.Stop();
             if (_glossary != null) File.Delete(_glossary);
@@ -226,11 +228,8 @@ namespace SyraLin.Tests
         public WebServicesProgramTests(WebServicesServerFixture server)
         {
             _server = server;
-            // Completed events come on pool threads and the forms Invoke onto this thread. Mono's
-            // WindowsFormsSynchronizationContext, which each new control installs, posts to the thread
-            // that made the first one, maybe another test's, where they would never run.
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            SynchronizationContext.SetSynchronizationContext(null);
+            // As under Application.Run, background workers complete on this thread (their handlers touch the forms).
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             // Balloon notices are not these jobs' concern.
             Settings.disableNotification = true;
             _dialogTimer.Tick += delegate
@@ -258,7 +257,6 @@ namespace SyraLin.Tests
             if (_glossary != null) File.Delete(_glossary);
             WebRequest.DefaultWebProxy = _oldProxy;
             SynchronizationContext.SetSynchronizationContext(_oldContext);
-            WindowsFormsSynchronizationContext.AutoInstall = true;
             Settings.disableNotification = _notices;
         }
 
@@ -411,7 +409,7 @@ namespace SyraLin.Tests
             settings.Show();
             ctlSettings_LanguageMgmt panel = (ctlSettings_LanguageMgmt)Get(settings, "_SettingsLanguage");
             ListView choose = (ListView)Get(panel, "listChooseLanguagePair"), installed = (ListView)Get(panel, "listInstalledLanguagePairs");
-            Until(() => Get(panel, "_Translation") == null && !(bool)Get(panel, "worker_running"), "the pairs from the server");
+            Until(() => !((System.ComponentModel.BackgroundWorker)Get(panel, "bgworker_GetLanguages")).IsBusy && Get(panel, "_Translation") == null, "the pairs from the server");
             string[] have = installed.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
             Assert.Equal(new[] { "German to English", "English to Spanish" }.Except(have).OrderBy(x => x), choose.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(x => x));
         }
