@@ -84,14 +84,20 @@ namespace SyraLin.Tests
             return found;
         }
 
-        /// <summary>Signs operator@example.com in through the main window's Connect menu in the given view; modal dialogs
-        /// are recorded and answered Yes/OK.</summary>
-        private void SignIn(int viewMode)
+        /// <summary>Opens the control port, whose lines Visitor reads.</summary>
+        private void OpenVisitorSide()
         {
             _control = new TcpClient(SyraLinServerFixture.A, SyraLinServerFixture.ControlPort);
             _typed = new StreamWriter(_control.GetStream()) { AutoFlush = true };
             StreamReader said = new StreamReader(_control.GetStream());
             new Thread(() => { try { string l; while ((l = said.ReadLine()) != null) { _visitorSide.Enqueue(l); lock (_heard) _heard.Add(l); } } catch (Exception) { } }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>Signs operator@example.com in through the main window's Connect menu in the given view; modal dialogs
+        /// are recorded and answered Yes/OK.</summary>
+        private void SignIn(int viewMode)
+        {
+            OpenVisitorSide();
             _dialogs = new System.Windows.Forms.Timer { Interval = 100 };
             _dialogs.Tick += delegate
             {
@@ -293,40 +299,32 @@ namespace SyraLin.Tests
             _client.Login("operator@example.com", "demo", "5.0", UserPresence.Online);
             Assert.True(_loginCompleted.Wait(15000) && _chatOpen.Wait(10000));
 
-            using (TcpClient control = new TcpClient(SyraLinServerFixture.A, SyraLinServerFixture.ControlPort))
-            {
-                StreamReader visitorSide = new StreamReader(control.GetStream());
-                StreamWriter typed = new StreamWriter(control.GetStream()) { AutoFlush = true };
-                control.ReceiveTimeout = 10000;
-                Func<string, string> expect = prefix => { string l; while (!(l = visitorSide.ReadLine()).StartsWith(prefix)) { } return l; };
+            OpenVisitorSide();
+            visitor = Visitor("visitor Bob 1", "visitor ").Split(' ')[1];
+            _typed.WriteLine("chat " + visitor + " Any discounts?");
+            Assert.True(requested.Wait(10000));
+            _client.TakeChatRequestOwnership(request);
+            Assert.True(owned.Wait(10000));
+            Assert.Equal(ChatOwnerShipTakenStatus.SuccessfullyTaken, taken.OwnershipStatus);
 
-                typed.WriteLine("visitor Bob 1");
-                visitor = expect("visitor ").Split(' ')[1];
-                typed.WriteLine("chat " + visitor + " Any discounts?");
-                Assert.True(requested.Wait(10000));
-                _client.TakeChatRequestOwnership(request);
-                Assert.True(owned.Wait(10000));
-                Assert.Equal(ChatOwnerShipTakenStatus.SuccessfullyTaken, taken.OwnershipStatus);
+            string key = "frmChatContainer_" + request.Guest_User_ID;
+            frmChatContainer container = new frmChatContainer(null, TreeItem.Item_Type.ChatUsr, request, null, "", false, key);
+            ctrlWebChat chat = new ctrlWebChat(container, _client, request, null, "", false);
+            Assert.True(chat.SessionEnabled);
 
-                string key = "frmChatContainer_" + request.Guest_User_ID;
-                frmChatContainer container = new frmChatContainer(null, TreeItem.Item_Type.ChatUsr, request, null, "", false, key);
-                ctrlWebChat chat = new ctrlWebChat(container, _client, request, null, "", false);
-                Assert.True(chat.SessionEnabled);
+            Assert.True(chat.SendMessage("Ten percent today."));
+            Assert.Equal("reply " + request.Help_Session_ID + " operator@example.com: Ten percent today.", Visitor(null, "reply "));
+            Assert.Contains("[Operator]: Ten percent today.", chat._ConversationText);
 
-                Assert.True(chat.SendMessage("Ten percent today."));
-                Assert.Equal("reply " + request.Help_Session_ID + " operator@example.com: Ten percent today.", expect("reply "));
-                Assert.Contains("[Operator]: Ten percent today.", chat._ConversationText);
+            _typed.WriteLine("say " + request.Help_Session_ID + " Great, thanks");
+            Assert.True(said.Wait(10000));
+            container.AddConversationMessage(TreeItem.Item_Type.ChatUsr, visitorSaid, null, key);
+            Assert.Contains("[Bob]: Great, thanks", ((ctrlWebChat)container.GetChatUserControl(key))._ConversationText);
 
-                typed.WriteLine("say " + request.Help_Session_ID + " Great, thanks");
-                Assert.True(said.Wait(10000));
-                container.AddConversationMessage(TreeItem.Item_Type.ChatUsr, visitorSaid, null, key);
-                Assert.Contains("[Bob]: Great, thanks", ((ctrlWebChat)container.GetChatUserControl(key))._ConversationText);
-
-                chat.EndSession();
-                Assert.Equal("chat " + request.Help_Session_ID + " ended by operator@example.com", expect("chat " + request.Help_Session_ID + " ended"));
-                Assert.False(chat.SendMessage("Still there?"));
-                Logger.DeleteLog(chat.LogName);
-            }
+            chat.EndSession();
+            Assert.Equal("chat " + request.Help_Session_ID + " ended by operator@example.com", Visitor(null, "chat " + request.Help_Session_ID + " ended"));
+            Assert.False(chat.SendMessage("Still there?"));
+            Logger.DeleteLog(chat.LogName);
         }
 
         [Fact]
