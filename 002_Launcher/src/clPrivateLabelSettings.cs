@@ -18,14 +18,14 @@ namespace Launcher
 
             string affiliateid = "";
             try {
-                if (System.IO.File.Exists(Application.StartupPath + "\\affiliate.dat") == true)
+                if (System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, "affiliate.dat")) == true)
                 {
                     System.IO.TextReader trxml = null;
                     // The file holds bare affiliate elements with no root. Wrapping gives LoadXml
                     // a single root, so several elements still parse. Example: <affiliate
                     // id="X"></affiliate> becomes <xml>, then that element, then </xml>.
                     affiliateid = "<xml>\r\n";
-                    trxml = new System.IO.StreamReader(Application.StartupPath + "\\affiliate.dat");
+                    trxml = new System.IO.StreamReader(System.IO.Path.Combine(Application.StartupPath, "affiliate.dat"));
                     affiliateid += trxml.ReadToEnd();
                     affiliateid += "</xml>\r\n";
                     if (trxml != null) { trxml.Close(); }
@@ -57,9 +57,9 @@ namespace Launcher
 
                     }
                 }
-                else if (AffiliateID.Length > 0 && System.IO.File.Exists(Application.StartupPath + "\\affiliate.dat") == false)
+                else if (AffiliateID.Length > 0 && System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, "affiliate.dat")) == false)
                 {
-                    System.IO.StreamWriter swx = new System.IO.StreamWriter(Application.StartupPath + "\\affiliate.dat");
+                    System.IO.StreamWriter swx = new System.IO.StreamWriter(System.IO.Path.Combine(Application.StartupPath, "affiliate.dat"));
                     swx.Write("<affiliate id=\"" + AffiliateID + "\"></affiliate>");
                     if (swx != null)
                     {

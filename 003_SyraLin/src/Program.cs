@@ -205,7 +205,7 @@ namespace SyraLin
                 string sFile = "";
                 System.IO.TextReader reader = null;
                 //Check to see if there is no entry for affiliate id, but one exists embedded into the application
-                if (System.IO.File.Exists(Application.StartupPath + "\\affiliate.dat"))
+                if (System.IO.File.Exists(Path.Combine(Application.StartupPath, "affiliate.dat")))
                 {
                     reader = null;
 
@@ -213,7 +213,7 @@ namespace SyraLin
                     // The file holds bare affiliate elements with no single root, so it is wrapped
                     // in a root element to make a document XmlDocument can parse.
                     sFile = "<xml>\r\n";
-                    reader = new System.IO.StreamReader(Application.StartupPath + "\\affiliate.dat");
+                    reader = new System.IO.StreamReader(Path.Combine(Application.StartupPath, "affiliate.dat"));
                     sFile = sFile + reader.ReadToEnd();
                     sFile = sFile + "</xml>\r\n";
 
@@ -251,12 +251,12 @@ namespace SyraLin
                     }
 
                 }
-                else if (Settings.PrivateAffilaiteID.Length > 0 && System.IO.File.Exists(Application.StartupPath + "\\affiliate.dat") == false)
+                else if (Settings.PrivateAffilaiteID.Length > 0 && System.IO.File.Exists(Path.Combine(Application.StartupPath, "affiliate.dat")) == false)
                 {
                     // Writes the file only when an affiliate id is already set and no file exists,
                     // so later runs read it back from disk. An existing file is never overwritten
                     // here.
-                    System.IO.StreamWriter MyFile = new System.IO.StreamWriter(Application.StartupPath + "\\affiliate.dat");
+                    System.IO.StreamWriter MyFile = new System.IO.StreamWriter(Path.Combine(Application.StartupPath, "affiliate.dat"));
                     MyFile.Write("<affiliate id=\"" + Settings.PrivateAffilaiteID + "\"></affiliate>");
                     if (MyFile != null)
                     {
@@ -391,14 +391,14 @@ namespace SyraLin
             try
             {
                 // Check if Launcher Update, File Exists
-                if (File.Exists(Application.StartupPath + "\\launcher.ex_"))
+                if (File.Exists(Path.Combine(Application.StartupPath, "launcher.ex_")))
                 {
                     //Copy Launcher update to Launcher
 
-                    File.Copy(Application.StartupPath + "\\launcher.ex_", Application.StartupPath + "\\launcher.exe", true);
+                    File.Copy(Path.Combine(Application.StartupPath, "launcher.ex_"), Path.Combine(Application.StartupPath, "launcher.exe"), true);
                     // The update file is deleted only after the copy succeeds, so a failed copy is
                     // retried on the next start.
-                    File.Delete(Application.StartupPath + "\\launcher.ex_");
+                    File.Delete(Path.Combine(Application.StartupPath, "launcher.ex_"));
                 }
             }
             catch

@@ -163,7 +163,7 @@ namespace SyraLin
     {
       try
       {
-        string cMyDocs = Application.StartupPath + "\\affiliate.dat";
+        string cMyDocs = Path.Combine(Application.StartupPath, "affiliate.dat");
         // affiliate.dat beside the executable is optional. Without it the reseller field keeps
         // whatever HandleSyraLinAffiliates set.
         if (File.Exists(cMyDocs))
@@ -216,7 +216,7 @@ namespace SyraLin
         // For example, a file holding <affiliate id="A1"/> yields "<xml>\r\n<affiliate
         // id="A1"/></xml>\r\n". A read error returns "".
         strRet = "<xml>\r\n";
-        reader = new StreamReader(Application.StartupPath + "\\affiliate.dat");
+        reader = new StreamReader(Path.Combine(Application.StartupPath, "affiliate.dat"));
         strRet += reader.ReadToEnd();
         strRet += "</xml>\r\n";
       }

@@ -33,9 +33,8 @@ namespace SyraLin.Tests
     public class StartPathTests : SettingsKept
     {
         private static readonly MethodInfo Main = typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
-        // Program names its files as StartupPath + "\\name"; under Mono the backslash is part of the file name.
-        private static readonly string Affiliate = Application.StartupPath + "\\affiliate.dat";
-        private static readonly string LauncherUpdate = Application.StartupPath + "\\launcher.ex_", Launcher = Application.StartupPath + "\\launcher.exe";
+        private static readonly string Affiliate = Path.Combine(Application.StartupPath, "affiliate.dat");
+        private static readonly string LauncherUpdate = Path.Combine(Application.StartupPath, "launcher.ex_"), Launcher = Path.Combine(Application.StartupPath, "launcher.exe");
         private readonly string _key = "CS-TEST-" + Guid.NewGuid().ToString("N");
         private readonly List<string> _keys = new List<string>();
 
