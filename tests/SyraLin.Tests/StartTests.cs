@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
@@ -89,6 +90,19 @@ namespace SyraLin.Tests
 
             // The guard is free again once its holder is gone.
             using (SyraLin_Startup.SingleInstance again = new SyraLin_Startup.SingleInstance("SyraLin")) Assert.True(again.IsSingleInstance);
+        }
+
+        [Fact]
+        public void ASecondSyraLinProcess_OfTheSameUser_ExitsWhileTheFirstCopyRuns()
+        {
+            using (SyraLin_Startup.SingleInstance first = new SyraLin_Startup.SingleInstance("SyraLin"))
+            using (Process second = Process.Start(new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SyraLin.exe")) { UseShellExecute = false }))
+            {
+                Assert.True(first.IsSingleInstance);
+                bool exited = second.WaitForExit(30000);
+                if (!exited) second.Kill();
+                Assert.True(exited, "a second SyraLin opened its window");
+            }
         }
 
         private static string Servers()

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -14,12 +15,14 @@ namespace SyraLin.Objects
     public class SyraLin_Startup
     {
         /// <summary>
-        /// Holds a named mutex for the life of the program; only the first copy owns it.
+        /// Holds a named mutex and a lock on a file in the user's application-data folder for the life
+        /// of the program; only the first copy of the user owns them.
         /// </summary>
         public class SingleInstance : IDisposable
         {
             private Mutex _Mutex;
             private bool _Owned;
+            private FileStream _Lock;
 
             [DllImport("user32.dll")]
             private static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
@@ -29,6 +32,20 @@ namespace SyraLin.Objects
             public SingleInstance(string name)
             {
                 _Mutex = new Mutex(true, name, out _Owned);
+                // Mono does not share a named mutex between processes; a file lock is, per user as the
+                // session's mutex is on Windows. Only the mutex's owner opens the file: under Mono a
+                // second handle on it, once closed, would free the lock of the whole process.
+                if (!_Owned) return;
+                try
+                {
+                    _Lock = new FileStream(Path.Combine(Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).FullName, name + ".lock"), FileMode.OpenOrCreate);
+                    _Lock.Lock(0, 1);
+                }
+                catch (IOException)
+                {
+                    _Mutex.ReleaseMutex();
+                    _Owned = false;
+                }
             }
 
             public bool IsSingleInstance
@@ -57,6 +74,7 @@ namespace SyraLin.Objects
 
             public void Dispose()
             {
+                if (_Lock != null) _Lock.Close();
                 if (_Mutex == null) return;
                 if (_Owned) _Mutex.ReleaseMutex();
                 _Mutex.Close();
