@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Launcher;
+using SyraLin.Objects;
 using Xunit;
 
 namespace SyraLin.Tests
@@ -149,6 +151,30 @@ namespace SyraLin.Tests
             Assert.Equal(10, texts.Count);
             Assert.Equal("Start SyraLin (10)", texts[0]);
             Assert.Equal("Start SyraLin (1)", texts[9]);
+        }
+
+        [Fact]
+        public void LauncherOfTheProgramFolder_InstallsAPatch_ThenStartsSyraLin_WhichTakesTheNewLauncher()
+        {
+            // The program folder as the build gives it (this test's own is one), copied so that the patch lands in the copy.
+            string folder = Path.Combine(_data, "program");
+            Directory.CreateDirectory(folder);
+            foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory)) File.Copy(f, Path.Combine(folder, Path.GetFileName(f)));
+            string patch = Path.Combine(_data, "UPDATES/V5/PATCHES/5.0.0.4");
+            Directory.CreateDirectory(patch);
+            File.WriteAllText(Path.Combine(patch, "fileinfo.xml"), "<FileInfo><File>launcher.ex_</File></FileInfo>");
+            File.WriteAllText(Path.Combine(patch, "launcher.ex_"), "new launcher");
+            Start("5.0.0.4");
+            ProcessStartInfo start = new ProcessStartInfo(Path.Combine(folder, "launcher.exe")) { UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + _server.Port;
+
+            // This test holds SyraLin's one-copy guard, so the SyraLin that the Launcher starts applies the update and exits.
+            // It writes to the Launcher's output, which ends once both have ended.
+            using (new SyraLin_Startup.SingleInstance("SyraLin"))
+            using (Process launcher = Process.Start(start))
+                Assert.True(launcher.StandardOutput.ReadToEndAsync().Wait(60000), "the Launcher or the SyraLin it started still runs");
+            Assert.False(File.Exists(Path.Combine(folder, "launcher.ex_")));
+            Assert.Equal("new launcher", File.ReadAllText(Path.Combine(folder, "launcher.exe")));
         }
 
         [Fact]
