@@ -390,7 +390,15 @@ namespace SyraLinServer
                 return;
             }
             if (op == "add" && w.ParentSiteID <= 0) w.ParentSiteID = p;
-            Apply(w, "ID", op);
+            oWebsite site = Sites(p).FirstOrDefault(x => x.ID == w.ID);
+            if (op == "update" && site != null)
+            {
+                // An update carries only the fields it changes (a Round Robin save: the ID, the flag and its type); the
+                // rest of the site is kept, and the whole site goes back.
+                foreach (Element t in w.ChildNodes.OfType<Element>()) site.SetTag(t.TagName, t.Value);
+                w = (oWebsite)Copy(site);
+            }
+            else Apply(w, "ID", op);
             w.UpdateType = Reply(op);
             if (op != "update") w.UpdateStatus = op == "add" ? ObjectUpdateType.EscalationReceived : ObjectUpdateType.EscalationProcessComplete;
             Broadcast(p, "A", w);

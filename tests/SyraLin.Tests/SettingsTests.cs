@@ -341,20 +341,33 @@ namespace SyraLin.Tests
             }
         }
 
-        [Fact]
-        public void ServerPanels_BlockedIPsListWhatTheServerKeeps_AndWebsiteSettingsSendTheBoxesNewState()
+        /// <summary>The main window, pointed at the server stand-in with these stored credentials.</summary>
+        static frmMainhWnd MainWindow(string email, string password)
         {
             SysRegistry.SetReg("firstload", "false");
             Settings.disableNotification = true;
             TestHelpers.UseServers(SyraLinServerFixture.A, SyraLinServerFixture.WC, SyraLinServerFixture.WV);
-            Settings.strSyraLinUsername = "agent@example.com";
-            Settings.strSyraLinPassword = "agent";
-            frmMainhWnd main = new frmMainhWnd();
+            Settings.strSyraLinUsername = email;
+            Settings.strSyraLinPassword = password;
+            return new frmMainhWnd();
+        }
+
+        /// <summary>Signs the main window in through its Connect menu and waits for the company's websites.</summary>
+        static void Connect(frmMainhWnd main)
+        {
+            ClientAPI.ClientP before = main.CS_AGSXMPP_Client;
+            main.Show();
+            Call(main, "mnuSyraLinConnect_Click", null, EventArgs.Empty);
+            TestHelpers.Until(() => main.MyAuthItem != null && main.CS_AGSXMPP_Client != before && main.CS_AGSXMPP_Client.Websites.Count == 2, "the sign-in");
+        }
+
+        [Fact]
+        public void ServerPanels_BlockedIPsListWhatTheServerKeeps_AndWebsiteSettingsSendTheBoxesNewState()
+        {
+            frmMainhWnd main = MainWindow("agent@example.com", "agent");
             try
             {
-                main.Show();
-                Call(main, "mnuSyraLinConnect_Click", null, EventArgs.Empty);
-                TestHelpers.Until(() => main.MyAuthItem != null && main.CS_AGSXMPP_Client.Websites.Count == 2, "the sign-in");
+                Connect(main);
                 Func<frmSettingshWnd, Control> panel = w => (Control)Get(w, "_SettingsBlockIPManage");
                 Func<Control, string[]> listed = p => Find<ListView>(p, "lvBlockedIPs").Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text).ToArray();
                 using (frmSettingshWnd settings = new frmSettingshWnd(main, InitialSettingsForm.BlockedIPs))
@@ -393,6 +406,41 @@ namespace SyraLin.Tests
             {
                 Call(main, "mnuSyraLinDisconnect_Click", null, EventArgs.Empty);
                 Call(main, "StopAllTimers");
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void RoundRobin_SavedFromTheAlertsPanel_KeepsTheWebsiteInTheTree_AndIsKeptAfterSigningInAgain()
+        {
+            Settings.SyraLin_View_Mode = VIEW_MODE.SYRALIN_LEGACY_VIEW;
+            frmMainhWnd main = MainWindow("operator@example.com", "demo");
+            try
+            {
+                Connect(main);
+                oWebsite answered = null;
+                main.CS_AGSXMPP_Client.UpdateWebsite += w => answered = w;
+                using (frmSettingshWnd settings = new frmSettingshWnd(main, InitialSettingsForm.AlertsNotices))
+                {
+                    settings.Show();
+                    Control p = (Control)Get(settings, "_SettingsAlertsNotices");
+                    Assert.Equal("www.example.com", Find<ComboBox>(p, "cmbWebsites").SelectedItem);
+                    Find<CheckBox>(p, "chkEnableRoundRobin").Checked = true;
+                    Find<Button>(p, "btnRoundRobinSave").PerformClick();
+                    TestHelpers.Until(() => answered != null, "the server's answer");
+                }
+                Assert.Equal("www.example.com", main.treeItems.GetNodeFromKey("oWebsite_1").Text);
+
+                Call(main, "mnuSyraLinDisconnect_Click", null, EventArgs.Empty);
+                Connect(main);
+                oWebsite site = (oWebsite)main.CS_AGSXMPP_Client.Websites[0];
+                Assert.Equal(new object[] { "www.example.com", 1 }, new object[] { site.Domain, site.isRoundRobin });
+            }
+            finally
+            {
+                Call(main, "mnuSyraLinDisconnect_Click", null, EventArgs.Empty);
+                Call(main, "StopAllTimers");
+                foreach (frmWalletCreation w in Application.OpenForms.OfType<frmWalletCreation>().ToList()) w.Dispose();
                 main.Dispose();
             }
         }
