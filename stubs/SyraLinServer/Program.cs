@@ -52,8 +52,9 @@ namespace SyraLinServer
     /// <summary>
     /// Plays the three SyraLin servers on their addresses (port 5222) and the visitor side of the web
     /// chat: commands typed on the console or sent as lines to the control port add visitors, chat
-    /// requests, visitor messages and callbacks, and set features paid; what operators send to
-    /// visitors is printed there. Billing answers unpaid and grants no trial.
+    /// requests, visitor messages and callbacks; what operators send to visitors is printed there.
+    /// Billing answers unpaid and grants no trial: only the control port, which the tests use, sets
+    /// a feature paid or on trial.
     /// </summary>
     static class Program
     {
@@ -526,14 +527,14 @@ namespace SyraLinServer
 
         static void PushChat(oChatRequest chat) { Broadcast(Company(chat.WebsiteID), "WC", Copy(chat)); }
 
-        /// <summary>The visitor side: a line typed on the console or sent to the control port.</summary>
-        static void Command(string line)
+        /// <summary>The visitor side: a line typed on the console or sent to the control port (billing: the control port only).</summary>
+        static void Command(string line, bool control = false)
         {
             lock (Gate)
-                try { Execute(line); } catch (Exception ex) { Print("error: " + ex.Message); }
+                try { Execute(line, control); } catch (Exception ex) { Print("error: " + ex.Message); }
         }
 
-        static void Execute(string line)
+        static void Execute(string line, bool control)
         {
             string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             if (w.Length == 0) return;
@@ -614,7 +615,7 @@ namespace SyraLinServer
                 case "trial":
                 case "unpaid":
                     oFeatureOnDemand f = Items("oFeatureOnDemand").Cast<oFeatureOnDemand>().FirstOrDefault(x => x.ID == n);
-                    if (f == null) break;
+                    if (f == null || !control) break;
                     f.IsSubscribed = w[0] == "paid";
                     f.IsOnTrial = w[0] == "trial";
                     f.TrialExpired = false;
@@ -625,7 +626,7 @@ namespace SyraLinServer
                     Print("feature " + n + " " + w[0]);
                     return;
             }
-            Print("cannot do \"" + line.Trim() + "\"; commands: visitor <name> [websiteID] | leave <visitor> | chat <visitor> [email=<address>] <question> | say <chat> <text> | typing <chat> 1|0 | callback <name> <phone> <question> | paid|trial|unpaid <featureID> [value]");
+            Print("cannot do \"" + line.Trim() + "\"; commands: visitor <name> [websiteID] | leave <visitor> | chat <visitor> [email=<address>] <question> | say <chat> <text> | typing <chat> 1|0 | callback <name> <phone> <question>");
         }
 
         static oWebVisitor Visitor(string[] w)
@@ -641,7 +642,7 @@ namespace SyraLinServer
             {
                 StreamReader r = new StreamReader(c.GetStream());
                 string line;
-                while ((line = r.ReadLine()) != null) Command(line);
+                while ((line = r.ReadLine()) != null) Command(line, true);
             }
             catch (Exception) { }
             lock (Controls) Controls.Remove(w);

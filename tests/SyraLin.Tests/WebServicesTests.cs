@@ -180,7 +180,6 @@ namespace SyraLin.Tests
                 try { control = new TcpClient(A, 5292) { ReceiveTimeout = 10000 }; } catch (SocketException) { Thread.Sleep(100); }
             _said = new StreamReader(control.GetStream());
             _typed = new StreamWriter(control.GetStream()) { AutoFlush = true };
-            Command("paid 20", "feature 20");
         }
 
         /// <summary>Sends a control-port command and returns the server's first line that starts with expect.</summary>
@@ -343,6 +342,7 @@ namespace SyraLin.Tests
             Press(f, "Finish");
 
             // The stored sign-in is the new account's; its company has the new site.
+            _server.Command("paid 20", "feature 20");
             Connect();
             Assert.True(_main.MyAuthItem.PassedAuth);
             Assert.Equal("newshop.example", Assert.Single(_main.CS_AGSXMPP_Client.Websites.Cast<oWebsite>()).Domain);
@@ -371,6 +371,7 @@ namespace SyraLin.Tests
                 "view\t2024-03-05T09:10:00\t1\tv1\t/\tWindows\ten\tFirefox", "view\t2024-03-05T15:00:00\t1\tv1\t/shop\tWindows\ten\tFirefox",
                 "view\t2024-03-05T23:59:00\t1\tv2\t/\tLinux\tde\tChrome", "view\t2024-03-07T08:00:00\t1\tv3\t/\tMac\tfr\tSafari",
                 "view\t2024-03-07T08:00:00\t2\tv4\t/\tMac\tfr\tSafari", "view\t2024-03-08T00:00:00\t1\tv5\t/\tMac\tfr\tSafari" });
+            _server.Command("paid 20", "feature 20");
             _server.Command("paid 22", "feature 22");
             OpenMain("operator@example.com", "demo");
             Connect();
@@ -400,6 +401,7 @@ namespace SyraLin.Tests
         public void LanguagePanel_ListsTheServersInstalledPairs()
         {
             StartTranslator("en\tes\thello\thola\nde\ten\thallo\thello\n");
+            _server.Command("paid 20", "feature 20");
             _server.Command("paid 9", "feature 9");
             OpenMain("operator@example.com", "demo");
             Connect();
@@ -446,6 +448,7 @@ namespace SyraLin.Tests
         [Fact]
         public void WebChat_SalesforcePanel_SavesALeadAndACaseWithTheVisitorsDataAndTranscript()
         {
+            _server.Command("paid 20", "feature 20");
             _server.Command("paid 23", "feature 23");
             OpenMain("operator@example.com", "demo");
             Connect();
@@ -552,6 +555,7 @@ namespace SyraLin.Tests
             pairs.Dispose();
             try
             {
+                _server.Command("paid 20", "feature 20");
                 _server.Command("paid 9", "feature 9");
                 OpenMain("operator@example.com", "demo");
                 Connect();
