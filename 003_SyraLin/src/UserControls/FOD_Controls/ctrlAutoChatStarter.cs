@@ -100,10 +100,10 @@ namespace SyraLin.UserControls.FOD_Controls
                     if (w != null)
                     {
                         // Each site gets its own WebClient, because one WebClient cannot run two
-                        // async requests at once. The reset page is asked of the web chat server's host.
+                        // async requests at once.
                         System.Net.WebClient _TemplateResetClient = new System.Net.WebClient();
                         _TemplateResetClient.OpenReadCompleted += new System.Net.OpenReadCompletedEventHandler(_TemplateResetClient_OpenReadCompleted);
-                        _TemplateResetClient.OpenReadAsync(new Uri("http://" + SyraLin.Settings.mWebChatServer_Host + "/JSBuilder.aspx?csuid=" + w.ID + "&TemplateReset=1"));
+                        _TemplateResetClient.OpenReadAsync(new Uri("http://adlink.syralin.com/JSBuilder.aspx?csuid=" + w.ID + "&TemplateReset=1"));
                     }
                 }
             }
@@ -136,7 +136,7 @@ namespace SyraLin.UserControls.FOD_Controls
                     {
                         System.Net.WebClient _TemplateResetClient = new System.Net.WebClient();
                         _TemplateResetClient.OpenReadCompleted += new System.Net.OpenReadCompletedEventHandler(_TemplateResetClient_OpenReadCompleted);
-                        _TemplateResetClient.OpenReadAsync(new Uri("http://" + SyraLin.Settings.mWebChatServer_Host + "/JSBuilder.aspx?csuid=" + w.ID + "&TemplateReset=1"));
+                        _TemplateResetClient.OpenReadAsync(new Uri("http://adlink.syralin.com/JSBuilder.aspx?csuid=" + w.ID + "&TemplateReset=1"));
                     }
                 }
             }
