@@ -1336,6 +1336,7 @@ namespace SyraLin
 			this.btnSettings.Click += new System.EventHandler(this.btnSettings_Click);
 			this.btnAdminMessage.Text = "Admin Message";
 			this.btnAdminMessage.Visible = false;
+			this.btnAdminMessage.Click += new System.EventHandler(this.SendMessageToUsers);
 			this.btnLogout.Text = "Sign Out";
 			this.btnLogout.Click += new System.EventHandler(this.btnLogout_Click);
 			this.btnExitAndCloseSyraLin.Text = "Exit";

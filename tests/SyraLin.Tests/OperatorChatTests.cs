@@ -313,7 +313,7 @@ namespace SyraLin.Tests
             SignIn();
             SignInAgent();
 
-            // The tool is opened modally from the main window; the script writes the notice and presses Send.
+            // The tool is opened modally from the main window's Menu > Admin Message; the script writes the notice and presses Send.
             string left = null;
             On<frmZalriToTool>(tool =>
             {
@@ -329,7 +329,7 @@ namespace SyraLin.Tests
                 tool.Close();
                 return true;
             });
-            Call(_main, "SendMessageToUsers", null, EventArgs.Empty);
+            ((DevComponents.DotNetBar.ButtonItem)Get(_main, "btnAdminMessage")).RaiseClick();
             Assert.Equal(new[] { "Administrator message was sent." }, _said);
             Assert.Equal("", left);
 
