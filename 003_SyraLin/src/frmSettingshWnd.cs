@@ -531,12 +531,25 @@ namespace SyraLin
                     }
                     AddCallbackMessagesPanel();
                     break;
+				// Canned category management reuses the greetings control and field, so
+				// _SettingsGreetings also points at this instance.
 				case InitialSettingsForm.ManageCannedCategories:
-                    _SettingsCategoriesManage = new ctlSettings_ManageCannedMsgCategoriesMgmt(MainForm != null ? MainForm : MainConsole);
-                    _SettingsCategoriesManage.Dock = DockStyle.Fill;
-                    panelSettingsContainer.Controls.Add(_SettingsCategoriesManage);
+                    if (MainForm != null)
+                    {
+                        _SettingsGreetings = new ctlSettings_GreetingsResponsesMgmt(MainForm);
+                        _SettingsGreetings.Dock = DockStyle.Fill;
+                        panelSettingsContainer.Controls.Add(_SettingsGreetings);
 
-                    _SettingsCategoriesManage.Show();
+                        _SettingsGreetings.Show();
+                    }
+                    else
+                    {
+                        _SettingsGreetings = new ctlSettings_GreetingsResponsesMgmt(MainConsole);
+                        _SettingsGreetings.Dock = DockStyle.Fill;
+                        panelSettingsContainer.Controls.Add(_SettingsGreetings);
+
+                        _SettingsGreetings.Show();
+                    }
                     break;
 				case InitialSettingsForm.BlockedIPs:
                     if (MainForm != null)

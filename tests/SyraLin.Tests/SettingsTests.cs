@@ -178,8 +178,6 @@ namespace SyraLin.Tests
                 Find<CheckBox>((Control)Get(settings, "_SettingsContacts"), "chkShowContactsTreeNode").Checked = false;
                 settings.SwitchTo(InitialSettingsForm.Callbacks);
                 Find<CheckBox>((Control)Get(settings, "_SettingsCallbacks"), "chkCacheCallbacks").Checked = false;
-                settings.SwitchTo(InitialSettingsForm.ManageCannedCategories);
-                Find<CheckBox>((Control)Get(settings, "_SettingsCategoriesManage"), "chk_EnableCannedMessages").Checked = false;
                 settings.SwitchTo(InitialSettingsForm.Status);
                 p = (Control)Get(settings, "_SettingsStatus");
                 Find<NumericUpDown>(p, "numAutoAwayMinutes").Value = 25;
@@ -194,7 +192,7 @@ namespace SyraLin.Tests
                 Settings.strAIMUsername = Settings.strAIMPassword = Settings._jabber_server = "";
                 Settings._jabber_port = 0;
                 Settings.ICQConnectOnStartup = Settings.disableSounds = Settings.boolBalloonLong = Settings.boolRememberMe = Settings.SyraLinConnectOnStartup = false;
-                Settings.boolChatNotifications = Settings.boolAllowIncomingSounds = Settings.bolShowContactsTreeNode = Settings.CacheCallbacks = Settings.boolUseCannedMessages = Settings.boolAutoAway = true;
+                Settings.boolChatNotifications = Settings.boolAllowIncomingSounds = Settings.bolShowContactsTreeNode = Settings.CacheCallbacks = Settings.boolAutoAway = true;
                 Settings.intMaxToStack = Settings.TotalChatRequestRings = Settings.minutesForAutoAway = Settings.intOpacity = 0;
                 Settings.decMainOpacity = 1;
                 Settings.CSSigninAS = "";
@@ -213,7 +211,7 @@ namespace SyraLin.Tests
                 Assert.Equal("status_away_to_web", Settings.CSSigninAS);
                 Properties.Settings.Default.Reload();
                 Assert.Equal(!reconnect, Properties.Settings.Default.SyraLinReconnectOnDisconnect);
-                Assert.False(Settings.bolShowContactsTreeNode || Settings.CacheCallbacks || Settings.boolUseCannedMessages || Settings.boolAutoAway);
+                Assert.False(Settings.bolShowContactsTreeNode || Settings.CacheCallbacks || Settings.boolAutoAway);
                 Assert.Equal(25, Settings.minutesForAutoAway);
                 Assert.Equal(0.6m, Settings.decMainOpacity);
                 Assert.Equal(80, Settings.intOpacity);
@@ -266,6 +264,41 @@ namespace SyraLin.Tests
             }
             finally
             {
+                if (kept != null) File.WriteAllText(file, kept); else File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void WelcomePage_CannedMessagesItemOpensTheGreetingsAndResponsesPanel_WhereAnEditedGreetingIsSaved()
+        {
+            string file = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_msgs_categories.xml";
+            string kept = File.Exists(file) ? File.ReadAllText(file) : null;
+            frmMainhWnd main = MainWindow("agent@example.com", "agent");
+            try
+            {
+                Connect(main);
+                // The main window's Settings opens the window on its Welcome page.
+                using (frmSettingshWnd settings = new frmSettingshWnd(main))
+                {
+                    settings.Show();
+                    ListView items = Find<ListView>((Control)Get(settings, "_SettingsWelcome"), "listViewSettings");
+                    items.Items.Cast<ListViewItem>().Single(i => i.Text == "Manage Canned Messages").Selected = true;
+                    Call(items, "OnDoubleClick", EventArgs.Empty);
+                    Control panel = ((Control)Get(settings, "panelSettingsContainer")).Controls.Cast<Control>().Single();
+                    Assert.IsType<ctlSettings_GreetingsResponsesMgmt>(panel);
+                    Find<DataGridView>(panel, "dgCannedGreetings").Rows[0].Cells["colGreetingMessage"].Value = "Welcome to the shop, how may I help?";
+                    Find<Button>(panel, "btnSaveAll").PerformClick();
+
+                    settings.SwitchTo(InitialSettingsForm.ManageCannedCategories);
+                    DataGridView greetings = Find<DataGridView>((Control)Get(settings, "_SettingsGreetings"), "dgCannedGreetings");
+                    Assert.Equal("Welcome to the shop, how may I help?", greetings.Rows[0].Cells["colGreetingMessage"].Value);
+                }
+            }
+            finally
+            {
+                Call(main, "mnuSyraLinDisconnect_Click", null, EventArgs.Empty);
+                Call(main, "StopAllTimers");
+                main.Dispose();
                 if (kept != null) File.WriteAllText(file, kept); else File.Delete(file);
             }
         }
