@@ -178,8 +178,6 @@ namespace SyraLin.Tests
                 Find<CheckBox>((Control)Get(settings, "_SettingsContacts"), "chkShowContactsTreeNode").Checked = false;
                 settings.SwitchTo(InitialSettingsForm.Callbacks);
                 Find<CheckBox>((Control)Get(settings, "_SettingsCallbacks"), "chkCacheCallbacks").Checked = false;
-                settings.SwitchTo(InitialSettingsForm.ManageCannedCategories);
-                Find<CheckBox>((Control)Get(settings, "_SettingsCategoriesManage"), "chk_EnableCannedMessages").Checked = false;
                 settings.SwitchTo(InitialSettingsForm.Status);
                 p = (Control)Get(settings, "_SettingsStatus");
                 Find<NumericUpDown>(p, "numAutoAwayMinutes").Value = 25;
@@ -194,7 +192,7 @@ namespace SyraLin.Tests
                 Settings.strAIMUsername = Settings.strAIMPassword = Settings._jabber_server = "";
                 Settings._jabber_port = 0;
                 Settings.ICQConnectOnStartup = Settings.disableSounds = Settings.boolBalloonLong = Settings.boolRememberMe = Settings.SyraLinConnectOnStartup = false;
-                Settings.boolChatNotifications = Settings.boolAllowIncomingSounds = Settings.bolShowContactsTreeNode = Settings.CacheCallbacks = Settings.boolUseCannedMessages = Settings.boolAutoAway = true;
+                Settings.boolChatNotifications = Settings.boolAllowIncomingSounds = Settings.bolShowContactsTreeNode = Settings.CacheCallbacks = Settings.boolAutoAway = true;
                 Settings.intMaxToStack = Settings.TotalChatRequestRings = Settings.minutesForAutoAway = Settings.intOpacity = 0;
                 Settings.decMainOpacity = 1;
                 Settings.CSSigninAS = "";
@@ -213,7 +211,7 @@ namespace SyraLin.Tests
                 Assert.Equal("status_away_to_web", Settings.CSSigninAS);
                 Properties.Settings.Default.Reload();
                 Assert.Equal(!reconnect, Properties.Settings.Default.SyraLinReconnectOnDisconnect);
-                Assert.False(Settings.bolShowContactsTreeNode || Settings.CacheCallbacks || Settings.boolUseCannedMessages || Settings.boolAutoAway);
+                Assert.False(Settings.bolShowContactsTreeNode || Settings.CacheCallbacks || Settings.boolAutoAway);
                 Assert.Equal(25, Settings.minutesForAutoAway);
                 Assert.Equal(0.6m, Settings.decMainOpacity);
                 Assert.Equal(80, Settings.intOpacity);
@@ -266,6 +264,41 @@ namespace SyraLin.Tests
             }
             finally
             {
+                if (kept != null) File.WriteAllText(file, kept); else File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void WelcomePage_CannedMessagesItemOpensTheGreetingsAndResponsesPanel_WhereAnEditedGreetingIsSaved()
+        {
+            string file = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_msgs_categories.xml";
+            string kept = File.Exists(file) ? File.ReadAllText(file) : null;
+            frmMainhWnd main = MainWindow("agent@example.com", "agent");
+            try
+            {
+                Connect(main);
+                // The main window's Settings opens the window on its Welcome page.
+                using (frmSettingshWnd settings = new frmSettingshWnd(main))
+                {
+                    settings.Show();
+                    ListView items = Find<ListView>((Control)Get(settings, "_SettingsWelcome"), "listViewSettings");
+                    items.Items.Cast<ListViewItem>().Single(i => i.Text == "Manage Canned Messages").Selected = true;
+                    Call(items, "OnDoubleClick", EventArgs.Empty);
+                    Control panel = ((Control)Get(settings, "panelSettingsContainer")).Controls.Cast<Control>().Single();
+                    Assert.IsType<ctlSettings_GreetingsResponsesMgmt>(panel);
+                    Find<DataGridView>(panel, "dgCannedGreetings").Rows[0].Cells["colGreetingMessage"].Value = "Welcome to the shop, how may I help?";
+                    Find<Button>(panel, "btnSaveAll").PerformClick();
+
+                    settings.SwitchTo(InitialSettingsForm.ManageCannedCategories);
+                    DataGridView greetings = Find<DataGridView>((Control)Get(settings, "_SettingsGreetings"), "dgCannedGreetings");
+                    Assert.Equal("Welcome to the shop, how may I help?", greetings.Rows[0].Cells["colGreetingMessage"].Value);
+                }
+            }
+            finally
+            {
+                Call(main, "mnuSyraLinDisconnect_Click", null, EventArgs.Empty);
+                Call(main, "StopAllTimers");
+                main.Dispose();
                 if (kept != null) File.WriteAllText(file, kept); else File.Delete(file);
             }
         }
@@ -341,20 +374,33 @@ namespace SyraLin.Tests
             }
         }
 
-        [Fact]
-        public void ServerPanels_BlockedIPsListWhatTheServerKeeps_AndWebsiteSettingsSendTheBoxesNewState()
+        /// <summary>The main window, pointed at the server stand-in with these stored credentials.</summary>
+        static frmMainhWnd MainWindow(string email, string password)
         {
             SysRegistry.SetReg("firstload", "false");
             Settings.disableNotification = true;
             TestHelpers.UseServers(SyraLinServerFixture.A, SyraLinServerFixture.WC, SyraLinServerFixture.WV);
-            Settings.strSyraLinUsername = "agent@example.com";
-            Settings.strSyraLinPassword = "agent";
-            frmMainhWnd main = new frmMainhWnd();
+            Settings.strSyraLinUsername = email;
+            Settings.strSyraLinPassword = password;
+            return new frmMainhWnd();
+        }
+
+        /// <summary>Signs the main window in through its Connect menu and waits for the company's websites.</summary>
+        static void Connect(frmMainhWnd main)
+        {
+            ClientAPI.ClientP before = main.CS_AGSXMPP_Client;
+            main.Show();
+            Call(main, "mnuSyraLinConnect_Click", null, EventArgs.Empty);
+            TestHelpers.Until(() => main.MyAuthItem != null && main.CS_AGSXMPP_Client != before && main.CS_AGSXMPP_Client.Websites.Count == 2, "the sign-in");
+        }
+
+        [Fact]
+        public void ServerPanels_BlockedIPsListWhatTheServerKeeps_AndWebsiteSettingsSendTheBoxesNewState()
+        {
+            frmMainhWnd main = MainWindow("agent@example.com", "agent");
             try
             {
-                main.Show();
-                Call(main, "mnuSyraLinConnect_Click", null, EventArgs.Empty);
-                TestHelpers.Until(() => main.MyAuthItem != null && main.CS_AGSXMPP_Client.Websites.Count == 2, "the sign-in");
+                Connect(main);
                 Func<frmSettingshWnd, Control> panel = w => (Control)Get(w, "_SettingsBlockIPManage");
                 Func<Control, string[]> listed = p => Find<ListView>(p, "lvBlockedIPs").Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text).ToArray();
                 using (frmSettingshWnd settings = new frmSettingshWnd(main, InitialSettingsForm.BlockedIPs))
@@ -393,6 +439,41 @@ namespace SyraLin.Tests
             {
                 Call(main, "mnuSyraLinDisconnect_Click", null, EventArgs.Empty);
                 Call(main, "StopAllTimers");
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void RoundRobin_SavedFromTheAlertsPanel_KeepsTheWebsiteInTheTree_AndIsKeptAfterSigningInAgain()
+        {
+            Settings.SyraLin_View_Mode = VIEW_MODE.SYRALIN_LEGACY_VIEW;
+            frmMainhWnd main = MainWindow("operator@example.com", "demo");
+            try
+            {
+                Connect(main);
+                oWebsite answered = null;
+                main.CS_AGSXMPP_Client.UpdateWebsite += w => answered = w;
+                using (frmSettingshWnd settings = new frmSettingshWnd(main, InitialSettingsForm.AlertsNotices))
+                {
+                    settings.Show();
+                    Control p = (Control)Get(settings, "_SettingsAlertsNotices");
+                    Assert.Equal("www.example.com", Find<ComboBox>(p, "cmbWebsites").SelectedItem);
+                    Find<CheckBox>(p, "chkEnableRoundRobin").Checked = true;
+                    Find<Button>(p, "btnRoundRobinSave").PerformClick();
+                    TestHelpers.Until(() => answered != null, "the server's answer");
+                }
+                Assert.Equal("www.example.com", main.treeItems.GetNodeFromKey("oWebsite_1").Text);
+
+                Call(main, "mnuSyraLinDisconnect_Click", null, EventArgs.Empty);
+                Connect(main);
+                oWebsite site = (oWebsite)main.CS_AGSXMPP_Client.Websites[0];
+                Assert.Equal(new object[] { "www.example.com", 1 }, new object[] { site.Domain, site.isRoundRobin });
+            }
+            finally
+            {
+                Call(main, "mnuSyraLinDisconnect_Click", null, EventArgs.Empty);
+                Call(main, "StopAllTimers");
+                foreach (frmWalletCreation w in Application.OpenForms.OfType<frmWalletCreation>().ToList()) w.Dispose();
                 main.Dispose();
             }
         }
