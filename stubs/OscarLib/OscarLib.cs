@@ -1,11 +1,13 @@
 // Stand-in for csammisrun OscarLib (AIM/ICQ) in SyraLin's build.
-// The OSCAR servers are gone, so the sessions of one process meet in an in-process server (OscarServer):
-// an account is made by its first logon and keeps that password, starts with one group ("Buddies", or
-// "General" for a numeric ICQ number) and keeps the buddy list built by the SSI calls made. Messages,
-// presence, authorisation and file transfers pass between logged-on sessions and arrive as their events.
+// The OSCAR servers are gone, so a Session talks over TCP to stubs/OscarServer, found at OSCAR_SERVER
+// (address:port), else on 127.0.0.1 at the port given to Logon; the host given there, the real service's,
+// is never asked. As the real library does, the session keeps its copy of the server-stored buddy list
+// (SSI), choosing the IDs of the items it adds and storing the list on the server after each change.
+// Messages, presence, authorisation and file transfers (the bytes relayed by the server) arrive as events.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net.Sockets;
 using System.Threading;
 
 namespace csammisrun.OscarLib
@@ -16,14 +18,14 @@ namespace csammisrun.OscarLib
     [Flags]
     public enum Classification { None = 0, Away = 0x20, ICQ = 0x40 }
 
-    public enum LoginErrorCode { WrongPassword }
+    public enum LoginErrorCode { WrongPassword, CantReachAuthServer }
 
     public enum ServerErrorCode { RecipientNotLoggedIn }
 
     public sealed class Cookie
     {
-        private static int _next;
-        private readonly string _id = "C" + Interlocked.Increment(ref _next);
+        private readonly string _id;
+        internal Cookie(string id) { _id = id; }
         public override string ToString() { return _id; }
     }
 
@@ -84,49 +86,6 @@ namespace csammisrun.OscarLib
     public delegate void FileTransferCancelledHandler(Session sess, UserInfo other, Cookie cookie, string reason);
     public delegate void FileTransferRequestReceivedHandler(Session sess, UserInfo sender, string IP, string filename, uint filesize, string message, Cookie key);
 
-    /// <summary>The in-process OSCAR server: accounts with their stored lists, and who is on.</summary>
-    internal static class OscarServer
-    {
-        internal class Account
-        {
-            public string Password;
-            public List<SSIGroup> Groups = new List<SSIGroup>();
-            public List<SSIBuddy> Buddies = new List<SSIBuddy>();
-            public ushort NextID = 1;
-        }
-
-        internal class Transfer
-        {
-            public Session From, To;
-            public string Path;
-        }
-
-        internal static readonly object Lock = new object();
-        internal static readonly Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
-        internal static readonly Dictionary<string, Session> Online = new Dictionary<string, Session>();
-        internal static readonly Dictionary<string, Transfer> Transfers = new Dictionary<string, Transfer>();
-
-        internal static string Key(string screenName) { return screenName.Replace(" ", "").ToLowerInvariant(); }
-
-        internal static Session Find(string screenName)
-        {
-            Session s;
-            lock (Lock) Online.TryGetValue(Key(screenName), out s);
-            return s;
-        }
-
-        /// <summary>Online sessions with an active buddy list that holds this name.</summary>
-        internal static List<Session> Watchers(string screenName)
-        {
-            List<Session> list = new List<Session>();
-            lock (Lock)
-                foreach (Session s in Online.Values)
-                    if (s.Active && s.Account.Buddies.Exists(b => Key(b.Name) == Key(screenName)))
-                        list.Add(s);
-            return list;
-        }
-    }
-
     public class MessageManager
     {
         private readonly Session _session;
@@ -134,13 +93,11 @@ namespace csammisrun.OscarLib
 
         public event MessageReceivedHandler MessageReceived;
 
-        public void SendMessage(string screenName, string message)
+        public void SendMessage(string screenName, string message) { _session.Send("msg", screenName, message); }
+
+        internal void Raise(string screenName, string message)
         {
-            Session to = OscarServer.Find(screenName);
-            if (to == null)
-                _session.RaiseError(ServerErrorCode.RecipientNotLoggedIn);
-            else if (to.Messages.MessageReceived != null)
-                to.Messages.MessageReceived(to.Messages, new MessageReceivedEventArgs { Message = new InstantMessage { ScreenName = _session.ScreenName, Message = message } });
+            if (MessageReceived != null) MessageReceived(this, new MessageReceivedEventArgs { Message = new InstantMessage { ScreenName = screenName, Message = message } });
         }
     }
 
@@ -153,8 +110,8 @@ namespace csammisrun.OscarLib
         public event UserStatusReceivedHandler UserStatusReceived;
         public event UserInfoReceivedHandler UserInfoReceived;
 
-        public void SetAwayMessage(string message) { _session.Away = true; _session.AnnounceStatus(); }
-        public void DropAwayMessage() { _session.Away = false; _session.AnnounceStatus(); }
+        public void SetAwayMessage(string message) { _session.Send("away", "1"); }
+        public void DropAwayMessage() { _session.Send("away", "0"); }
 
         internal void RaiseStatus(UserInfo info) { if (UserStatusReceived != null) UserStatusReceived(this, info); }
         internal void RaiseOffline(UserInfo info) { if (UserOffline != null) UserOffline(this, info); }
@@ -167,20 +124,32 @@ namespace csammisrun.OscarLib
 
         public SSIGroup GetGroupByID(ushort id)
         {
-            lock (OscarServer.Lock) return _session.Account.Groups.Find(g => g.ID == id);
+            lock (_session.Lock) return _session.Groups.Find(g => g.ID == id);
         }
 
         public List<SSIBuddy> GetSSIBuddyList()
         {
-            lock (OscarServer.Lock) return new List<SSIBuddy>(_session.Account.Buddies);
+            lock (_session.Lock) return new List<SSIBuddy>(_session.Buddies);
         }
     }
 
     public class Session
     {
+        private class Transfer
+        {
+            public string Peer, Path;
+            public FileStream File;
+            public uint Size, Done;
+        }
+
         private readonly string _password;
-        internal OscarServer.Account Account;
-        internal bool Active, Away;
+        private string _server;
+        private TcpClient _client;
+        private BinaryWriter _writer;
+        private readonly Dictionary<string, Transfer> _transfers = new Dictionary<string, Transfer>();
+        internal readonly object Lock = new object();
+        internal List<SSIGroup> Groups = new List<SSIGroup>();
+        internal List<SSIBuddy> Buddies = new List<SSIBuddy>();
 
         public Session(string screenName, string password)
         {
@@ -214,200 +183,306 @@ namespace csammisrun.OscarLib
         public event FileTransferCancelledHandler FileTransferCancelled;
         public event FileTransferRequestReceivedHandler FileTransferRequestReceived;
 
-        internal UserInfo Info
+        private static UserInfo Info(string screenName, bool away)
         {
-            get
-            {
-                Classification c = Away ? Classification.Away : Classification.None;
-                uint uin;
-                if (uint.TryParse(ScreenName, out uin)) c |= Classification.ICQ;
-                return new UserInfo { ScreenName = ScreenName, Class = c };
-            }
+            uint uin;
+            Classification c = away ? Classification.Away : Classification.None;
+            if (uint.TryParse(screenName, out uin)) c |= Classification.ICQ;
+            return new UserInfo { ScreenName = screenName, Class = c };
         }
 
-        internal void RaiseError(ServerErrorCode code) { if (ErrorMessage != null) ErrorMessage(this, code); }
+        /// <summary>Sends one packet to the server: a count, then that many strings.</summary>
+        internal void Send(params string[] packet)
+        {
+            try
+            {
+                lock (Lock)
+                {
+                    if (_writer == null) return;
+                    _writer.Write(packet.Length);
+                    foreach (string f in packet) _writer.Write(f);
+                    _writer.Flush();
+                }
+            }
+            catch (IOException) { }
+            catch (ObjectDisposedException) { }
+        }
 
         /// <summary>Logs on in the background, as the real session does: the outcome and the stored list arrive as events.</summary>
         public void Logon(string host, int port)
         {
+            string[] at = (Environment.GetEnvironmentVariable("OSCAR_SERVER") ?? "127.0.0.1:" + port).Split(':');
             new Thread(() =>
             {
-                lock (OscarServer.Lock)
+                TcpClient client;
+                try { client = new TcpClient(at[0], int.Parse(at[1])); }
+                catch (SocketException)
                 {
-                    string key = OscarServer.Key(ScreenName);
-                    if (!OscarServer.Accounts.TryGetValue(key, out Account) && !string.IsNullOrEmpty(_password))
-                    {
-                        Account = new OscarServer.Account { Password = _password };
-                        uint uin;
-                        Account.Groups.Add(new SSIGroup { ID = Account.NextID++, Name = uint.TryParse(ScreenName, out uin) ? "General" : "Buddies" });
-                        OscarServer.Accounts[key] = Account;
-                    }
-                    LoggedIn = Account != null && Account.Password == _password;
-                    if (LoggedIn) OscarServer.Online[key] = this;
-                }
-                if (!LoggedIn)
-                {
-                    if (LoginFailed != null) LoginFailed(this, LoginErrorCode.WrongPassword);
+                    if (LoginFailed != null) LoginFailed(this, LoginErrorCode.CantReachAuthServer);
                     return;
                 }
-                if (LoginCompleted != null) LoginCompleted(this);
-                List<SSIGroup> groups;
-                List<SSIBuddy> buddies;
-                lock (OscarServer.Lock)
+                lock (Lock)
                 {
-                    groups = new List<SSIGroup>(Account.Groups);
-                    buddies = new List<SSIBuddy>(Account.Buddies);
+                    if (_client != null) _client.Close();
+                    _client = client;
+                    _server = at[0];
+                    _writer = new BinaryWriter(client.GetStream());
                 }
-                if (MasterGroupItemReceived != null) MasterGroupItemReceived(this, groups.Count);
-                foreach (SSIGroup g in groups)
-                    if (GroupItemReceived != null) GroupItemReceived(this, g);
-                foreach (SSIBuddy b in buddies)
-                    if (BuddyItemReceived != null) BuddyItemReceived(this, b);
-                if (ContactListFinished != null) ContactListFinished(this, DateTime.Now);
+                Send("logon", ScreenName, _password);
+                BinaryReader reader = new BinaryReader(client.GetStream());
+                try
+                {
+                    while (true)
+                    {
+                        string[] p = new string[reader.ReadInt32()];
+                        for (int i = 0; i < p.Length; i++) p[i] = reader.ReadString();
+                        Handle(p);
+                    }
+                }
+                catch (IOException) { }
+                catch (ObjectDisposedException) { }
             }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>Raises the events of one packet from the server.</summary>
+        private void Handle(string[] p)
+        {
+            switch (p[0])
+            {
+                case "ok":
+                    LoggedIn = true;
+                    if (LoginCompleted != null) LoginCompleted(this);
+                    break;
+                case "fail":
+                    if (LoginFailed != null) LoginFailed(this, LoginErrorCode.WrongPassword);
+                    break;
+                case "list":
+                    List<SSIGroup> groups = new List<SSIGroup>();
+                    List<SSIBuddy> buddies = new List<SSIBuddy>();
+                    for (int i = 1; i + 4 < p.Length; i += 5)
+                        if (p[i] == "g") groups.Add(new SSIGroup { ID = ushort.Parse(p[i + 1]), Name = p[i + 3] });
+                        else buddies.Add(new SSIBuddy { ID = ushort.Parse(p[i + 1]), GroupID = ushort.Parse(p[i + 2]), Name = p[i + 3], DisplayName = p[i + 4] });
+                    foreach (SSIBuddy b in buddies)
+                    {
+                        SSIGroup g = groups.Find(x => x.ID == b.GroupID);
+                        if (g != null) g.Children.Add(b.ID);
+                    }
+                    lock (Lock)
+                    {
+                        Groups = groups;
+                        Buddies = buddies;
+                    }
+                    if (MasterGroupItemReceived != null) MasterGroupItemReceived(this, groups.Count);
+                    foreach (SSIGroup g in groups)
+                        if (GroupItemReceived != null) GroupItemReceived(this, g);
+                    foreach (SSIBuddy b in buddies)
+                        if (BuddyItemReceived != null) BuddyItemReceived(this, b);
+                    if (ContactListFinished != null) ContactListFinished(this, DateTime.Now);
+                    break;
+                case "status":
+                    Statuses.RaiseStatus(Info(p[1], p[2] == "1"));
+                    break;
+                case "offline":
+                    Statuses.RaiseOffline(Info(p[1], false));
+                    break;
+                case "msg":
+                    Messages.Raise(p[1], p[2]);
+                    break;
+                case "auth":
+                    if (AuthorizationRequestReceived != null) AuthorizationRequestReceived(this, p[1], p[2]);
+                    break;
+                case "authresp":
+                    if (AuthorizationResponseReceived != null) AuthorizationResponseReceived(this, p[1], p[2] == "1", p[3]);
+                    break;
+                case "error":
+                    if (ErrorMessage != null) ErrorMessage(this, ServerErrorCode.RecipientNotLoggedIn);
+                    break;
+                default:
+                    HandleTransfer(p[0], p[1], new Cookie(p[2]), p);
+                    break;
+            }
         }
 
         public void Logoff()
         {
-            lock (OscarServer.Lock)
+            lock (Lock)
             {
-                OscarServer.Online.Remove(OscarServer.Key(ScreenName));
-                LoggedIn = Active = false;
+                LoggedIn = false;
+                if (_client != null) _client.Close();
+                _client = null;
+                _writer = null;
             }
-            foreach (Session w in OscarServer.Watchers(ScreenName)) w.Statuses.RaiseOffline(Info);
         }
 
-        /// <summary>Starts presence: this session hears which buddies are on, and those watching it hear it is on.</summary>
-        public void ActivateBuddyList()
+        /// <summary>Starts presence: this session hears which buddies are on, and those listing it hear it is on.</summary>
+        public void ActivateBuddyList() { Send("activate"); }
+
+        #region Server-stored buddy list
+
+        private ushort NextID()
         {
-            List<Session> on = new List<Session>();
-            lock (OscarServer.Lock)
-            {
-                Active = true;
-                foreach (SSIBuddy b in Account.Buddies)
-                {
-                    Session s;
-                    if (OscarServer.Online.TryGetValue(OscarServer.Key(b.Name), out s) && !on.Contains(s)) on.Add(s);
-                }
-            }
-            foreach (Session s in on) Statuses.RaiseStatus(s.Info);
-            AnnounceStatus();
+            int max = 0;
+            foreach (SSIGroup g in Groups) max = Math.Max(max, g.ID);
+            foreach (SSIBuddy b in Buddies) max = Math.Max(max, b.ID);
+            return (ushort)(max + 1);
         }
 
-        internal void AnnounceStatus()
+        /// <summary>Stores this session's list on the server, five fields an item.</summary>
+        private void StoreList()
         {
-            foreach (Session w in OscarServer.Watchers(ScreenName))
-                if (w != this) w.Statuses.RaiseStatus(Info);
+            List<string> list = new List<string> { "list" };
+            lock (Lock)
+            {
+                foreach (SSIGroup g in Groups) list.AddRange(new[] { "g", g.ID.ToString(), "", g.Name, "" });
+                foreach (SSIBuddy b in Buddies) list.AddRange(new[] { "b", b.ID.ToString(), b.GroupID.ToString(), b.Name, b.DisplayName ?? "" });
+                Send(list.ToArray());
+            }
         }
 
         public void AddBuddy(string name, ushort groupID, string alias, string email, string sms, string comment, string soundFile, bool authorizationRequired, string authorizationReason)
         {
-            lock (OscarServer.Lock)
+            lock (Lock)
             {
-                SSIGroup g = Account.Groups.Find(x => x.ID == groupID);
+                SSIGroup g = Groups.Find(x => x.ID == groupID);
                 if (g == null) return;
-                SSIBuddy b = new SSIBuddy { Name = name, DisplayName = alias, GroupID = groupID, ID = Account.NextID++ };
-                Account.Buddies.Add(b);
+                SSIBuddy b = new SSIBuddy { Name = name, DisplayName = alias, GroupID = groupID, ID = NextID() };
+                Buddies.Add(b);
                 g.Children.Add(b.ID);
+                StoreList();
             }
         }
 
         public void RemoveBuddy(ushort id, ushort groupID)
         {
-            lock (OscarServer.Lock)
+            lock (Lock)
             {
-                Account.Buddies.RemoveAll(b => b.ID == id && b.GroupID == groupID);
-                SSIGroup g = Account.Groups.Find(x => x.ID == groupID);
+                Buddies.RemoveAll(b => b.ID == id && b.GroupID == groupID);
+                SSIGroup g = Groups.Find(x => x.ID == groupID);
                 if (g != null) g.Children.Remove(id);
+                StoreList();
             }
         }
 
         public void AddGroup(string name)
         {
-            lock (OscarServer.Lock) Account.Groups.Add(new SSIGroup { ID = Account.NextID++, Name = name });
+            lock (Lock)
+            {
+                Groups.Add(new SSIGroup { ID = NextID(), Name = name });
+                StoreList();
+            }
         }
 
         public void RemoveGroup(ushort groupID)
         {
-            lock (OscarServer.Lock)
+            lock (Lock)
             {
-                Account.Groups.RemoveAll(g => g.ID == groupID);
-                Account.Buddies.RemoveAll(b => b.GroupID == groupID);
+                Groups.RemoveAll(g => g.ID == groupID);
+                Buddies.RemoveAll(b => b.GroupID == groupID);
+                StoreList();
             }
         }
 
-        public void SendAuthorizationRequest(string screenName, string reason)
-        {
-            Session to = OscarServer.Find(screenName);
-            if (to == null) RaiseError(ServerErrorCode.RecipientNotLoggedIn);
-            else if (to.AuthorizationRequestReceived != null) to.AuthorizationRequestReceived(to, ScreenName, reason);
-        }
+        #endregion
+
+        public void SendAuthorizationRequest(string screenName, string reason) { Send("auth", screenName, reason); }
 
         public void SendAuthorizationResponse(string screenName, bool authorizationGranted, string reason)
         {
-            Session to = OscarServer.Find(screenName);
-            if (to == null) RaiseError(ServerErrorCode.RecipientNotLoggedIn);
-            else if (to.AuthorizationResponseReceived != null) to.AuthorizationResponseReceived(to, ScreenName, authorizationGranted, reason);
+            Send("authresp", screenName, authorizationGranted ? "1" : "0", reason);
         }
 
         #region File transfer
 
-        /// <summary>Offers a file to another session; it arrives there as FileTransferRequestReceived.</summary>
+        private Transfer FindTransfer(Cookie key)
+        {
+            Transfer t;
+            lock (Lock) _transfers.TryGetValue(key.ToString(), out t);
+            return t;
+        }
+
+        /// <summary>Offers a file to another user; it arrives there as FileTransferRequestReceived.</summary>
         public Cookie SendFileProxied(string screenName, string filename)
         {
-            Cookie key = new Cookie();
-            Session to = OscarServer.Find(screenName);
-            if (to == null)
-            {
-                RaiseError(ServerErrorCode.RecipientNotLoggedIn);
-                return key;
-            }
-            lock (OscarServer.Lock) OscarServer.Transfers[key.ToString()] = new OscarServer.Transfer { From = this, To = to, Path = filename };
-            if (to.FileTransferRequestReceived != null)
-                to.FileTransferRequestReceived(to, Info, "127.0.0.1", Path.GetFileName(filename), (uint)new FileInfo(filename).Length, "", key);
+            Cookie key = new Cookie(Guid.NewGuid().ToString("N"));
+            lock (Lock) _transfers[key.ToString()] = new Transfer { Peer = screenName, Path = filename };
+            Send("file", screenName, key.ToString(), Path.GetFileName(filename), new FileInfo(filename).Length.ToString());
             return key;
         }
 
-        /// <summary>Copies the offered file to saveLocation in the background, reporting progress to both ends.</summary>
+        /// <summary>Accepts an offered file: the sender's bytes come through the server and are written to saveLocation.</summary>
         public void AcceptFileTransfer(Cookie key, string saveLocation)
         {
-            OscarServer.Transfer t;
-            lock (OscarServer.Lock) OscarServer.Transfers.TryGetValue(key.ToString(), out t);
+            Transfer t = FindTransfer(key);
             if (t == null) return;
-            new Thread(() =>
-            {
-                using (FileStream src = File.OpenRead(t.Path))
-                using (FileStream dst = File.Create(saveLocation))
-                {
-                    byte[] buf = new byte[8192];
-                    int n;
-                    while ((n = src.Read(buf, 0, buf.Length)) > 0)
-                    {
-                        lock (OscarServer.Lock)
-                            if (!OscarServer.Transfers.ContainsKey(key.ToString())) return;
-                        dst.Write(buf, 0, n);
-                        foreach (Session s in new[] { t.From, t.To })
-                            if (s.FileTransferProgress != null) s.FileTransferProgress(s, key, (uint)src.Position, (uint)src.Length);
-                    }
-                }
-                lock (OscarServer.Lock) OscarServer.Transfers.Remove(key.ToString());
-                foreach (Session s in new[] { t.From, t.To })
-                    if (s.FileTransferCompleted != null) s.FileTransferCompleted(s, key);
-            }) { IsBackground = true }.Start();
+            t.File = File.Create(saveLocation);
+            Send("accept", t.Peer, key.ToString());
         }
 
         /// <summary>Stops a transfer; the other end hears FileTransferCancelled.</summary>
         public void CancelFileTransfer(Cookie key)
         {
-            OscarServer.Transfer t;
-            lock (OscarServer.Lock)
-            {
-                OscarServer.Transfers.TryGetValue(key.ToString(), out t);
-                OscarServer.Transfers.Remove(key.ToString());
-            }
+            Transfer t = FindTransfer(key);
             if (t == null) return;
-            Session other = t.From == this ? t.To : t.From;
-            if (other.FileTransferCancelled != null) other.FileTransferCancelled(other, Info, key, "Cancelled by " + ScreenName);
+            lock (Lock) _transfers.Remove(key.ToString());
+            if (t.File != null) t.File.Close();
+            Send("cancel", t.Peer, key.ToString());
+        }
+
+        /// <summary>
+        /// One file-transfer packet from the other end: an offer, its acceptance (the sender then streams the file),
+        /// a piece of the file, its end (the receiver then answers done), done, or a cancel.
+        /// </summary>
+        private void HandleTransfer(string what, string from, Cookie key, string[] p)
+        {
+            Transfer t = FindTransfer(key);
+            switch (what)
+            {
+                case "file":
+                    lock (Lock) _transfers[key.ToString()] = new Transfer { Peer = from, Size = uint.Parse(p[4]) };
+                    if (FileTransferRequestReceived != null) FileTransferRequestReceived(this, Info(from, false), _server, p[3], uint.Parse(p[4]), "", key);
+                    break;
+                case "accept":
+                    if (t != null) new Thread(() => SendPieces(t, key)) { IsBackground = true }.Start();
+                    break;
+                case "data":
+                    if (t == null || t.File == null) break;
+                    byte[] data = Convert.FromBase64String(p[3]);
+                    t.File.Write(data, 0, data.Length);
+                    t.Done += (uint)data.Length;
+                    if (FileTransferProgress != null) FileTransferProgress(this, key, t.Done, t.Size);
+                    break;
+                case "end":
+                case "done":
+                    if (t == null) break;
+                    lock (Lock) _transfers.Remove(key.ToString());
+                    if (t.File != null) t.File.Close();
+                    if (what == "end") Send("done", from, key.ToString());
+                    if (FileTransferCompleted != null) FileTransferCompleted(this, key);
+                    break;
+                case "cancel":
+                    if (t == null) break;
+                    lock (Lock) _transfers.Remove(key.ToString());
+                    if (t.File != null) t.File.Close();
+                    if (FileTransferCancelled != null) FileTransferCancelled(this, Info(from, false), key, "Cancelled by " + from);
+                    break;
+            }
+        }
+
+        /// <summary>Sends an accepted file in pieces, reporting progress, until it ends or is cancelled.</summary>
+        private void SendPieces(Transfer t, Cookie key)
+        {
+            using (FileStream src = File.OpenRead(t.Path))
+            {
+                byte[] buf = new byte[8192];
+                int n;
+                while ((n = src.Read(buf, 0, buf.Length)) > 0)
+                {
+                    if (FindTransfer(key) == null) return;
+                    Send("data", t.Peer, key.ToString(), Convert.ToBase64String(buf, 0, n));
+                    if (FileTransferProgress != null) FileTransferProgress(this, key, (uint)src.Position, (uint)src.Length);
+                }
+            }
+            Send("end", t.Peer, key.ToString());
         }
 
         #endregion

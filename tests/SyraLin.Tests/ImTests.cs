@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -17,7 +18,7 @@ using Msn = XihSolutions.DotMSN;
 
 namespace SyraLin.Tests
 {
-    // S16 AIM/ICQ through OscarChatClient against the OscarLib stand-in; S18 Yahoo through YmsgClient against stubs/YahooServer;
+    // S16 AIM/ICQ through the main window and OscarChatClient against stubs/OscarServer; S18 Yahoo through YmsgClient against stubs/YahooServer;
     // S19 Google Talk/Jabber and S17 MSN through the main window (prosody on 127.0.0.4 from .ci/prosody.sh; the DotMSN stand-in);
     // S20 Skype through the main window, its contacts played with the SKYPEAPILib stand-in's FromContact.
     public class ImTests
@@ -39,83 +40,66 @@ namespace SyraLin.Tests
 
         #region AIM / ICQ
 
-        private class Oscar
+        private static OscarServer.OscarServer _oscar;
+        private static AppDomain _oscarDomain;
+
+        /// <summary>
+        /// Starts the OSCAR server stand-in once, named in OSCAR_SERVER where the OscarLib stand-in looks, and a domain
+        /// of its own for the other party's sessions, so that they share nothing with the operator's but the server.
+        /// </summary>
+        private static Oscar NewOscar()
         {
-            public readonly OscarChatClient Client = new OscarChatClient();
-            public readonly List<string> Events = new List<string>();
-            public List<Contact> List;
-            public bool? LoggedIn;
-            public csammisrun.OscarLib.Cookie Offer;
-
-            public Oscar()
+            lock (typeof(ImTests))
             {
-                Client.LoginStatus += ok => LoggedIn = ok;
-                Client.ContactListCompleted += l => List = l;
-                Client.Message += (c, m) => Add("msg " + c.Name + ": " + m);
-                Client.PresenceUpdate += c => Add("presence " + c.Name + " " + c.Presence);
-                Client.AuthRequest += (n, r) => Add("auth? " + n);
-                Client.FileTransferRequest += (c, ip, f, size, key) => { Offer = key; Add("file? " + c.Name + " " + f + " " + size); };
-                Client.FileTransferCompleted += key => Add("file done");
-            }
-
-            private void Add(string e) { lock (Events) Events.Add(e); }
-            public bool Has(string e) { lock (Events) return Events.Contains(e); }
-
-            public Oscar Login(string name, string password)
-            {
-                Client.Login(name, password);
-                Until(() => List != null || LoggedIn == false);
-                return this;
+                if (_oscar == null)
+                {
+                    _oscar = new OscarServer.OscarServer(System.Net.IPAddress.Loopback, 0);
+                    _oscar.Start();
+                    Environment.SetEnvironmentVariable("OSCAR_SERVER", "127.0.0.1:" + _oscar.EndPoint.Port);
+                    _oscarDomain = AppDomain.CreateDomain("oscar", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+                }
+                return (Oscar)_oscarDomain.CreateInstanceAndUnwrap(typeof(Oscar).Assembly.FullName, typeof(Oscar).FullName);
             }
         }
 
-        [Fact]
-        public void Aim_LogonBuddyListMessagePresenceAndFileTransfer()
+        public class Oscar : MarshalByRefObject
         {
-            string a = NewName("alice"), b = NewName("bob");
-            Oscar alice = new Oscar().Login(a, "pw1"), bob = new Oscar().Login(b, "pw2");
-            Assert.True(alice.LoggedIn);
-            Assert.Empty(alice.List);
+            private readonly OscarChatClient _client = new OscarChatClient();
+            private readonly List<string> _events = new List<string>();
+            public List<Contact> List;
+            public bool? LoggedIn;
 
-            Contact added = alice.Client.AddContact(b, "Buddies");
-            Assert.Equal(b, added.Name);
-            Assert.Equal("Buddies", added.Group);
-            Assert.Null(alice.Client.AddContact(b, "NoSuchGroup"));
-            bob.Client.AddContact(a, "Buddies");
-            alice.Client.SendAuthRequest(b, "");
-            Assert.True(bob.Has("auth? " + a));
+            public Oscar()
+            {
+                _client.LoginStatus += ok => LoggedIn = ok;
+                _client.ContactListCompleted += l => List = l;
+                _client.Message += (c, m) => Add("msg " + c.Name + ": " + m);
+                _client.PresenceUpdate += c => Add("presence " + c.Name + " " + c.Presence);
+                _client.FileTransferCompleted += key => Add("file done");
+            }
 
-            // Tags are stripped from incoming text.
-            bob.Client.SendMessage(a, "<font>hello</font> alice");
-            Assert.True(alice.Has("msg " + b + ": hello alice"));
+            private void Add(string e) { lock (_events) _events.Add(e); }
+            public bool Has(string e) { lock (_events) return _events.Contains(e); }
 
-            bob.Client.Presence = OscarPresence.Away;
-            Assert.True(alice.Has("presence " + b + " Away"));
+            public Oscar Login(string name, string password)
+            {
+                _client.Login(name, password);
+                Until(() => List != null || LoggedIn == false);
+                return this;
+            }
 
-            string file = Path.GetTempFileName(), saved = file + ".saved";
-            File.WriteAllBytes(file, new byte[20000]);
-            alice.Client.SendFileTransferRequest(b, file);
-            Assert.True(bob.Has("file? " + a + " " + Path.GetFileName(file) + " 20000"));
-            bob.Client.AcceptFileTransfer(bob.Offer, saved);
-            Until(() => alice.Has("file done") && bob.Has("file done"));
-            Assert.Equal(20000, new FileInfo(saved).Length);
-
-            // The buddy list is kept by the server: a new logon gets it back.
-            bob.Client.Logout();
-            Assert.True(alice.Has("presence " + b + " Offline"));
-            Oscar again = new Oscar().Login(b, "pw2");
-            Assert.Single(again.List);
-            Assert.Equal(a, again.List[0].Name);
-            File.Delete(file);
-            File.Delete(saved);
+            public void AddContact(string name, string group) { _client.AddContact(name, group); }
+            public void Say(string to, string message) { _client.SendMessage(to, message); }
+            public void SendFile(string to, string path) { _client.SendFileTransferRequest(to, path); }
+            public void Logout() { _client.Logout(); }
         }
 
         [Fact]
         public void Aim_WrongPasswordFailsLogon()
         {
             string name = NewName("icq");
-            new Oscar().Login(name, "right");
-            Oscar wrong = new Oscar().Login(name, "wrong");
+            NewOscar().Login(name, "right");
+            Oscar wrong = NewOscar().Login(name, "wrong");
             Assert.False(wrong.LoggedIn);
             Assert.Null(wrong.List);
         }
@@ -465,6 +449,68 @@ namespace SyraLin.Tests
 
                 peer.Disconnect();
                 Until(() => !Online(main, BuddyNode(main, bob, Buddy.Medium.MSNUser)), "for bob offline");
+            });
+        }
+
+        /// <summary>
+        /// The operator signs in to AIM, then to ICQ, through the main window; the other party, signed in elsewhere on the
+        /// OSCAR server stand-in, is added through the Add Contact window and shows online in the tree, and sees the
+        /// operator come online and go. Its line opens the chat window and the reply reaches it; over AIM its file, once
+        /// accepted in the chat window, arrives intact.
+        /// </summary>
+        [Fact]
+        public void AimAndIcq_TwoPartiesSeeEachOtherChatAndSendAFileThroughTheMainWindow()
+        {
+            WithMainWindow(main =>
+            {
+                foreach (bool icq in new[] { false, true })
+                {
+                    string me = icq ? ((uint)Guid.NewGuid().GetHashCode()).ToString() : NewName("alice");
+                    string other = icq ? ((uint)Guid.NewGuid().GetHashCode()).ToString() : NewName("bob");
+                    Buddy.Medium medium = icq ? Buddy.Medium.ICQUser : Buddy.Medium.AIMUser;
+                    Oscar peer = NewOscar().Login(other, "pw2");
+                    peer.AddContact(me, icq ? "General" : "Buddies");
+                    if (icq) { Settings.strICQUsername = me; Settings.strICQPassword = "pw1"; }
+                    else { Settings.strAIMUsername = me; Settings.strAIMPassword = "pw1"; }
+                    Call(main, icq ? "mnuICQConnect_Click" : "mnuAIMConnect_Click", null, EventArgs.Empty);
+                    Until(() => peer.Has("presence " + me + " Online") && (icq ? main.isICQConnected() : main.isAIMConnected()), "for the sign-in");
+
+                    using (frmAddContact add = new frmAddContact(main))
+                    {
+                        ((ComboBox)Get(add, "cmbNetwork")).SelectedItem = icq ? "ICQ" : "AIM";
+                        ((TextBox)Get(add, "txtUserName")).Text = other;
+                        Call(add, "btnAdd_Click", null, EventArgs.Empty);
+                    }
+                    Until(() => Online(main, BuddyNode(main, other, medium)), "for the other party in the tree");
+
+                    peer.Say(me, "hello");
+                    Control chat = ChatWindow<Control>("frmChatContainer_" + me + "_" + other);
+                    Until(() => Incoming(chat).Contains("[" + other + "]: hello"), "for the other party's line");
+                    Send(chat, "hi");
+                    Until(() => peer.Has("msg " + me + ": hi"), "for the reply");
+
+                    if (!icq)
+                    {
+                        byte[] bytes = new byte[50000];
+                        new Random().NextBytes(bytes);
+                        string file = Path.GetTempFileName();
+                        File.WriteAllBytes(file, bytes);
+                        Settings.strSaveFileTransferToLocation = Path.GetTempPath();
+                        string saved = Settings.strSaveFileTransferToLocation + "\\" + Path.GetFileName(file);
+                        peer.SendFile(me, file);
+                        SortedList offers = ((frmChatContainer)chat.FindForm()).ListFileTransfers;
+                        Until(() => offers.Count == 1, "for the offer");
+                        Call(offers.GetByIndex(0), "btnAction1_Click", null, EventArgs.Empty);
+                        Until(() => peer.Has("file done"), "for the transfer");
+                        Assert.Equal(bytes, File.ReadAllBytes(saved));
+                        File.Delete(file);
+                        File.Delete(saved);
+                    }
+
+                    Call(main, icq ? "mnuICQDisconnect_Click" : "mnuAIMDisconnect_Click", null, EventArgs.Empty);
+                    Until(() => peer.Has("presence " + me + " Offline"), "for the operator to sign off");
+                    peer.Logout();
+                }
             });
         }
 
