@@ -631,7 +631,7 @@ namespace SyraLin
         {
             try
             {
-                if (this.panelChatRequestContainer.InvokeRequired)
+                if (base.InvokeRequired)
                 {
                     ClientP.dgAddChatRequest d = new ClientP.dgAddChatRequest(this._Client_AddChatRequest);
                     base.Invoke(d, new object[] { _ChatRequest });

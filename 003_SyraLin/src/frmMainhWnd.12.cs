@@ -40,7 +40,7 @@ namespace SyraLin
         {
             try
             {
-                if (panelChatRequestContainer.InvokeRequired)
+                if (InvokeRequired)
                 {
                     ClientP.dgChatRequestTransferedConversation d =
                         _Client_ChatRequestTransferedConversation;

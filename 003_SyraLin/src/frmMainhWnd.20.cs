@@ -38,7 +38,7 @@ namespace SyraLin
         {
             // Callers may come from a non-UI thread. The panel and the keyed list are only touched
             // on the UI thread, so the call re-enters itself through Invoke with the same item.
-            if (panelChatRequestContainer.InvokeRequired)
+            if (InvokeRequired)
             {
                 RemoveChat_FromGrid_BG x = new RemoveChat_FromGrid_BG(RemoveChatRequest_FromGrid);
                 this.Invoke(x, new object[] { objItem });

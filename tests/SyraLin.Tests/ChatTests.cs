@@ -47,6 +47,7 @@ namespace SyraLin.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().Except(_before).ToList()) f.Dispose();
             if (_control != null) _control.Close();
             Settings.disableNotification = _notices;
+            Settings.boolChatNotifications = _chatNotices;
             Settings.disableSounds = _sounds;
             Settings.SyraLin_View_Mode = _viewMode;
             Settings.boolFilterIPs = _filtering;
@@ -55,7 +56,7 @@ namespace SyraLin.Tests
         #region The main window (S5, S6, S7 as the program joins them)
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly List<Form> _before = Application.OpenForms.Cast<Form>().ToList();
-        private readonly bool _notices = Settings.disableNotification, _sounds = Settings.disableSounds, _filtering = Settings.boolFilterIPs;
+        private readonly bool _notices = Settings.disableNotification, _chatNotices = Settings.boolChatNotifications, _sounds = Settings.disableSounds, _filtering = Settings.boolFilterIPs;
         private readonly int _viewMode = Settings.SyraLin_View_Mode;
         private readonly List<string> _said = new List<string>();
         private readonly ConcurrentQueue<string> _visitorSide = new ConcurrentQueue<string>();
@@ -242,16 +243,12 @@ namespace SyraLin.Tests
             // Deny takes the box away; the request is nobody's yet, so the server is not told.
             string first = Visitor("chat " + dan + " Are you open on Sunday?", "chat ").Split(' ')[1];
             TestHelpers.Until(() => box(first) != null, "the request box");
-            // Under Xvfb with no window manager Mono's Form.Activate throws, which ends the handler before it opens the
-            // Chat Requests pane; the operator opens it.
-            ((DevComponents.DotNetBar.ButtonItem)Get(_main, "btnChatRequestPanel")).RaiseClick();
             ((Button)box(first).Controls["btnDeny"]).PerformClick();
             Assert.Null(box(first));
 
             // Accept takes ownership and opens the chat window.
             string second = Visitor("chat " + dan + " Hello again", "chat ").Split(' ')[1];
             TestHelpers.Until(() => box(second) != null, "the second request box");
-            ((DevComponents.DotNetBar.ButtonItem)Get(_main, "btnChatRequestPanel")).RaiseClick();
             ((Button)box(second).Controls["btnAccept"]).PerformClick();
             Assert.Equal("chat " + second + " accepted by operator@example.com", Visitor(null, "chat " + second + " accepted"));
             TestHelpers.Until(() => Application.OpenForms.OfType<frmChatContainer>().Any(f => f.Name == "frmChatContainer_" + dan), "the chat window");
@@ -282,6 +279,28 @@ namespace SyraLin.Tests
             lock (_heard) Assert.DoesNotContain(_heard, l => l.StartsWith("chat " + first + " ended"));
             Assert.Empty(_said);
             Logger.DeleteLog(chat.LogName);
+        }
+
+        [Fact]
+        public void ChatRequest_BeforeThePaneWasEverOpened_OpensItWithItsBox_AndItsBalloonRisesIntoViewAndAccepts()
+        {
+            SignIn(VIEW_MODE.SYRALIN_LEGACY_VIEW);
+            Settings.disableNotification = false;
+            Settings.boolChatNotifications = true;
+            Panel requests = (Panel)Get(_main, "panelChatRequestContainer");
+            string fay = Visitor("visitor Fay 1", "visitor v").Split(' ')[1], asked = Visitor("chat " + fay + " Can I pay later?", "chat ").Split(' ')[1];
+            BalloonNotifyEX balloon = null;
+            TestHelpers.Until(() => (balloon = Application.OpenForms.OfType<BalloonNotifyEX>().FirstOrDefault(b => Get(b, "ObjItem") is oChatRequest r && r.Help_Session_ID.ToString() == asked)) != null
+                && balloon.Bottom <= Screen.PrimaryScreen.WorkingArea.Height, "the balloon to rise into view");
+            Assert.True(((DevComponents.DotNetBar.ButtonItem)Get(_main, "btnChatRequestPanel")).Checked);
+            Assert.Contains(requests.Controls.OfType<SyraLin.UserControls.ctlChatRequestBox>(), b => b.ChattingUserRequest.Help_Session_ID.ToString() == asked);
+
+            ((Button)balloon.Controls["btnAccept"]).PerformClick();
+            Assert.Equal("chat " + asked + " accepted by operator@example.com", Visitor(null, "chat " + asked + " accepted"));
+            frmChatContainer window = null;
+            TestHelpers.Until(() => (window = Application.OpenForms.OfType<frmChatContainer>().FirstOrDefault(f => f.Name == "frmChatContainer_" + fay)) != null, "the chat window");
+            Logger.DeleteLog(((ctrlWebChat)window.GetChatUserControl(window.Name)).LogName);
+            Assert.Empty(_said);
         }
 
         [Fact]
