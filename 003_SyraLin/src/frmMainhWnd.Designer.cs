@@ -1846,9 +1846,10 @@ namespace SyraLin
 			this.mnuSkypeNotAvailable.Text = "Not Available";
 			this.mnuSkypeNotAvailable.Click += new System.EventHandler(this.mnuSkypeNotAvailable_Click);
 			// 
-			// frmMainhWnd
+			// frmMainhWnd: a border of its own surface around the panes, where a double-click switches tree and grid
 			// 
 			this.ClientSize = new System.Drawing.Size(318, 532);
+			this.Padding = new System.Windows.Forms.Padding(4);
 			this.Controls.Add(this.panelLogin);
 			this.Controls.Add(this.panelMain);
 			this.Controls.Add(this.panelWalletCreation);

@@ -304,6 +304,26 @@ namespace SyraLin.Tests
         }
 
         [Fact]
+        public void MainWindow_DoubleClickOnItsOwnSurface_OpensTheVisitorGrid_AndAgainTheTree()
+        {
+            SignIn(VIEW_MODE.SYRALIN_LEGACY_VIEW);
+            string gus = Visitor("visitor Gus 1", "visitor v").Split(' ')[1];
+            Crownwood.DotNetMagic.Controls.TreeControl tree = (Crownwood.DotNetMagic.Controls.TreeControl)Get(_main, "treeItems");
+            TestHelpers.Until(() => tree.GetNodeFromKey("oWebVisitor_" + gus) != null, "the visitor in the tree");
+            // The borderless window's own surface shows around its panes; a double-click there (the mouse messages
+            // Mono's X11 driver sends it) switches the view.
+            System.Drawing.Point surface = new System.Drawing.Point(1, _main.ClientSize.Height / 2);
+            Assert.Null(_main.GetChildAtPoint(surface));
+            Action doubleClick = () => { foreach (int msg in new[] { 0x201, 0x202, 0x203, 0x202 }) Call(_main, "WndProc", Message.Create(_main.Handle, msg, (IntPtr)1, (IntPtr)(surface.Y << 16 | surface.X))); };
+            Control gridView = (Control)Get(_main, "dockSiteGridView");
+            doubleClick();
+            TestHelpers.Until(() => gridView.Visible && Row(gus) != null, "the visitor in the grid");
+            doubleClick();
+            TestHelpers.Until(() => !gridView.Visible && tree.GetNodeFromKey("oWebVisitor_" + gus) != null, "the visitor in the tree again");
+            Assert.Equal(VIEW_MODE.SYRALIN_LEGACY_VIEW, Settings.SyraLin_View_Mode);
+        }
+
+        [Fact]
         public void AcceptedChat_SendsTypedLinesToTheVisitor_ShowsTheVisitorsLines_AndEnds()
         {
             oChatRequest request = null;
