@@ -492,7 +492,8 @@ namespace SyraLinServer
             else if (e is oChatRequestTransfer)
             {
                 Account to = Accounts.FirstOrDefault(x => x.ID == ((oChatRequestTransfer)e).TransferToOperatorID);
-                if (to != null) Engage(chat, to);
+                // ClientP reads a chat of one operator going from HelpStatus 1 to 0 as transferred to that operator.
+                if (to != null) { Engage(chat, to); chat.HelpStatus = 1; PushChat(chat); chat.HelpStatus = 0; PushChat(chat); }
                 Print("chat " + id + " transferred to " + (to == null ? "nobody" : to.Email));
             }
             else if (e is oChatRequestEnd)

@@ -232,7 +232,9 @@ namespace SyraLin.Tests
         public void ChatRequestBox_DenyDropsIt_AcceptOpensTheChat_TheVisitorsTypingShows_AndTransferHandsItToTheOtherOperator()
         {
             oChatRequest agentGot = null;
-            _client.ChatRequestOperatorEngaged += r => agentGot = r;
+            oChatRequestMessage agentHeard = null;
+            _client.ChatRequestTransferedConversation += r => agentGot = r;
+            _client.ChatRequestMessage += m => agentHeard = m;
             _client.Login("agent@example.com", "agent", "5.0", UserPresence.Online);
             Assert.True(_loginCompleted.Wait(15000));
             SignIn(VIEW_MODE.SYRALIN_LEGACY_VIEW);
@@ -264,7 +266,8 @@ namespace SyraLin.Tests
             TestHelpers.Until(() => chat._ConversationText.Contains("[Dan]: Do you deliver?"), "the visitor's line");
             Assert.Equal("", typing.Text);
 
-            // Transfer offers the other available operator; choosing him hands the chat over and stops sending here.
+            // Transfer offers the other available operator; choosing him hands the chat over and stops sending here. His
+            // client reads it as a chat transferred to him, takes it and hears the visitor's next line.
             ToolStripDropDownItem transfer = (ToolStripDropDownItem)Button(chat, "btnTransfer");
             Call(chat, "btnTransfer_DropDownOpening", transfer, EventArgs.Empty);
             ToolStripItem agent = transfer.DropDownItems.Cast<ToolStripItem>().Single();
@@ -276,6 +279,11 @@ namespace SyraLin.Tests
             Assert.False(chat.SessionEnabled);
             Assert.Contains("Chat transferred to Demo Agent.", chat._ConversationText);
             Assert.False(chat.SendMessage("Still there?"));
+            _client.TakeChatRequestOwnership(agentGot);
+            Visitor(null, "chat " + second + " accepted by agent@example.com");
+            Visitor("say " + second + " Anyone there?", "said in chat " + second);
+            TestHelpers.Until(() => agentHeard != null, "the visitor's next line at the other operator");
+            Assert.Equal("Anyone there?", agentHeard.ChatMessage);
             lock (_heard) Assert.DoesNotContain(_heard, l => l.StartsWith("chat " + first + " ended"));
             Assert.Empty(_said);
             Logger.DeleteLog(chat.LogName);
