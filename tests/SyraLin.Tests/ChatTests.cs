@@ -343,6 +343,31 @@ namespace SyraLin.Tests
         }
 
         [Fact]
+        public void OutgoingBox_MarksWordsTheDictionaryDoesNotKnow_AndARightClickedSuggestionReplacesOne()
+        {
+            oChatRequest request = new oChatRequest { Help_Session_ID = 8, Guest_User_ID = "v8", Guest_Username = "Flo", Guest_User_IP = "10.0.0.8" };
+            frmChatContainer container = new frmChatContainer(null, TreeItem.Item_Type.ChatUsr, request, null, "", false, "frmChatContainer_v8");
+            container.Show();
+            RichTextBox box = (RichTextBox)Get(container.GetChatUserControl("frmChatContainer_v8"), "txtOutgoing");
+            box.Clear(); // the greeting
+            foreach (char typed in "helo wrold") box.SelectedText = typed.ToString();
+            Func<int, int, bool> marked = (start, length) => { box.Select(start, length); return box.SelectionColor.ToArgb() == System.Drawing.Color.Red.ToArgb(); };
+            Assert.Equal("helo wrold", box.Text);
+            Assert.True(marked(0, 4) && marked(5, 5));
+
+            // A right-click on "wrold" offers "world"; choosing it fixes the word and leaves the caret where it was.
+            box.Select(2, 0);
+            System.Drawing.Point at = box.GetPositionFromCharIndex(7);
+            Call(box, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, at.X + 1, at.Y + 1, 0));
+            box.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "world").PerformClick();
+            Assert.Equal("helo world", box.Text);
+            Assert.Equal(2, box.SelectionStart);
+            Assert.True(marked(0, 4));
+            Assert.False(marked(5, 5));
+            container.Dispose();
+        }
+
+        [Fact]
         public void VisitorNode_ShowsTheIpAndTimeOnSite()
         {
             oWebVisitor v = new oWebVisitor { IP = "10.0.0.9", VisitArriveTimeDate = new DateTime(2024, 1, 1, 10, 0, 0) };
