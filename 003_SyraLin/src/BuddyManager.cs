@@ -35,7 +35,7 @@ namespace SyraLin
 			SyraLinB2BUser = 12
 		}
 
-		public static string buddiesPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\SyraLin\\" + "\\Buddies\\cs_BuddyList.xml";
+		public static string buddiesPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "SyraLin", "Buddies", "cs_BuddyList.xml");
 
 		public static ArrayList _buddies;
 		public static ArrayList _groupList;
@@ -52,9 +52,9 @@ namespace SyraLin
 			_groupList = new ArrayList();
 			// The folder must exist before File.CreateText below, which does not create
 			// directories.
-			if (!Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\SyraLin\\" + "\\Buddies"))
+			if (!Directory.Exists(Path.GetDirectoryName(buddiesPath)))
 			{
-				Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\SyraLin\\" + "\\Buddies");
+				Directory.CreateDirectory(Path.GetDirectoryName(buddiesPath));
 			}
 			try
 			{

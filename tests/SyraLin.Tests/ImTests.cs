@@ -235,10 +235,6 @@ namespace SyraLin.Tests
             {
                 _ui = true;
                 frmMainhWnd main = null;
-                // The default buddy list path is built with backslashes, which XmlDocument.Load reads as a URL under Mono.
-                string buddies = BuddyManager.buddiesPath, dir = Path.Combine(Path.GetTempPath(), "imtests-" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(dir);
-                BuddyManager.buddiesPath = Path.Combine(dir, "cs_BuddyList.xml");
                 System.Windows.Forms.Timer dialogs = new System.Windows.Forms.Timer { Interval = 100 };
                 dialogs.Tick += delegate
                 {
@@ -268,8 +264,7 @@ namespace SyraLin.Tests
                     dialogs.Dispose();
                     if (main != null) main.Dispose();
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
-                    BuddyManager.buddiesPath = buddies;
-                    Directory.Delete(dir, true);
+                    File.Delete(BuddyManager.buddiesPath);
                 }
             });
             ui.SetApartmentState(ApartmentState.STA);

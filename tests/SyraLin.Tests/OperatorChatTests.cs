@@ -239,10 +239,6 @@ namespace SyraLin.Tests
             List<oOperatorMessage> toPartner = new List<oOperatorMessage>();
             _agent.AddSyraLinB2bOperator += o => { lock (partnerGot) partnerGot.Add(o); };
             _agent.OperatorChatMessage += m => { lock (toPartner) toPartner.Add(m); };
-            // Each B2B contact is saved in the buddy list, whose default path is built with backslashes.
-            string buddies = BuddyManager.buddiesPath, dir = Path.Combine(Path.GetTempPath(), "b2b-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            BuddyManager.buddiesPath = Path.Combine(dir, "cs_BuddyList.xml");
             try
             {
                 SignIn();
@@ -300,8 +296,7 @@ namespace SyraLin.Tests
             }
             finally
             {
-                BuddyManager.buddiesPath = buddies;
-                Directory.Delete(dir, true);
+                File.Delete(BuddyManager.buddiesPath);
             }
         }
 

@@ -18,8 +18,6 @@ namespace SyraLin.Tests
     public class SettingsTests : SettingsKept, IClassFixture<SyraLinServerFixture>
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-        readonly string dir = Path.Combine(Path.GetTempPath(), "syralin-settings-" + Guid.NewGuid().ToString("N"));
-        readonly string savedPath = BuddyManager.buddiesPath;
         // The settings the panels store live under this test's own registry key (the affiliate id names it).
         readonly string key = "CS-TEST-" + Guid.NewGuid().ToString("N");
         readonly Timer answer = new Timer { Interval = 100 };
@@ -35,8 +33,7 @@ namespace SyraLin.Tests
                     f.DialogResult = DialogResult.Yes;
             };
             answer.Start();
-            Directory.CreateDirectory(dir);
-            BuddyManager.buddiesPath = Path.Combine(dir, "cs_BuddyList.xml");
+            File.Delete(BuddyManager.buddiesPath);
             Settings.strAIMUsername = "me_aim";
             Settings.strMSNUsername = "me@msn.example";
             BuddyManager.Load();
@@ -46,8 +43,7 @@ namespace SyraLin.Tests
         {
             answer.Dispose();
             foreach (frmSettingshWnd f in Application.OpenForms.OfType<frmSettingshWnd>().ToList()) f.Dispose();
-            BuddyManager.buddiesPath = savedPath;
-            Directory.Delete(dir, true);
+            File.Delete(BuddyManager.buddiesPath);
             Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\" + key, false);
             base.Dispose();
         }
@@ -321,6 +317,15 @@ namespace SyraLin.Tests
                 answer("Friends");
                 Assert.NotNull(node("Friends"));
                 Assert.Equal(new[] { "Friends" }, groups());
+
+                // After a restart the group is in the tree and on the contacts' Join Group menu.
+                Call(main, "StopAllTimers");
+                main.Dispose();
+                main = new frmMainhWnd();
+                main.Show();
+                Application.DoEvents();
+                Assert.NotNull(node("Friends"));
+                Assert.Equal(new[] { "Friends" }, ((ToolStripMenuItem)Get(main, "mnuGroupJoin")).DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
 
                 main.treeItems.SelectedNode = node("Friends");
                 Call(main, "mnuRenameGroup_Click", null, EventArgs.Empty);
