@@ -343,7 +343,7 @@ namespace SyraLin
                         if (_clickedNode.Key != null)
                             objBuddy = (Buddy)treeItems.SelectedNode.Key;
                     }
-                    string screenName = (string)objBuddy.contact_object;
+                    string screenName = objBuddy.medium_info;
                     string strFormKey = "frmChatContainer_" + Settings.strYahooUsername + "_" + screenName;
 
                     if (_frmCollection.FormExists(strFormKey) == false)

@@ -210,6 +210,47 @@ namespace SyraLin.Tests
             Assert.Throws<ApplicationException>(() => NewYahooClient().Login(NewName("nobody"), "secret"));
         }
 
+        /// <summary>
+        /// A contact amy saved earlier (BuddyManager.AddContact), whom the server does not list for her, is double-clicked
+        /// in the tree after she signs in: its chat window opens and lines pass both ways with ben. The main window runs in
+        /// the domain whose config file points SyraLin at the server.
+        /// </summary>
+        [Fact]
+        public void Yahoo_DoubleClickingAContactInTheTreeOpensItsChat()
+        {
+            string a = NewName("amy"), b = NewName("ben");
+            NewYahooClient(a, "secret", b, "other");
+            _yahooDomain.SetData("amy ben", new[] { a, b });
+            _yahooDomain.DoCallBack(YahooChatFromTheTree);
+        }
+
+        private static void YahooChatFromTheTree()
+        {
+            string[] names = (string[])AppDomain.CurrentDomain.GetData("amy ben");
+            string amy = names[0], ben = names[1];
+            // Mono's HttpUtility otherwise installs System.Web's configuration, which has no appSettings in a second domain.
+            System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
+            Ymsg peer = new Ymsg();
+            peer.Login(ben, "other");
+            Settings.strYahooUsername = amy;
+            Settings.strYahooPassword = "secret";
+            BuddyManager.Load();
+            BuddyManager.AddContact(ben, ben, false, Buddy.Medium.YahooUser);
+            WithMainWindow(main =>
+            {
+                Call(main, "mnuYahooConnect_Click", null, EventArgs.Empty);
+                Node node = BuddyNode(main, ben, Buddy.Medium.YahooUser);
+                main.treeItems.SelectedNode = node;
+                Call(main, "HandleYahoo_TreeItems", node);
+                ctrlYahooChat chat = ChatWindow<ctrlYahooChat>("frmChatContainer_" + amy + "_" + ben);
+                Send(chat, "hi ben");
+                Until(() => peer.Has("msg " + amy + ": hi ben"), "for amy's line");
+                peer.Send("hello amy", amy);
+                Until(() => Incoming(chat).Contains("[" + ben + "]: hello amy"), "for ben's line");
+            });
+            peer.Logout();
+        }
+
         #endregion
 
         #region Main window: Google Talk, Jabber, MSN, Skype
@@ -259,7 +300,7 @@ namespace SyraLin.Tests
                 finally
                 {
                     lock (XmppPeer.All) foreach (XmppPeer peer in XmppPeer.All) peer.Con.Close();
-                    foreach (string menu in new[] { "mnuJabberDisconnect_Click", "mnuGoogleDisconnect_Click", "mnuMSNDisconnect_Click" })
+                    foreach (string menu in new[] { "mnuJabberDisconnect_Click", "mnuGoogleDisconnect_Click", "mnuMSNDisconnect_Click", "mnuYahooDisconnect_Click" })
                         try { Call(main, menu, null, EventArgs.Empty); } catch (Exception) { }
                     dialogs.Dispose();
                     if (main != null) main.Dispose();
