@@ -1,10 +1,14 @@
 // Stand-in for XihSolutions DotMSN (MSN Messenger) in SyraLin's build.
-// The MSN servers are gone, so the Messengers of one process meet in an in-process server (MsnServer):
-// an account is made by its first sign-in and keeps that password and its contact list (AddNewContact,
-// RemoveContact, BlockContact). Presence and switchboard conversations pass between signed-in Messengers
-// and arrive as their events, raised on the caller's thread (sign-in on a thread of its own).
+// The MSN servers are gone: a Messenger signs in to the server stand-in stubs/MsnServer over TCP at the
+// address in the environment variable MSN_SERVER (host:port, default 127.0.0.1:1863). The server makes an
+// account by its first sign-in and keeps its password and contact list (AddNewContact, RemoveContact,
+// BlockContact); presence and switchboard conversations pass through it between the signed-in Messengers
+// of any process, and arrive as their events, raised on the thread that reads the connection.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 
 namespace XihSolutions.DotMSN
@@ -53,7 +57,7 @@ namespace XihSolutions.DotMSN
             set
             {
                 base.Status = value;
-                if (_messenger.Connected) MsnServer.Announce(_messenger, false);
+                if (_messenger.Connected) _messenger.Send("CHG " + value);
             }
         }
     }
@@ -71,45 +75,6 @@ namespace XihSolutions.DotMSN
                 if (!Items.TryGetValue(mail, out c)) Items[mail] = c = new Contact(mail);
                 return c;
             }
-        }
-    }
-
-    internal static class MsnServer
-    {
-        internal class Account
-        {
-            public string Password;
-            public List<string> Contacts = new List<string>();
-            public List<string> Blocked = new List<string>();
-        }
-
-        internal static readonly object Lock = new object();
-        internal static readonly Dictionary<string, Account> Accounts = new Dictionary<string, Account>(StringComparer.OrdinalIgnoreCase);
-        internal static readonly Dictionary<string, Messenger> Online = new Dictionary<string, Messenger>(StringComparer.OrdinalIgnoreCase);
-
-        /// <summary>The signed-in Messenger of that account, unless it has blocked <paramref name="from"/>.</summary>
-        internal static Messenger Reach(string mail, string from)
-        {
-            lock (Lock)
-            {
-                Messenger m;
-                return Online.TryGetValue(mail, out m) && !Accounts[mail].Blocked.Contains(from) ? m : null;
-            }
-        }
-
-        /// <summary>Tells each signed-in Messenger that lists <paramref name="who"/> its current status.</summary>
-        internal static void Announce(Messenger who, bool leaving)
-        {
-            string mail = who.Owner.Mail;
-            List<Messenger> watchers = new List<Messenger>();
-            lock (Lock)
-            {
-                foreach (Messenger m in Online.Values)
-                    if (m != who && Accounts[m.Owner.Mail].Contacts.Contains(mail)) watchers.Add(m);
-                if (Accounts[mail].Blocked.Count > 0) watchers.RemoveAll(m => Accounts[mail].Blocked.Contains(m.Owner.Mail));
-            }
-            foreach (Messenger m in watchers)
-                m.Nameserver.SetStatus(mail, leaving ? PresenceStatus.Offline : who.Owner.Status);
         }
     }
 
@@ -131,6 +96,7 @@ namespace XihSolutions.DotMSN
         internal void RaiseSignedIn() { if (SignedIn != null) SignedIn(this, EventArgs.Empty); }
         internal void RaiseSignedOff() { if (SignedOff != null) SignedOff(this, EventArgs.Empty); }
         internal void RaiseAuthenticationError(string message) { if (AuthenticationError != null) AuthenticationError(this, new ExceptionEventArgs { Exception = new Exception(message) }); }
+        internal void RaiseReverseAdded(string mail) { if (ReverseAdded != null) ReverseAdded(this, new ContactEventArgs { Contact = ContactList.GetContact(mail) }); }
 
         /// <summary>Updates a listed contact and raises ContactOnline, ContactOffline or ContactStatusChanged.</summary>
         internal void SetStatus(string mail, PresenceStatus status)
@@ -142,36 +108,23 @@ namespace XihSolutions.DotMSN
             if (old != status && h != null) h(this, new ContactEventArgs { Contact = c });
         }
 
-        private MsnServer.Account Account { get { return MsnServer.Accounts[_messenger.Owner.Mail]; } }
-
-        /// <summary>Adds an account to this user's list; if it is signed in, it hears ReverseAdded.</summary>
+        /// <summary>Adds an account to this user's list; if it is signed in, its status follows and it hears ReverseAdded.</summary>
         public Contact AddNewContact(string mail)
         {
-            lock (MsnServer.Lock) if (!Account.Contacts.Contains(mail)) Account.Contacts.Add(mail);
-            Contact c = ContactList.GetContact(mail);
-            Messenger other = MsnServer.Reach(mail, _messenger.Owner.Mail);
-            if (other != null)
-            {
-                SetStatus(mail, other.Owner.Status);
-                if (other.Nameserver.ReverseAdded != null)
-                    other.Nameserver.ReverseAdded(other.Nameserver, new ContactEventArgs { Contact = other.Nameserver.ContactList.GetContact(_messenger.Owner.Mail) });
-            }
-            return c;
+            _messenger.Send("ADC " + mail);
+            return ContactList.GetContact(mail);
         }
 
         public void RemoveContact(Contact contact)
         {
-            lock (MsnServer.Lock) Account.Contacts.Remove(contact.Mail);
+            _messenger.Send("REM " + contact.Mail);
             lock (ContactList.Items) ContactList.Items.Remove(contact.Mail);
         }
 
         /// <summary>The blocked account sees this user go offline and can no longer reach it.</summary>
         public void BlockContact(Contact contact)
         {
-            lock (MsnServer.Lock) if (!Account.Blocked.Contains(contact.Mail)) Account.Blocked.Add(contact.Mail);
-            Messenger other;
-            lock (MsnServer.Lock) MsnServer.Online.TryGetValue(contact.Mail, out other);
-            if (other != null) other.Nameserver.SetStatus(_messenger.Owner.Mail, PresenceStatus.Offline);
+            _messenger.Send("BLK " + contact.Mail);
         }
 
         public void RequestSwitchboard(SBMessageHandler switchboard, object initiator)
@@ -187,71 +140,62 @@ namespace XihSolutions.DotMSN
 
     public class SBMessageHandler
     {
-        internal readonly List<SBMessageHandler> Peers = new List<SBMessageHandler>();
         internal SBMessageHandler(Conversation conversation) { Conversation = conversation; Contacts = new List<Contact>(); }
 
         internal Conversation Conversation { get; private set; }
         public List<Contact> Contacts { get; private set; }
         public event TextMessageReceivedEventHandler TextMessageReceived;
 
+        internal void RaiseTextMessage(string mail, string text)
+        {
+            if (TextMessageReceived != null)
+                TextMessageReceived(this, new TextMessageEventArgs { Sender = Conversation.Messenger.Nameserver.ContactList.GetContact(mail), Message = new TextMessage(text) });
+        }
+
         /// <summary>Delivers the message to every contact in this conversation.</summary>
         public void SendTextMessage(TextMessage message)
         {
-            string me = Conversation.Messenger.Owner.Mail;
-            foreach (SBMessageHandler peer in Peers.ToArray())
-                if (peer.TextMessageReceived != null)
-                    peer.TextMessageReceived(peer, new TextMessageEventArgs { Sender = peer.Conversation.Messenger.Nameserver.ContactList.GetContact(me), Message = message });
+            Conversation.Messenger.Send("MSG " + Conversation.Id + " " + Convert.ToBase64String(Encoding.UTF8.GetBytes(message.Text)));
         }
 
         /// <summary>Leaves the conversation; the others no longer list this user in it.</summary>
         public void Close()
         {
             Conversation.SwitchboardProcessor.Connected = false;
-            foreach (SBMessageHandler peer in Peers.ToArray())
-            {
-                peer.Peers.Remove(this);
-                peer.Contacts.RemoveAll(c => c.Mail == Conversation.Messenger.Owner.Mail);
-            }
-            Peers.Clear();
-            Contacts.Clear();
+            Conversation.Messenger.Send("BYE " + Conversation.Id);
+            lock (Contacts) Contacts.Clear();
         }
     }
 
     public class Conversation
     {
-        internal Conversation(Messenger messenger)
+        internal Conversation(Messenger messenger, string id)
         {
             Messenger = messenger;
+            Id = id;
             Switchboard = new SBMessageHandler(this);
             SwitchboardProcessor = new SocketMessageProcessor { Connected = true };
+            lock (messenger.Conversations) messenger.Conversations[id] = this;
         }
 
+        internal string Id { get; private set; }
         public Messenger Messenger { get; private set; }
         public SBMessageHandler Switchboard { get; private set; }
         public SocketMessageProcessor SwitchboardProcessor { get; private set; }
 
-        /// <summary>Brings a signed-in contact into the conversation; its Messenger raises ConversationCreated.</summary>
+        /// <summary>Brings a signed-in contact into the conversation: its Messenger raises ConversationCreated, and the contact joins Switchboard.Contacts.</summary>
         public void Invite(Contact contact)
         {
-            Messenger other = MsnServer.Reach(contact.Mail, Messenger.Owner.Mail);
-            if (other == null || !SwitchboardProcessor.Connected) return;
-            Conversation theirs = new Conversation(other);
-            theirs.Switchboard.Contacts.Add(other.Nameserver.ContactList.GetContact(Messenger.Owner.Mail));
-            foreach (SBMessageHandler peer in Switchboard.Peers)
-            {
-                theirs.Switchboard.Peers.Add(peer);
-                peer.Peers.Add(theirs.Switchboard);
-                peer.Contacts.Add(peer.Conversation.Messenger.Nameserver.ContactList.GetContact(contact.Mail));
-            }
-            theirs.Switchboard.Peers.Add(Switchboard);
-            Switchboard.Peers.Add(theirs.Switchboard);
-            Switchboard.Contacts.Add(contact);
-            other.RaiseConversationCreated(theirs);
+            if (SwitchboardProcessor.Connected) Messenger.Send("CAL " + Id + " " + contact.Mail);
         }
     }
 
     public class Messenger
     {
+        private TcpClient _tcp;
+        private StreamWriter _out;
+        internal readonly Dictionary<string, Conversation> Conversations = new Dictionary<string, Conversation>();
+
         public Messenger()
         {
             Credentials = new Credentials();
@@ -264,57 +208,117 @@ namespace XihSolutions.DotMSN
         public bool Connected { get; private set; }
         public event ConversationCreatedEventHandler ConversationCreated;
 
-        internal void RaiseConversationCreated(Conversation c) { if (ConversationCreated != null) ConversationCreated(this, new ConversationCreatedEventArgs { Conversation = c }); }
+        internal void Send(string line)
+        {
+            try { lock (this) if (_out != null) _out.WriteLine(line); }
+            catch (IOException) { }
+            catch (ObjectDisposedException) { }
+        }
 
         /// <summary>
         /// Signs in on a thread of its own: SignedIn and a ContactOnline for each listed contact that is on,
-        /// or AuthenticationError for a wrong password.
+        /// or AuthenticationError for a wrong password; SignedOff when the server cannot be reached or ends the connection.
         /// </summary>
         public void Connect()
         {
             string mail = Credentials.Account, password = Credentials.Password;
+            string[] server = (Environment.GetEnvironmentVariable("MSN_SERVER") ?? "127.0.0.1:1863").Split(':');
             new Thread(() =>
             {
-                MsnServer.Account account;
-                lock (MsnServer.Lock)
+                TcpClient tcp = null;
+                try
                 {
-                    if (!MsnServer.Accounts.TryGetValue(mail, out account) && !string.IsNullOrEmpty(password))
-                        MsnServer.Accounts[mail] = account = new MsnServer.Account { Password = password };
-                    if (account != null && account.Password == password)
+                    tcp = new TcpClient(server[0], int.Parse(server[1]));
+                    StreamReader reader = new StreamReader(tcp.GetStream(), Encoding.UTF8);
+                    lock (this)
                     {
-                        Owner = new Owner(this, mail) { Status = PresenceStatus.Online };
-                        MsnServer.Online[mail] = this;
-                        Connected = true;
+                        _tcp = tcp;
+                        _out = new StreamWriter(tcp.GetStream(), new UTF8Encoding(false)) { AutoFlush = true, NewLine = "\r\n" };
                     }
+                    Send("USR " + mail + " " + password);
+                    if (reader.ReadLine() != "USR OK")
+                    {
+                        Close(tcp);
+                        Nameserver.RaiseAuthenticationError("Authentication failed for " + mail);
+                        return;
+                    }
+                    Owner = new Owner(this, mail) { Status = PresenceStatus.Online };
+                    Connected = true;
+                    Nameserver.RaiseSignedIn();
+                    string line;
+                    while ((line = reader.ReadLine()) != null) Dispatch(line.Split(' '));
                 }
-                if (!Connected)
-                {
-                    Nameserver.RaiseAuthenticationError("Authentication failed for " + mail);
-                    return;
-                }
-                Nameserver.RaiseSignedIn();
-                foreach (string c in account.Contacts.ToArray())
-                {
-                    Messenger other = MsnServer.Reach(c, mail);
-                    Nameserver.ContactList.GetContact(c);
-                    if (other != null) Nameserver.SetStatus(c, other.Owner.Status);
-                }
-                MsnServer.Announce(this, false);
+                catch (IOException) { }
+                catch (SocketException) { }
+                catch (ObjectDisposedException) { }
+                if (Close(tcp)) Nameserver.RaiseSignedOff();
             }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>Closes the connection and ends its conversations; true if it was still this Messenger's.</summary>
+        private bool Close(TcpClient tcp)
+        {
+            lock (this)
+            {
+                if (tcp == null || _tcp != tcp) return tcp == null;
+                _tcp = null;
+                _out = null;
+                Connected = false;
+            }
+            tcp.Close();
+            lock (Conversations)
+                foreach (Conversation c in Conversations.Values)
+                {
+                    c.SwitchboardProcessor.Connected = false;
+                    lock (c.Switchboard.Contacts) c.Switchboard.Contacts.Clear();
+                }
+            return true;
+        }
+
+        /// <summary>Acts on one line from the server.</summary>
+        private void Dispatch(string[] f)
+        {
+            Conversation c = null;
+            if (f[0] == "RNG") c = new Conversation(this, f[1]);
+            else lock (Conversations) Conversations.TryGetValue(f[1], out c);
+            switch (f[0])
+            {
+                case "LST":
+                case "NLN":
+                    Nameserver.SetStatus(f[1], (PresenceStatus)Enum.Parse(typeof(PresenceStatus), f[2]));
+                    break;
+                case "FLN":
+                    Nameserver.SetStatus(f[1], PresenceStatus.Offline);
+                    break;
+                case "RAD":
+                    Nameserver.RaiseReverseAdded(f[1]);
+                    break;
+                case "RNG":
+                    c.Switchboard.Contacts.Add(Nameserver.ContactList.GetContact(f[2]));
+                    if (ConversationCreated != null) ConversationCreated(this, new ConversationCreatedEventArgs { Conversation = c });
+                    break;
+                case "JOI":
+                    if (c != null) lock (c.Switchboard.Contacts) c.Switchboard.Contacts.Add(Nameserver.ContactList.GetContact(f[2]));
+                    break;
+                case "BYE":
+                    if (c != null) lock (c.Switchboard.Contacts) c.Switchboard.Contacts.RemoveAll(x => x.Mail == f[2]);
+                    break;
+                case "MSG":
+                    if (c != null) c.Switchboard.RaiseTextMessage(f[2], Encoding.UTF8.GetString(Convert.FromBase64String(f[3])));
+                    break;
+            }
         }
 
         public void Disconnect()
         {
             if (!Connected) return;
-            lock (MsnServer.Lock) MsnServer.Online.Remove(Owner.Mail);
-            MsnServer.Announce(this, true);
-            Connected = false;
-            Nameserver.RaiseSignedOff();
+            Send("OUT");
+            if (Close(_tcp)) Nameserver.RaiseSignedOff();
         }
 
         public Conversation CreateConversation()
         {
-            return new Conversation(this);
+            return new Conversation(this, Guid.NewGuid().ToString("N"));
         }
     }
 }

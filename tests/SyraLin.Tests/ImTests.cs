@@ -18,7 +18,7 @@ using Msn = XihSolutions.DotMSN;
 namespace SyraLin.Tests
 {
     // S16 AIM/ICQ through OscarChatClient against the OscarLib stand-in; S18 Yahoo through YmsgClient against stubs/YahooServer;
-    // S19 Google Talk/Jabber and S17 MSN through the main window (prosody on 127.0.0.4 from .ci/prosody.sh; the DotMSN stand-in);
+    // S19 Google Talk/Jabber and S17 MSN through the main window (prosody on 127.0.0.4 from .ci/prosody.sh; stubs/MsnServer);
     // S20 Skype through the main window, its contacts played with the SKYPEAPILib stand-in's FromContact.
     public class ImTests
     {
@@ -464,17 +464,63 @@ namespace SyraLin.Tests
             WithMainWindow(main => XmppThroughMainWindow(main, true));
         }
 
+        private static MsnServer.MsnServer _msn;
+        private static AppDomain _msnDomain;
+
+        /// <summary>
+        /// Starts the MSN server once and names it to the DotMSN stand-in (MSN_SERVER); the user made here signs in from
+        /// a domain of its own, so it reaches SyraLin's Messenger only through the server.
+        /// </summary>
+        private static MsnPeer NewMsnPeer()
+        {
+            lock (typeof(ImTests))
+            {
+                if (_msn == null)
+                {
+                    _msn = new MsnServer.MsnServer(System.Net.IPAddress.Loopback, 0);
+                    _msn.Start();
+                    Environment.SetEnvironmentVariable("MSN_SERVER", "127.0.0.1:" + _msn.EndPoint.Port);
+                    _msnDomain = AppDomain.CreateDomain("msn", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+                }
+                return (MsnPeer)_msnDomain.CreateInstanceAndUnwrap(typeof(MsnPeer).Assembly.FullName, typeof(MsnPeer).FullName);
+            }
+        }
+
+        public class MsnPeer : MarshalByRefObject
+        {
+            private readonly Msn.Messenger _messenger = new Msn.Messenger();
+            private readonly List<string> _heard = new List<string>();
+
+            public void SignIn(string mail, string password, string contact)
+            {
+                _messenger.Credentials.Account = mail;
+                _messenger.Credentials.Password = password;
+                _messenger.Connect();
+                Until(() => _messenger.Connected, "for " + mail + "'s sign-in");
+                _messenger.Nameserver.AddNewContact(contact);
+            }
+
+            public bool Sees(string mail) { return _messenger.Nameserver.ContactList.GetContact(mail).Online; }
+            public bool Heard(string line) { lock (_heard) return _heard.Contains(line); }
+            public void SignOut() { _messenger.Disconnect(); }
+
+            public void Say(string mail, string text)
+            {
+                Msn.Conversation talk = _messenger.CreateConversation();
+                talk.Switchboard.TextMessageReceived += (s, e) => { lock (_heard) _heard.Add(e.Sender.Mail + ": " + e.Message.Text); };
+                talk.Invite(_messenger.Nameserver.ContactList.GetContact(mail));
+                talk.Switchboard.SendTextMessage(new Msn.TextMessage(text));
+            }
+        }
+
         [Fact]
-        public void Msn_SignInAddContactAndAContactsMessageOpensTheChatWindow()
+        public void Msn_TwoUsersSeeEachOtherOnlineAndAContactsMessageOpensTheChatWindow()
         {
             WithMainWindow(main =>
             {
                 string alice = NewName("alice") + "@msn.example", bob = NewName("bob") + "@msn.example";
-                Msn.Messenger peer = new Msn.Messenger();
-                peer.Credentials.Account = bob;
-                peer.Credentials.Password = "pw2";
-                peer.Connect();
-                Until(() => peer.Connected, "for bob's sign-in");
+                MsnPeer peer = NewMsnPeer();
+                peer.SignIn(bob, "pw2", alice);
                 Settings.strMSNUsername = alice;
                 Settings.strMSNPassword = "pw1";
                 Call(main, "mnuMSNConnect_Click", null, EventArgs.Empty);
@@ -487,19 +533,15 @@ namespace SyraLin.Tests
                     ((TextBox)Get(add, "txtUserName")).Text = bob;
                     Call(add, "btnAdd_Click", null, EventArgs.Empty);
                 }
-                Until(() => Online(main, BuddyNode(main, bob, Buddy.Medium.MSNUser)), "for bob in the tree");
+                Until(() => Online(main, BuddyNode(main, bob, Buddy.Medium.MSNUser)) && peer.Sees(alice), "for each to see the other online");
 
-                List<string> heard = new List<string>();
-                Msn.Conversation talk = peer.CreateConversation();
-                talk.Switchboard.TextMessageReceived += (s, e) => heard.Add(e.Sender.Mail + ": " + e.Message.Text);
-                talk.Invite(peer.Nameserver.ContactList.GetContact(alice));
-                talk.Switchboard.SendTextMessage(new Msn.TextMessage("hello alice"));
+                peer.Say(alice, "hello alice");
                 ctrlMSNChat chat = ChatWindow<ctrlMSNChat>("frmChatContainer_" + alice + "_" + bob);
                 Until(() => Incoming(chat).Contains("[" + bob + "]: hello alice"), "for bob's line");
                 Send(chat, "hi bob");
-                Assert.Equal(new[] { alice + ": hi bob" }, heard);
+                Until(() => peer.Heard(alice + ": hi bob"), "for alice's line");
 
-                peer.Disconnect();
+                peer.SignOut();
                 Until(() => !Online(main, BuddyNode(main, bob, Buddy.Medium.MSNUser)), "for bob offline");
             });
         }
