@@ -250,7 +250,7 @@ namespace SyraLin
                 grpOperatorSeats.SubItems.Add(FeatureButton("btnDepartments", "Departments (" + _DepartmentList.Count + ")", FeatureType.DepartmentManager, null, true));
         }
 
-        /// <summary>ClientP raises a feature's update before it replaces its own entry, so an entry just sent decides for its feature.</summary>
+        /// <summary>Whether a feature is active; an entry just sent decides for its own feature.</summary>
         private static bool IsActive(FeatureOnDemandTypes type, oFeatureOnDemand updated)
         {
             if (updated == null || updated.ID != (int)type) return FeatureManager.IsActiveFeature((int)type);

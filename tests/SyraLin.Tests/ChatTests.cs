@@ -158,14 +158,14 @@ namespace SyraLin.Tests
             idle.RaiseClick();
             Assert.Equal(new[] { true, true }, shown());
 
-            // A click on Ben's row shows his details; with page thumbnails on, the stand-in's snaps fill the previews.
+            // A click on Ben's row shows his details; page thumbnails, marked paid once, are on at once: the stand-in's snaps fill the previews.
             System.Drawing.Rectangle cell = Grid.GetCellDisplayRectangle(Grid.Columns["colDisplay"].Index, Row(ben).Index, false);
             Call(Grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0));
             SyraLin.UserControls.ctlGridViewBrowserInfo details = (SyraLin.UserControls.ctlGridViewBrowserInfo)Get(_main, "_GridVisitorInfoPanel");
             Assert.Same(Row(ben).Tag, details.Visitor);
             ListView facts = (ListView)details.Controls.Find("listDetails", true)[0];
             Assert.Contains(facts.Items.Cast<ListViewItem>(), i => i.SubItems[0].Text == "Current Page" && i.SubItems[1].Text == "http://shop.example.com/");
-            details.VisualCoBrowsing_Enabled(true);
+            Visitor("paid 16", "feature 16");
             PictureBox preview = (PictureBox)details.Controls["picBrowserPreview"], page = null;
             TestHelpers.Until(() => preview.BackgroundImage != null && (page = (PictureBox)details.Controls.Find("picPage0", true).FirstOrDefault()) != null && page.BackgroundImage != null, "the thumbnails");
             Assert.Equal("http://shop.example.com/", preview.Tag);

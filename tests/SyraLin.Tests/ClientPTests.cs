@@ -64,7 +64,7 @@ namespace SyraLin.Tests
                 "account|1|operator@example.com|" + Encrypt.encrypt("demo") + "|Demo Operator|1|1",
                 "account|2|agent@example.com|" + Encrypt.encrypt("agent") + "|Demo Agent|0|1",
                 "account|3|partner@example.org|" + Encrypt.encrypt("partner") + "|Partner Operator|1|3",
-                "website|1|1|www.example.com", "website|2|1|shop.example.com", "department|1|1|Sales", "feature|3|Data Preservation|5", "feature|4|Operator Seats|10" });
+                "website|1|1|www.example.com", "website|2|1|shop.example.com", "department|1|1|Sales", "feature|3|Data Preservation|5", "feature|4|Operator Seats|10", "feature|16|Page Thumbnails|5" });
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SyraLinServer.exe");
             _server = Process.Start(new ProcessStartInfo(exe, "A:" + A + " WC:" + WC + " WV:" + WV + " CP:" + A + ":" + ControlPort + " DATA:" + _data)
             { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });

@@ -81,7 +81,8 @@ namespace SyraLin.Tests
         private readonly List<string> _said = new List<string>();
         /// <summary>Questions answered Yes (by their start); all others are answered No.</summary>
         private readonly List<string> _yes = new List<string>();
-        /// <summary>The last value the server sent for each feature.</summary>
+        /// <summary>The last value the server sent for each feature (set once the client has taken the feature's entry in;
+        /// FeatureManager reads the client's list unlocked, so a test reads it only after that).</summary>
         private readonly ConcurrentDictionary<int, string> _values = new ConcurrentDictionary<int, string>();
         private frmMainhWnd _main;
 
@@ -253,7 +254,7 @@ namespace SyraLin.Tests
 
             // Marked paid on the server: the window's Departments button appears and opens the department page.
             _server.Command("paid 2", "feature 2");
-            Until(() => FeatureManager.IsActiveFeature(2), "departments to be paid");
+            Until(() => _values.ContainsKey(2) && FeatureManager.IsActiveFeature(2), "departments to be paid");
             Until(() => ExplorerButton(fod, "btnDepartments") != null, "the Departments button");
             ExplorerButton(fod, "btnDepartments").RaiseClick();
             ctrlDepartmentManager deptPage = Assert.IsType<ctrlDepartmentManager>(Page(fod));
@@ -271,7 +272,7 @@ namespace SyraLin.Tests
 
             // Websites, paid with one site: adding one sends the site and one more seat, which the server keeps.
             _server.Command("paid 6 1", "feature 6");
-            Until(() => FeatureManager.IsActiveFeature(6) && ExplorerButton(fod, "btnWebsites") != null, "the Websites button");
+            Until(() => _values.ContainsKey(6) && FeatureManager.IsActiveFeature(6) && ExplorerButton(fod, "btnWebsites") != null, "the Websites button");
             ExplorerButton(fod, "btnWebsites").RaiseClick();
             ctrlWebsiteManager sitePage = Assert.IsType<ctrlWebsiteManager>(Page(fod));
             On<frmAddWebsite>(f => { ((TextBox)Get(f, "txtDomain")).Text = "blog.example.com"; Press(f, "Add Website"); return true; });
@@ -280,7 +281,7 @@ namespace SyraLin.Tests
 
             // Operators, paid: the wizard adds an operator, whom the server then lists; the page counts three seats.
             _server.Command("paid 4", "feature 4");
-            Until(() => FeatureManager.IsActiveFeature(4), "operator seats to be paid");
+            Until(() => _values.ContainsKey(4) && FeatureManager.IsActiveFeature(4), "operator seats to be paid");
             ExplorerButton(fod, "btnOperators").RaiseClick();
             ctrlOperatorManager opPage = Assert.IsType<ctrlOperatorManager>(Page(fod));
             On<frmAddNewOperatorWizard>(f =>

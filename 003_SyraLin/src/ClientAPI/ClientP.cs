@@ -965,7 +965,6 @@ namespace SyraLin.ClientAPI
                             }
                             break;
                         case ObjectUpdateType.Update:
-                            UpdateFeatureOnDemand(_oFeatureOnDemand);
                             lock (_FeatureOnDemands = this._FeatureOnDemands)
                             {
                                 for (int i = 0; (i <= (_FeatureOnDemands.Count - 1)); i++)
@@ -977,6 +976,7 @@ namespace SyraLin.ClientAPI
                                     }
                                 }
                             }
+                            UpdateFeatureOnDemand(_oFeatureOnDemand);
                             break;
                     }
                 }
