@@ -131,7 +131,8 @@ namespace SyraLin
 
         /// <summary>
         /// The management page of a feature: its description, price, trial, buy, cancel and configure.
-        /// It is built again once the server has replaced the feature's entry, so it shows the server's state.
+        /// It is built again once the server has replaced the feature's entry, so it shows the server's state; the page it
+        /// replaces is kept hidden, as it still listens to the client.
         /// </summary>
         private Control GetManagementPage(oFeatureOnDemand fod)
         {
@@ -142,7 +143,6 @@ namespace SyraLin
             string key = "manage" + fod.ID;
             Control page;
             if (_Pages.TryGetValue(key, out page) && page.Tag == fod) return page;
-            if (page != null) { if (page == _CurrentPage) _CurrentPage = null; page.Dispose(); }
             _Pages[key] = page = new ctrlFeatureManagement(this, fod, true) { Tag = fod };
             return page;
         }
@@ -333,7 +333,12 @@ namespace SyraLin
 
         private void Client_UpdateFeatureOnDemand(oFeatureOnDemand fod)
         {
-            OnUi(delegate { AddSiteAndDeptButtons(fod); });
+            OnUi(delegate
+            {
+                AddSiteAndDeptButtons(fod);
+                // The feature's management page, when shown, is built again on the server's entry (a refused trial shows refused).
+                if (_CurrentPage is ctrlFeatureManagement && ((oFeatureOnDemand)_CurrentPage.Tag).ID == fod.ID) ShowBuilt(() => GetManagementPage(fod));
+            });
         }
 
         private void frmFeatureContainer_FormClosed(object sender, FormClosedEventArgs e)

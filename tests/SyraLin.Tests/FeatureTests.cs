@@ -188,6 +188,16 @@ namespace SyraLin.Tests
         /// <summary>Whether the page's panel is in front of its siblings (the page's way of showing one of its views).</summary>
         private static bool Front(Control page, string panel) { Control p = (Control)Get(page, panel); return p.Parent.Controls.GetChildIndex(p) == 0; }
 
+        /// <summary>Asks for a trial on the feature's page; the server refuses it, and the page is shown anew as not active, Configure shut.</summary>
+        private void RefusedTrial(frmFeatureContainer fod, ctrlFeatureManagement manage, int feature)
+        {
+            Said(() => Call(manage, "btn7DayTrial_Click", null, EventArgs.Empty));
+            Until(() => Page(fod) != manage, "the page shown anew at the server's answer to the trial");
+            Assert.False(FeatureManager.IsActiveFeature(feature));
+            Assert.Equal("Not ACTIVE", ((Control)Get(Page(fod), "lblSettingValue")).Text);
+            Assert.False(((ButtonX)Get(Page(fod), "btnConfigure")).Enabled);
+        }
+
         /// <summary>How many times a page has said a template of this name was saved.</summary>
         private int Saved(string name) { return _said.Count(s => s.Contains("Template Name: " + name + " was saved")); }
         #endregion
@@ -195,7 +205,7 @@ namespace SyraLin.Tests
         [Fact]
         public void Unpaid_TheWalletAndEachFeatureStopAtTheirGate()
         {
-            foreach (string f in new[] { "2", "4", "6", "20" }) _server.Command("unpaid " + f, "feature " + f);
+            foreach (string f in new[] { "2", "4", "6", "10", "20" }) _server.Command("unpaid " + f, "feature " + f);
             frmWalletCreation wallet = SignIn();
 
             // The wallet form sends the card; the server does not verify it, so nothing is subscribed.
@@ -215,9 +225,15 @@ namespace SyraLin.Tests
             Assert.False(FeatureManager.IsActiveFeature(2));
 
             // A trial is asked for (the page thanks at once); the server's answer leaves the feature unpaid and the page gated.
-            Said(() => Call(manage, "btn7DayTrial_Click", null, EventArgs.Empty));
-            Until(() => !FeatureManager.GetFeature(2).IsOnTrial, "the server's answer to the trial");
+            // So too for Icon Editor in the window opened again: the closed window's pages no longer stop the answer.
+            RefusedTrial(fod, manage, 2);
             fod.HandleFeatureUserControl(frmFeatureContainer.FeatureType.DepartmentManager, null, true);
+            Assert.IsType<ctrlFeatureManagement>(Page(fod));
+            fod.Close();
+            fod = OpenFromMenu("btnQTask_Departments_Click");
+            fod.HandleFeatureUserControl(frmFeatureContainer.FeatureType.IconEditor, null, true);
+            RefusedTrial(fod, Assert.IsType<ctrlFeatureManagement>(Page(fod)), 10);
+            fod.HandleFeatureUserControl(frmFeatureContainer.FeatureType.IconEditor, null, true);
             Assert.IsType<ctrlFeatureManagement>(Page(fod));
 
             // Websites: the page opens (the first site is free) but adding a site is refused.

@@ -30,6 +30,9 @@ namespace SyraLin.UserControls.FOD_Controls
             _FeatureOnDemand = _FOD;
             _called_via_normaledit = called_via_normaledit;
             _frmFeaturesOnDemand.MainForm.CS_AGSXMPP_Client.UpdateFeatureOnDemand += new SyraLin.ClientAPI.ClientP.dgUpdateFeatureOnDemand(CS_AGSXMPP_Client_UpdateFeatureOnDemand);
+            // Disposed with its window, the page stops listening: under Mono its handler would throw and cut off the client's later handlers.
+            SyraLin.ClientAPI.ClientP client = _frmFeaturesOnDemand.MainForm.CS_AGSXMPP_Client;
+            Disposed += delegate { client.UpdateFeatureOnDemand -= CS_AGSXMPP_Client_UpdateFeatureOnDemand; };
             HandleButtonEnableDisable();
         }
 
