@@ -117,10 +117,10 @@ namespace SyraLin
                 case FeatureType.ConferenceRoom: page = new ctrlConferenceRoom(fod, this); break;
                 case FeatureType.ExitPoll: page = new ctrlExitPoll(fod, this); break;
                 case FeatureType.RemoteScreenAccess:
-                    // LiveLook's viewing/control choice above, each website's terms of service below.
-                    page = new Panel { Size = new System.Drawing.Size(740, 660) };
+                    // LiveLook's viewing/control choice above, each website's terms of service below (the page scrolls to them).
+                    page = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
                     ctrlLiveLook liveLook = new ctrlLiveLook(fod, this) { Dock = DockStyle.Top };
-                    page.Controls.Add(new ctrlLiveLookTOS(fod, this) { Dock = DockStyle.Fill });
+                    page.Controls.Add(new ctrlLiveLookTOS(fod, this) { Dock = DockStyle.Top });
                     page.Controls.Add(liveLook);
                     break;
                 default: return null;

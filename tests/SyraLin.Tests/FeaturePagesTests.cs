@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -146,13 +147,19 @@ namespace SyraLin.Tests
             ctlFODBillingDetails billing = Assert.IsType<ctlFODBillingDetails>(Page());
             Assert.StartsWith("Features On Demand are billed to the wallet", ((Control)Get(billing, "lblBillingDetails")).Text);
 
-            // LiveLook terms: saved as the website's terms, which the server sends back.
+            // LiveLook terms: below the LiveLook choice, the page scrolls to them whole; saved as the website's terms, which the server sends back.
             _fod.HandleFeatureUserControl(FeatureType.RemoteScreenAccess, null, true);
             ctrlLiveLookTOS terms = Page().Controls.OfType<ctrlLiveLookTOS>().Single();
+            Button save = (Button)Get(terms, "btnUpdate");
+            ScrollableControl page = (ScrollableControl)Page();
+            page.AutoScrollPosition = new Point(0, terms.Top);
+            Rectangle shown = page.RectangleToScreen(page.ClientRectangle);
+            shown.Intersect(terms.RectangleToScreen(terms.ClientRectangle));
+            Assert.True(shown.Contains(save.RectangleToScreen(save.ClientRectangle)), save.Bounds + " of the terms " + terms.Bounds);
             oWebsite answered = null;
             _main.CS_AGSXMPP_Client.UpdateWebsite += w => answered = w;
             ((TextBox)Get(terms, "txtRemoteTOS")).Text = "The operator sees your screen only while you allow it.";
-            ((Button)Get(terms, "btnUpdate")).PerformClick();
+            save.PerformClick();
             Until(() => answered != null && answered.ID == 1 && answered.RemoteControlTOS == "The operator sees your screen only while you allow it.", "the saved terms");
 
             // Salesforce credentials: kept for the signed-in operator, tested against the Salesforce stand-in and sent to the server.
