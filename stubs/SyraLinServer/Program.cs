@@ -104,7 +104,7 @@ namespace SyraLinServer
                         Accounts.Add(new Account { ID = int.Parse(f[1]), Email = f[2], Password = f[3], Name = f[4], Admin = f[5] == "1", Parent = int.Parse(f[6]) });
                         break;
                     case "website":
-                        Items("oWebsite").Add(new oWebsite { ID = int.Parse(f[1]), ParentSiteID = int.Parse(f[2]), Domain = f[3] });
+                        Items("oWebsite").Add(new oWebsite { ID = int.Parse(f[1]), ParentSiteID = int.Parse(f[2]), Domain = f[3], PopupInviteHtml = "" });
                         break;
                     case "department":
                         Items("oDepartment").Add(new oDepartment { ID = int.Parse(f[1]), WebsiteID = int.Parse(f[2]), Name = f[3], DepartmentEnabled = true });
@@ -356,7 +356,7 @@ namespace SyraLinServer
             else
             {
                 int site = ++NextId;
-                Items("oWebsite").Add(new oWebsite { ID = site, ParentSiteID = site, Domain = a.Domain ?? "" });
+                Items("oWebsite").Add(new oWebsite { ID = site, ParentSiteID = site, Domain = a.Domain ?? "", PopupInviteHtml = "" });
                 Items("oDepartment").Add(new oDepartment { ID = ++NextId, WebsiteID = site, Name = "General", DepartmentEnabled = true });
                 Account acc = new Account { ID = ++NextId, Email = a.Email, Password = a.Password, Name = a.Username, Admin = true, Parent = site };
                 Accounts.Add(acc);
@@ -390,6 +390,7 @@ namespace SyraLinServer
                 return;
             }
             if (op == "add" && w.ParentSiteID <= 0) w.ParentSiteID = p;
+            if (op == "add") w.PopupInviteHtml = ""; // as every site: no popup template set active yet
             Apply(w, "ID", op);
             w.UpdateType = Reply(op);
             if (op != "update") w.UpdateStatus = op == "add" ? ObjectUpdateType.EscalationReceived : ObjectUpdateType.EscalationProcessComplete;

@@ -377,6 +377,14 @@ namespace SyraLin.Tests
             Call(popups, "comboBoxManageTabWebsites_SelectionChangeCommitted", null, EventArgs.Empty);
             Until(() => popupList.Items.Contains("Spring sale"), "the popups listed anew");
             File.Delete(gif);
+            // Chosen for editing, the popup fills the edit fields; deleted, it is listed no more.
+            ComboBox chosen = (ComboBox)Get(popups, "comboBoxAvailableTemplates");
+            chosen.SelectedItem = "Spring sale";
+            Call(popups, "comboBoxAvailableTemplates_SelectionChangeCommitted", chosen, EventArgs.Empty);
+            Assert.Equal("Spring sale/chatInv_bg1.gif", ((Control)Get(popups, "txtEditTemplatesBGImage")).Text);
+            Assert.Contains("Template Removed", Said(() => Call(popups, "btnDeleteTemplate_Click", null, EventArgs.Empty)));
+            Until(() => Front(popups, "panelManagePopups"), "the popups listed anew");
+            Assert.DoesNotContain("Spring sale", popupList.Items.Cast<string>());
 
             // Exit poll: a visitor's answer (sent here as the chat server would store it) is listed; turning the poll on is kept.
             Until(() => _main.CS_AGSXMPP_Client.VisitorChatServerConnected, "the chat server sign-in");
