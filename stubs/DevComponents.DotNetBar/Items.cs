@@ -238,8 +238,15 @@ namespace DevComponents.DotNetBar
 
     public class DockContainerItem : BaseItem { }
 
+    /// <summary>A ToolStrip laid out twice: Mono's stack layout brings an item back from the overflow without placing
+    /// it (it keeps its place in the overflow menu, over the first item); the second pass places it.</summary>
+    internal class StackStrip : ToolStrip
+    {
+        protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); base.OnLayout(e); }
+    }
+
     /// <summary>Shows a list of items as a ToolStrip inside a host control.</summary>
-    internal class ItemStrip : ToolStrip
+    internal class ItemStrip : StackStrip
     {
         readonly SubItemsCollection items;
         internal ItemStrip(SubItemsCollection items, bool vertical)

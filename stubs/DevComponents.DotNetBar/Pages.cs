@@ -33,7 +33,7 @@ namespace DevComponents.DotNetBar
     /// <summary>A row of tab buttons above the panels (kept last in Controls so it docks first); the selected tab's AttachedControl is shown.</summary>
     public class TabControl : Control, ISupportInitialize
     {
-        readonly ToolStrip header = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top };
+        readonly ToolStrip header = new StackStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top };
         TabItem selected;
         public TabControl()
         {

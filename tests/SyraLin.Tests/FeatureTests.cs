@@ -313,6 +313,18 @@ namespace SyraLin.Tests
             Said(() => opPage.btnAddNewOperator_Click(null, EventArgs.Empty));
             Until(() => _main.CS_AGSXMPP_Client.Operators.Cast<oOperator>().Any(o => o.Email == "new.agent@example.com"), "the new operator");
             Until(() => _said.Any(s => s.StartsWith("Operator creation completed")) && Sent(4) == "3", "the page's answer and the seats");
+
+            // The toolbar's delete button is the item at its own place (nothing drawn over it); it deletes the chosen operator.
+            Crownwood.DotNetMagic.Controls.TreeControl operators = (Crownwood.DotNetMagic.Controls.TreeControl)Get(opPage, "treeOperators");
+            Until(() => (operators.SelectedNode = operators.Nodes.Cast<Crownwood.DotNetMagic.Controls.Node>().FirstOrDefault(n => ((oOperator)n.Tag).Email == "new.agent@example.com")) != null, "the new operator in the page");
+            Call(opPage, "treeOperators_DoubleClick", null, EventArgs.Empty);
+            BaseItem delete = (BaseItem)Get(opPage, "btnDeleteOperator");
+            Rectangle place = delete.DisplayRectangle;
+            ToolStripItem there = ((ToolStrip)((Control)Get(opPage, "ribbonBar1")).Controls[0]).GetItemAt(place.X + place.Width / 2, place.Y + place.Height / 2);
+            Assert.Same(delete, there.Tag);
+            _yes.Add("Are you sure you want to delete this operator?");
+            Said(there.PerformClick);
+            Until(() => !_main.CS_AGSXMPP_Client.Operators.Cast<oOperator>().Any(o => o.Email == "new.agent@example.com") && Sent(4) == "2", "the operator deleted");
         }
 
         [Fact]
