@@ -108,6 +108,8 @@ namespace DevComponents.DotNetBar
         public string PageTitle { get { return title; } set { title = Set(value); } }
         public string PageDescription { get { return description; } set { description = Set(value); } }
         public bool InteriorPage { get; set; }
+        /// <summary>The wizard lays its pages out (each fills it), so a page's anchor only holds its value.</summary>
+        public new AnchorStyles Anchor { get; set; }
         public bool AntiAlias { get; set; }
         public Image PageHeaderImage { get; set; }
         public ElementStyle Style { get; } = new ElementStyle();
@@ -195,6 +197,12 @@ namespace DevComponents.DotNetBar
             cancel.Enabled = selected == null || State(selected.CancelButtonEnabled, true);
         }
         static bool State(eWizardButtonState s, bool auto) { return s == eWizardButtonState.Auto ? auto : s == eWizardButtonState.True; }
+        /// <summary>A wizard a little wider than its form still ends at the form's edge, so its pages and buttons are not cut off.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (Parent != null) width = Math.Min(width, Parent.ClientSize.Width - x);
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
         internal void Added(WizardPage p)
         {
             p.Owner = this; p.Dock = DockStyle.Fill; Controls.Add(p); p.BringToFront();

@@ -188,6 +188,13 @@ namespace SyraLin.Tests
         /// <summary>Whether the page's panel is in front of its siblings (the page's way of showing one of its views).</summary>
         private static bool Front(Control page, string panel) { Control p = (Control)Get(page, panel); return p.Parent.Controls.GetChildIndex(p) == 0; }
 
+        /// <summary>Whether the control is shown whole: within its parent's area, and so on up to its window.</summary>
+        private static bool Whole(Control c)
+        {
+            for (; c.Parent != null; c = c.Parent) if (!c.Parent.ClientRectangle.Contains(c.Bounds)) return false;
+            return true;
+        }
+
         /// <summary>Asks for a trial on the feature's page; the server refuses it, and the page is shown anew as not active, Configure shut.</summary>
         private void RefusedTrial(frmFeatureContainer fod, ctrlFeatureManagement manage, int feature)
         {
@@ -274,14 +281,20 @@ namespace SyraLin.Tests
             Until(() => ExplorerButton(fod, "btnDepartments") != null, "the Departments button");
             ExplorerButton(fod, "btnDepartments").RaiseClick();
             ctrlDepartmentManager deptPage = Assert.IsType<ctrlDepartmentManager>(Page(fod));
+            // The page's Update button lies within its tab, and the add dialog's buttons within its window.
+            Control update = (Control)Get(deptPage, "btnUpdateDepartment");
+            Assert.True(update.Parent.ClientRectangle.Contains(update.Bounds), update.Bounds + " in " + update.Parent.ClientRectangle);
+            bool whole = false;
             On<frmAddDepartment>(f =>
             {
                 if (((ComboBox)Get(f, "cbWebsitesAddDepartment")).Items.Count == 0) return false;
+                whole = Whole(Find<Button>(f, x => x.Text == "Cancel")) && Whole((Control)Get(f, "txtAddDepartmentName"));
                 ((TextBox)Get(f, "txtAddDepartmentName")).Text = "Billing";
                 Press(f, "Finish");
                 return true;
             });
             Assert.Equal("", Said(deptPage.CreateNewDepartment));
+            Assert.True(whole);
             Until(() => fod._DepartmentList.Cast<oDepartment>().Any(d => d.Name == "Billing"), "the new department");
             DataGridView grid = (DataGridView)Get(deptPage, "dgDepartments");
             Until(() => grid.Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => "Billing".Equals(c.Value))), "the department in the page's grid");
