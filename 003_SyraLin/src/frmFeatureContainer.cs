@@ -117,10 +117,10 @@ namespace SyraLin
                 case FeatureType.ConferenceRoom: page = new ctrlConferenceRoom(fod, this); break;
                 case FeatureType.ExitPoll: page = new ctrlExitPoll(fod, this); break;
                 case FeatureType.RemoteScreenAccess:
-                    // LiveLook's viewing/control choice above, each website's terms of service below.
-                    page = new Panel { Size = new System.Drawing.Size(740, 660) };
+                    // LiveLook's viewing/control choice above, each website's terms of service below (the page scrolls to them).
+                    page = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
                     ctrlLiveLook liveLook = new ctrlLiveLook(fod, this) { Dock = DockStyle.Top };
-                    page.Controls.Add(new ctrlLiveLookTOS(fod, this) { Dock = DockStyle.Fill });
+                    page.Controls.Add(new ctrlLiveLookTOS(fod, this) { Dock = DockStyle.Top });
                     page.Controls.Add(liveLook);
                     break;
                 default: return null;
@@ -131,7 +131,8 @@ namespace SyraLin
 
         /// <summary>
         /// The management page of a feature: its description, price, trial, buy, cancel and configure.
-        /// It is built again once the server has replaced the feature's entry, so it shows the server's state.
+        /// It is built again once the server has replaced the feature's entry, so it shows the server's state; the page it
+        /// replaces is kept hidden, as it still listens to the client.
         /// </summary>
         private Control GetManagementPage(oFeatureOnDemand fod)
         {
@@ -142,7 +143,6 @@ namespace SyraLin
             string key = "manage" + fod.ID;
             Control page;
             if (_Pages.TryGetValue(key, out page) && page.Tag == fod) return page;
-            if (page != null) { if (page == _CurrentPage) _CurrentPage = null; page.Dispose(); }
             _Pages[key] = page = new ctrlFeatureManagement(this, fod, true) { Tag = fod };
             return page;
         }
@@ -250,7 +250,7 @@ namespace SyraLin
                 grpOperatorSeats.SubItems.Add(FeatureButton("btnDepartments", "Departments (" + _DepartmentList.Count + ")", FeatureType.DepartmentManager, null, true));
         }
 
-        /// <summary>ClientP raises a feature's update before it replaces its own entry, so an entry just sent decides for its feature.</summary>
+        /// <summary>Whether a feature is active; an entry just sent decides for its own feature.</summary>
         private static bool IsActive(FeatureOnDemandTypes type, oFeatureOnDemand updated)
         {
             if (updated == null || updated.ID != (int)type) return FeatureManager.IsActiveFeature((int)type);
@@ -333,7 +333,12 @@ namespace SyraLin
 
         private void Client_UpdateFeatureOnDemand(oFeatureOnDemand fod)
         {
-            OnUi(delegate { AddSiteAndDeptButtons(fod); });
+            OnUi(delegate
+            {
+                AddSiteAndDeptButtons(fod);
+                // The feature's management page, when shown, is built again on the server's entry (a refused trial shows refused).
+                if (_CurrentPage is ctrlFeatureManagement && ((oFeatureOnDemand)_CurrentPage.Tag).ID == fod.ID) ShowBuilt(() => GetManagementPage(fod));
+            });
         }
 
         private void frmFeatureContainer_FormClosed(object sender, FormClosedEventArgs e)

@@ -81,7 +81,8 @@ namespace SyraLin.Tests
         private readonly List<string> _said = new List<string>();
         /// <summary>Questions answered Yes (by their start); all others are answered No.</summary>
         private readonly List<string> _yes = new List<string>();
-        /// <summary>The last value the server sent for each feature.</summary>
+        /// <summary>The last value the server sent for each feature (set once the client has taken the feature's entry in;
+        /// FeatureManager reads the client's list unlocked, so a test reads it only after that).</summary>
         private readonly ConcurrentDictionary<int, string> _values = new ConcurrentDictionary<int, string>();
         private frmMainhWnd _main;
 
@@ -187,6 +188,23 @@ namespace SyraLin.Tests
         /// <summary>Whether the page's panel is in front of its siblings (the page's way of showing one of its views).</summary>
         private static bool Front(Control page, string panel) { Control p = (Control)Get(page, panel); return p.Parent.Controls.GetChildIndex(p) == 0; }
 
+        /// <summary>Whether the control is shown whole: within its parent's area, and so on up to its window.</summary>
+        private static bool Whole(Control c)
+        {
+            for (; c.Parent != null; c = c.Parent) if (!c.Parent.ClientRectangle.Contains(c.Bounds)) return false;
+            return true;
+        }
+
+        /// <summary>Asks for a trial on the feature's page; the server refuses it, and the page is shown anew as not active, Configure shut.</summary>
+        private void RefusedTrial(frmFeatureContainer fod, ctrlFeatureManagement manage, int feature)
+        {
+            Said(() => Call(manage, "btn7DayTrial_Click", null, EventArgs.Empty));
+            Until(() => Page(fod) != manage, "the page shown anew at the server's answer to the trial");
+            Assert.False(FeatureManager.IsActiveFeature(feature));
+            Assert.Equal("Not ACTIVE", ((Control)Get(Page(fod), "lblSettingValue")).Text);
+            Assert.False(((ButtonX)Get(Page(fod), "btnConfigure")).Enabled);
+        }
+
         /// <summary>How many times a page has said a template of this name was saved.</summary>
         private int Saved(string name) { return _said.Count(s => s.Contains("Template Name: " + name + " was saved")); }
         #endregion
@@ -194,7 +212,7 @@ namespace SyraLin.Tests
         [Fact]
         public void Unpaid_TheWalletAndEachFeatureStopAtTheirGate()
         {
-            foreach (string f in new[] { "2", "4", "6", "20" }) _server.Command("unpaid " + f, "feature " + f);
+            foreach (string f in new[] { "2", "4", "6", "10", "20" }) _server.Command("unpaid " + f, "feature " + f);
             frmWalletCreation wallet = SignIn();
 
             // The wallet form sends the card; the server does not verify it, so nothing is subscribed.
@@ -214,9 +232,15 @@ namespace SyraLin.Tests
             Assert.False(FeatureManager.IsActiveFeature(2));
 
             // A trial is asked for (the page thanks at once); the server's answer leaves the feature unpaid and the page gated.
-            Said(() => Call(manage, "btn7DayTrial_Click", null, EventArgs.Empty));
-            Until(() => !FeatureManager.GetFeature(2).IsOnTrial, "the server's answer to the trial");
+            // So too for Icon Editor in the window opened again: the closed window's pages no longer stop the answer.
+            RefusedTrial(fod, manage, 2);
             fod.HandleFeatureUserControl(frmFeatureContainer.FeatureType.DepartmentManager, null, true);
+            Assert.IsType<ctrlFeatureManagement>(Page(fod));
+            fod.Close();
+            fod = OpenFromMenu("btnQTask_Departments_Click");
+            fod.HandleFeatureUserControl(frmFeatureContainer.FeatureType.IconEditor, null, true);
+            RefusedTrial(fod, Assert.IsType<ctrlFeatureManagement>(Page(fod)), 10);
+            fod.HandleFeatureUserControl(frmFeatureContainer.FeatureType.IconEditor, null, true);
             Assert.IsType<ctrlFeatureManagement>(Page(fod));
 
             // Websites: the page opens (the first site is free) but adding a site is refused.
@@ -253,25 +277,31 @@ namespace SyraLin.Tests
 
             // Marked paid on the server: the window's Departments button appears and opens the department page.
             _server.Command("paid 2", "feature 2");
-            Until(() => FeatureManager.IsActiveFeature(2), "departments to be paid");
+            Until(() => _values.ContainsKey(2) && FeatureManager.IsActiveFeature(2), "departments to be paid");
             Until(() => ExplorerButton(fod, "btnDepartments") != null, "the Departments button");
             ExplorerButton(fod, "btnDepartments").RaiseClick();
             ctrlDepartmentManager deptPage = Assert.IsType<ctrlDepartmentManager>(Page(fod));
+            // The page's Update button lies within its tab, and the add dialog's buttons within its window.
+            Control update = (Control)Get(deptPage, "btnUpdateDepartment");
+            Assert.True(update.Parent.ClientRectangle.Contains(update.Bounds), update.Bounds + " in " + update.Parent.ClientRectangle);
+            bool whole = false;
             On<frmAddDepartment>(f =>
             {
                 if (((ComboBox)Get(f, "cbWebsitesAddDepartment")).Items.Count == 0) return false;
+                whole = Whole(Find<Button>(f, x => x.Text == "Cancel")) && Whole((Control)Get(f, "txtAddDepartmentName"));
                 ((TextBox)Get(f, "txtAddDepartmentName")).Text = "Billing";
                 Press(f, "Finish");
                 return true;
             });
             Assert.Equal("", Said(deptPage.CreateNewDepartment));
+            Assert.True(whole);
             Until(() => fod._DepartmentList.Cast<oDepartment>().Any(d => d.Name == "Billing"), "the new department");
             DataGridView grid = (DataGridView)Get(deptPage, "dgDepartments");
             Until(() => grid.Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => "Billing".Equals(c.Value))), "the department in the page's grid");
 
             // Websites, paid with one site: adding one sends the site and one more seat, which the server keeps.
             _server.Command("paid 6 1", "feature 6");
-            Until(() => FeatureManager.IsActiveFeature(6) && ExplorerButton(fod, "btnWebsites") != null, "the Websites button");
+            Until(() => _values.ContainsKey(6) && FeatureManager.IsActiveFeature(6) && ExplorerButton(fod, "btnWebsites") != null, "the Websites button");
             ExplorerButton(fod, "btnWebsites").RaiseClick();
             ctrlWebsiteManager sitePage = Assert.IsType<ctrlWebsiteManager>(Page(fod));
             On<frmAddWebsite>(f => { ((TextBox)Get(f, "txtDomain")).Text = "blog.example.com"; Press(f, "Add Website"); return true; });
@@ -280,7 +310,7 @@ namespace SyraLin.Tests
 
             // Operators, paid: the wizard adds an operator, whom the server then lists; the page counts three seats.
             _server.Command("paid 4", "feature 4");
-            Until(() => FeatureManager.IsActiveFeature(4), "operator seats to be paid");
+            Until(() => _values.ContainsKey(4) && FeatureManager.IsActiveFeature(4), "operator seats to be paid");
             ExplorerButton(fod, "btnOperators").RaiseClick();
             ctrlOperatorManager opPage = Assert.IsType<ctrlOperatorManager>(Page(fod));
             On<frmAddNewOperatorWizard>(f =>
@@ -296,6 +326,18 @@ namespace SyraLin.Tests
             Said(() => opPage.btnAddNewOperator_Click(null, EventArgs.Empty));
             Until(() => _main.CS_AGSXMPP_Client.Operators.Cast<oOperator>().Any(o => o.Email == "new.agent@example.com"), "the new operator");
             Until(() => _said.Any(s => s.StartsWith("Operator creation completed")) && Sent(4) == "3", "the page's answer and the seats");
+
+            // The toolbar's delete button is the item at its own place (nothing drawn over it); it deletes the chosen operator.
+            Crownwood.DotNetMagic.Controls.TreeControl operators = (Crownwood.DotNetMagic.Controls.TreeControl)Get(opPage, "treeOperators");
+            Until(() => (operators.SelectedNode = operators.Nodes.Cast<Crownwood.DotNetMagic.Controls.Node>().FirstOrDefault(n => ((oOperator)n.Tag).Email == "new.agent@example.com")) != null, "the new operator in the page");
+            Call(opPage, "treeOperators_DoubleClick", null, EventArgs.Empty);
+            BaseItem delete = (BaseItem)Get(opPage, "btnDeleteOperator");
+            Rectangle place = delete.DisplayRectangle;
+            ToolStripItem there = ((ToolStrip)((Control)Get(opPage, "ribbonBar1")).Controls[0]).GetItemAt(place.X + place.Width / 2, place.Y + place.Height / 2);
+            Assert.Same(delete, there.Tag);
+            _yes.Add("Are you sure you want to delete this operator?");
+            Said(there.PerformClick);
+            Until(() => !_main.CS_AGSXMPP_Client.Operators.Cast<oOperator>().Any(o => o.Email == "new.agent@example.com") && Sent(4) == "2", "the operator deleted");
         }
 
         [Fact]
@@ -360,6 +402,14 @@ namespace SyraLin.Tests
             Call(popups, "comboBoxManageTabWebsites_SelectionChangeCommitted", null, EventArgs.Empty);
             Until(() => popupList.Items.Contains("Spring sale"), "the popups listed anew");
             File.Delete(gif);
+            // Chosen for editing, the popup fills the edit fields; deleted, it is listed no more.
+            ComboBox chosen = (ComboBox)Get(popups, "comboBoxAvailableTemplates");
+            chosen.SelectedItem = "Spring sale";
+            Call(popups, "comboBoxAvailableTemplates_SelectionChangeCommitted", chosen, EventArgs.Empty);
+            Assert.Equal("Spring sale/chatInv_bg1.gif", ((Control)Get(popups, "txtEditTemplatesBGImage")).Text);
+            Assert.Contains("Template Removed", Said(() => Call(popups, "btnDeleteTemplate_Click", null, EventArgs.Empty)));
+            Until(() => Front(popups, "panelManagePopups"), "the popups listed anew");
+            Assert.DoesNotContain("Spring sale", popupList.Items.Cast<string>());
 
             // Exit poll: a visitor's answer (sent here as the chat server would store it) is listed; turning the poll on is kept.
             Until(() => _main.CS_AGSXMPP_Client.VisitorChatServerConnected, "the chat server sign-in");
