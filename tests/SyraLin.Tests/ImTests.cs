@@ -40,26 +40,29 @@ namespace SyraLin.Tests
 
         #region AIM / ICQ
 
-        private static OscarServer.OscarServer _oscar;
-        private static AppDomain _oscarDomain;
+        private static readonly Dictionary<string, AppDomain> _peerDomains = new Dictionary<string, AppDomain>();
 
         /// <summary>
-        /// Starts the OSCAR server stand-in once, named in OSCAR_SERVER where the OscarLib stand-in looks, and a domain
-        /// of its own for the other party's sessions, so that they share nothing with the operator's but the server.
+        /// Starts a server stand-in once, named in the variable where its library stand-in looks, and a domain of its own
+        /// for the other party's sessions, so that they share nothing with the operator's but the server.
         /// </summary>
-        private static Oscar NewOscar()
+        private static T NewPeer<T>(string variable, Func<System.Net.IPEndPoint> startServer) where T : MarshalByRefObject
         {
             lock (typeof(ImTests))
             {
-                if (_oscar == null)
+                AppDomain domain;
+                if (!_peerDomains.TryGetValue(variable, out domain))
                 {
-                    _oscar = new OscarServer.OscarServer(System.Net.IPAddress.Loopback, 0);
-                    _oscar.Start();
-                    Environment.SetEnvironmentVariable("OSCAR_SERVER", "127.0.0.1:" + _oscar.EndPoint.Port);
-                    _oscarDomain = AppDomain.CreateDomain("oscar", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+                    Environment.SetEnvironmentVariable(variable, "127.0.0.1:" + startServer().Port);
+                    _peerDomains[variable] = domain = AppDomain.CreateDomain(variable, null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
                 }
-                return (Oscar)_oscarDomain.CreateInstanceAndUnwrap(typeof(Oscar).Assembly.FullName, typeof(Oscar).FullName);
+                return (T)domain.CreateInstanceAndUnwrap(typeof(T).Assembly.FullName, typeof(T).FullName);
             }
+        }
+
+        private static Oscar NewOscar()
+        {
+            return NewPeer<Oscar>("OSCAR_SERVER", () => { var s = new OscarServer.OscarServer(System.Net.IPAddress.Loopback, 0); s.Start(); return s.EndPoint; });
         }
 
         public class Oscar : MarshalByRefObject
@@ -448,26 +451,10 @@ namespace SyraLin.Tests
             WithMainWindow(main => XmppThroughMainWindow(main, true));
         }
 
-        private static MsnServer.MsnServer _msn;
-        private static AppDomain _msnDomain;
-
-        /// <summary>
-        /// Starts the MSN server once and names it to the DotMSN stand-in (MSN_SERVER); the user made here signs in from
-        /// a domain of its own, so it reaches SyraLin's Messenger only through the server.
-        /// </summary>
+        /// <summary>A user of the MSN server stand-in (MSN_SERVER), who reaches SyraLin's Messenger only through the server.</summary>
         private static MsnPeer NewMsnPeer()
         {
-            lock (typeof(ImTests))
-            {
-                if (_msn == null)
-                {
-                    _msn = new MsnServer.MsnServer(System.Net.IPAddress.Loopback, 0);
-                    _msn.Start();
-                    Environment.SetEnvironmentVariable("MSN_SERVER", "127.0.0.1:" + _msn.EndPoint.Port);
-                    _msnDomain = AppDomain.CreateDomain("msn", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-                }
-                return (MsnPeer)_msnDomain.CreateInstanceAndUnwrap(typeof(MsnPeer).Assembly.FullName, typeof(MsnPeer).FullName);
-            }
+            return NewPeer<MsnPeer>("MSN_SERVER", () => { var s = new MsnServer.MsnServer(System.Net.IPAddress.Loopback, 0); s.Start(); return s.EndPoint; });
         }
 
         public class MsnPeer : MarshalByRefObject
