@@ -277,10 +277,13 @@ namespace SyraLin.Tests
                     dialogs.Start();
                     Settings.SyraLinConnectOnStartup = false;
                     Settings.disableNotification = true; // balloon notices are not what these jobs are about
+                    // Not a first run (GetReg makes the key that SetReg needs): a first run's account wizard keeps its ClientP,
+                    // whose "server down" notice would come later.
+                    SysRegistry.GetReg("firstload", "false");
+                    SysRegistry.SetReg("firstload", "false");
                     main = new frmMainhWnd();
                     main.Show();
                     Application.DoEvents();
-                    foreach (frmAccountCreation first in Application.OpenForms.OfType<frmAccountCreation>().ToList()) first.Close();
                     test(main);
                 }
                 catch (Exception ex) { failed = ExceptionDispatchInfo.Capture(ex); }
