@@ -400,6 +400,13 @@ namespace csammisrun.OscarLib
             return t;
         }
 
+        /// <summary>Forgets an ended transfer and closes the file it was writing.</summary>
+        private void Drop(Cookie key, Transfer t)
+        {
+            lock (Lock) _transfers.Remove(key.ToString());
+            if (t.File != null) t.File.Close();
+        }
+
         /// <summary>Offers a file to another user; it arrives there as FileTransferRequestReceived.</summary>
         public Cookie SendFileProxied(string screenName, string filename)
         {
@@ -423,8 +430,7 @@ namespace csammisrun.OscarLib
         {
             Transfer t = FindTransfer(key);
             if (t == null) return;
-            lock (Lock) _transfers.Remove(key.ToString());
-            if (t.File != null) t.File.Close();
+            Drop(key, t);
             Send("cancel", t.Peer, key.ToString());
         }
 
@@ -454,15 +460,13 @@ namespace csammisrun.OscarLib
                 case "end":
                 case "done":
                     if (t == null) break;
-                    lock (Lock) _transfers.Remove(key.ToString());
-                    if (t.File != null) t.File.Close();
+                    Drop(key, t);
                     if (what == "end") Send("done", from, key.ToString());
                     if (FileTransferCompleted != null) FileTransferCompleted(this, key);
                     break;
                 case "cancel":
                     if (t == null) break;
-                    lock (Lock) _transfers.Remove(key.ToString());
-                    if (t.File != null) t.File.Close();
+                    Drop(key, t);
                     if (FileTransferCancelled != null) FileTransferCancelled(this, Info(from, false), key, "Cancelled by " + from);
                     break;
             }

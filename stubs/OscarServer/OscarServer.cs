@@ -51,8 +51,6 @@ namespace OscarServer
             }) { IsBackground = true }.Start();
         }
 
-        public void Stop() { _listener.Stop(); }
-
         private static string Key(string screenName) { return screenName.Replace(" ", "").ToLowerInvariant(); }
 
         private void Serve(TcpClient client)
