@@ -292,9 +292,7 @@ namespace SyraLin.Tests
             }
             finally
             {
-                Call(main, "mnuSyraLinDisconnect_Click", null, EventArgs.Empty);
-                Call(main, "StopAllTimers");
-                main.Dispose();
+                SignOutAndClose(main);
                 if (kept != null) File.WriteAllText(file, kept); else File.Delete(file);
             }
         }
@@ -399,6 +397,15 @@ namespace SyraLin.Tests
             TestHelpers.Until(() => main.MyAuthItem != null && main.CS_AGSXMPP_Client != before && main.CS_AGSXMPP_Client.Websites.Count == 2, "the sign-in");
         }
 
+        /// <summary>Signs the main window out and disposes it, with the wallet form its sign-in may have opened.</summary>
+        static void SignOutAndClose(frmMainhWnd main)
+        {
+            Call(main, "mnuSyraLinDisconnect_Click", null, EventArgs.Empty);
+            Call(main, "StopAllTimers");
+            foreach (frmWalletCreation w in Application.OpenForms.OfType<frmWalletCreation>().ToList()) w.Dispose();
+            main.Dispose();
+        }
+
         [Fact]
         public void ServerPanels_BlockedIPsListWhatTheServerKeeps_AndWebsiteSettingsSendTheBoxesNewState()
         {
@@ -442,9 +449,7 @@ namespace SyraLin.Tests
             }
             finally
             {
-                Call(main, "mnuSyraLinDisconnect_Click", null, EventArgs.Empty);
-                Call(main, "StopAllTimers");
-                main.Dispose();
+                SignOutAndClose(main);
             }
         }
 
@@ -476,10 +481,7 @@ namespace SyraLin.Tests
             }
             finally
             {
-                Call(main, "mnuSyraLinDisconnect_Click", null, EventArgs.Empty);
-                Call(main, "StopAllTimers");
-                foreach (frmWalletCreation w in Application.OpenForms.OfType<frmWalletCreation>().ToList()) w.Dispose();
-                main.Dispose();
+                SignOutAndClose(main);
             }
         }
 
