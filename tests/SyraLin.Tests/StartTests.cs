@@ -34,7 +34,7 @@ namespace SyraLin.Tests
     public class StartPathTests : SettingsKept
     {
         private static readonly MethodInfo Main = typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
-        private static readonly string Affiliate = Path.Combine(Application.StartupPath, "affiliate.dat");
+        internal static readonly string Affiliate = Path.Combine(Application.StartupPath, "affiliate.dat");
         private static readonly string LauncherUpdate = Path.Combine(Application.StartupPath, "launcher.ex_"), Launcher = Path.Combine(Application.StartupPath, "launcher.exe");
         private readonly string _key = "CS-TEST-" + Guid.NewGuid().ToString("N");
         private readonly List<string> _keys = new List<string>();
@@ -49,7 +49,7 @@ namespace SyraLin.Tests
         }
 
         /// <summary>Runs Program.Main while this test holds the single-instance guard, so Main stops before opening a window.</summary>
-        private void RunSecondCopy(params string[] args)
+        internal static void RunSecondCopy(params string[] args)
         {
             using (SyraLin_Startup.SingleInstance first = new SyraLin_Startup.SingleInstance("SyraLin"))
             {
@@ -226,6 +226,7 @@ namespace SyraLin.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             _dialogTimer.Stop();
             Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\" + _key, false);
+            Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\CS-CRFL", false);
             base.Dispose();
         }
 
@@ -287,6 +288,25 @@ namespace SyraLin.Tests
             Assert.True(Get<Button>("btnCSLogin").Enabled);
             Assert.Equal("operator@example.com", Get<ComboBox>("txtUserLoginEmail").Text);
             Assert.Empty(_said);
+        }
+
+        [Fact]
+        public void AResellersAffiliateFile_BrandsTheMainWindow_AndItsSignInShowsTheWebsites()
+        {
+            // Program reads affiliate.dat beside SyraLin.exe at start; the file goes at once, so no other test sees the brand.
+            File.WriteAllText(StartPathTests.Affiliate, "<affiliate id=\"CS-CRFL\"></affiliate>");
+            try { StartPathTests.RunSecondCopy("A:" + SyraLinServerFixture.A + ":5222", "WC:" + SyraLinServerFixture.WC + ":5222", "WV:" + SyraLinServerFixture.WV + ":5222"); }
+            finally { File.Delete(StartPathTests.Affiliate); }
+            SysRegistry.SetReg("firstload", "false");
+            OpenWindow();
+            Assert.Equal("Cartwheel Messenger", _main.Text);
+            Assert.Equal("Cartwheel Messenger Login Email Address:", Get<LabelX>("lblLoginEmailAddress").Text);
+
+            TypeAndSignIn("operator@example.com", "demo", false);
+            Until(() => SignedIn, "the sign-in");
+            AnswerWalletLater();
+            Crownwood.DotNetMagic.Controls.TreeControl tree = Get<Crownwood.DotNetMagic.Controls.TreeControl>("treeItems");
+            Until(() => tree.GetNodeFromKey("oWebsite_1") != null && tree.GetNodeFromKey("oWebsite_2") != null, "the company's websites in the tree");
         }
 
         [Fact]
