@@ -453,9 +453,9 @@ namespace SyraLin.Tests
             CS_ChatGreetings.LoadGreetingResponses(CS_ChatGreetings.Greetings.canned_responses);
             ArrayList saved = new ArrayList(CS_ChatGreetings._Responses);
             string greeting = Settings.strGreetingMessage;
-            bool greet = Settings.boolUseGreetingMessage;
+            bool greet = Settings.boolUseCannedMessages;
             Settings.strGreetingMessage = "Welcome! ";
-            Settings.boolUseGreetingMessage = true;
+            Settings.boolUseCannedMessages = true;
             try
             {
                 CS_ChatGreetings.WriteNewGreetings(new ArrayList { "Say \"hi\" & <wave>", "Thanks for\r\nwaiting" }, CS_ChatGreetings.Greetings.canned_responses);
@@ -476,7 +476,7 @@ namespace SyraLin.Tests
             {
                 CS_ChatGreetings.WriteNewGreetings(saved, CS_ChatGreetings.Greetings.canned_responses);
                 Settings.strGreetingMessage = greeting;
-                Settings.boolUseGreetingMessage = greet;
+                Settings.boolUseCannedMessages = greet;
             }
         }
 
@@ -486,26 +486,26 @@ namespace SyraLin.Tests
             CS_ChatGreetings.LoadGreetingResponses(CS_ChatGreetings.Greetings.canned_greetings);
             ArrayList saved = new ArrayList(CS_ChatGreetings._Greetings);
             string greeting = Settings.strGreetingMessage;
-            bool greet = Settings.boolUseGreetingMessage;
+            bool greet = Settings.boolUseCannedMessages;
             try
             {
                 CS_ChatGreetings.WriteNewGreetings(new ArrayList { "Hi there!", "Good day, how may I help?" }, CS_ChatGreetings.Greetings.canned_greetings);
                 Settings.strGreetingMessage = "Good day, how may I help?";
-                Settings.boolUseGreetingMessage = true;
+                Settings.boolUseCannedMessages = true;
                 CS_ChatGreetings.LoadGreetingResponses(CS_ChatGreetings.Greetings.canned_greetings);
                 Assert.Equal(new[] { "\r\nHi there!\r\n", "\r\nGood day, how may I help?\r\n" }, CS_ChatGreetings._Greetings.Cast<string>());
                 Assert.Equal(1, CS_ChatGreetings._greetings_selectionIndex);
 
                 oChatRequest request = new oChatRequest { Help_Session_ID = 11, Guest_User_ID = "v11", Guest_Username = "Kim", Guest_User_IP = "192.0.2.11" };
                 Assert.Equal("Good day, how may I help?", new ctrlWebChat(null, null, request, null, "", false).Controls.Find("txtOutgoing", true)[0].Text);
-                Settings.boolUseGreetingMessage = false;
+                Settings.boolUseCannedMessages = false;
                 Assert.Equal("", new ctrlWebChat(null, null, request, null, "", false).Controls.Find("txtOutgoing", true)[0].Text);
             }
             finally
             {
                 CS_ChatGreetings.WriteNewGreetings(saved, CS_ChatGreetings.Greetings.canned_greetings);
                 Settings.strGreetingMessage = greeting;
-                Settings.boolUseGreetingMessage = greet;
+                Settings.boolUseCannedMessages = greet;
             }
         }
 

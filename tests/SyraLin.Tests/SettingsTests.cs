@@ -7,6 +7,7 @@ using Microsoft.Win32;
 using CSAPIOBJRef.APIObjects;
 using SyraLin;
 using SyraLin.Objects.Sound_Schemes;
+using SyraLin.UserControls.Conversation_Controls;
 using SyraLin.UserControls.Setttings_Controls;
 using Xunit;
 
@@ -293,6 +294,40 @@ namespace SyraLin.Tests
             finally
             {
                 SignOutAndClose(main);
+                if (kept != null) File.WriteAllText(file, kept); else File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void GreetingTickedActiveInThePanel_StartsTheNextAcceptedWebChat_AfterARestartToo_UnlessCannedGreetingsAreOff()
+        {
+            string file = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_msgs_categories.xml";
+            string kept = File.Exists(file) ? File.ReadAllText(file) : null, active = null;
+            oChatRequest request = new oChatRequest { Help_Session_ID = 12, Guest_User_ID = "v12", Guest_Username = "Lee", Guest_User_IP = "192.0.2.12" };
+            try
+            {
+                foreach (bool enabled in new[] { true, false })
+                {
+                    using (frmSettingshWnd settings = Open(InitialSettingsForm.ManageCannedCategories))
+                    {
+                        Control panel = (Control)Get(settings, "_SettingsGreetings");
+                        DataGridView greetings = Find<DataGridView>(panel, "dgCannedGreetings");
+                        // A click on the second greeting's Active box; the Enable box as the operator leaves it.
+                        Call(greetings, "OnCellContentClick", new DataGridViewCellEventArgs(1, 1));
+                        active = (string)greetings.Rows[1].Cells["colGreetingMessage"].Value;
+                        Find<CheckBox>(panel, "chk_EnableCannedGreetings").Checked = enabled;
+                        settings.Close();
+                    }
+                    // A restart: Settings read back from what closing the window saved.
+                    Settings.strGreetingMessage = "";
+                    Settings.boolUseCannedMessages = !enabled;
+                    Settings.Load();
+                    Assert.Equal(active, Settings.strGreetingMessage);
+                    Assert.Equal(enabled ? active : "", new ctrlWebChat(null, null, request, null, "", false).Controls.Find("txtOutgoing", true)[0].Text);
+                }
+            }
+            finally
+            {
                 if (kept != null) File.WriteAllText(file, kept); else File.Delete(file);
             }
         }

@@ -59,7 +59,7 @@ namespace SyraLin.UserControls.Conversation_Controls
             _Visitor = _VisitorRef as oWebVisitor;
             _InitiatedByOperator = _OperatorStarted;
             // An explicit greeting (an invitation) wins; otherwise the configured one when enabled.
-            _Greeting = !string.IsNullOrEmpty(_GreetingText) ? _GreetingText : (Settings.boolUseGreetingMessage ? Settings.strGreetingMessage : "");
+            _Greeting = !string.IsNullOrEmpty(_GreetingText) ? _GreetingText : (Settings.boolUseCannedMessages ? Settings.strGreetingMessage : "");
             btnSalesforce.Visible = FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.SalesForceIntegration);
             if (_Client != null && _Client.Operators != null)
             {

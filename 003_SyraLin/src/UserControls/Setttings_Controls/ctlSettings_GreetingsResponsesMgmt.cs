@@ -738,6 +738,7 @@ namespace SyraLin.UserControls.Setttings_Controls
                                     }
                                 }
                                 dgCannedGreetings.Rows[e.RowIndex].Cells["colActiveGreeting"].Value = true;
+                                SyraLin.Settings.strGreetingMessage = dgCannedGreetings.Rows[e.RowIndex].Cells["colGreetingMessage"].Value.ToString();
                                 SaveMessageCategories();
                             }
                         break;
