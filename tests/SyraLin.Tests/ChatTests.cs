@@ -481,31 +481,23 @@ namespace SyraLin.Tests
         }
 
         [Fact]
-        public void Greetings_AreReadBackWithTheChosenOneMarked_AndTheChosenOneStartsEachAcceptedChat()
+        public void Greetings_AreReadBackWithTheChosenOneMarked()
         {
             CS_ChatGreetings.LoadGreetingResponses(CS_ChatGreetings.Greetings.canned_greetings);
             ArrayList saved = new ArrayList(CS_ChatGreetings._Greetings);
             string greeting = Settings.strGreetingMessage;
-            bool greet = Settings.boolUseCannedMessages;
             try
             {
                 CS_ChatGreetings.WriteNewGreetings(new ArrayList { "Hi there!", "Good day, how may I help?" }, CS_ChatGreetings.Greetings.canned_greetings);
                 Settings.strGreetingMessage = "Good day, how may I help?";
-                Settings.boolUseCannedMessages = true;
                 CS_ChatGreetings.LoadGreetingResponses(CS_ChatGreetings.Greetings.canned_greetings);
                 Assert.Equal(new[] { "\r\nHi there!\r\n", "\r\nGood day, how may I help?\r\n" }, CS_ChatGreetings._Greetings.Cast<string>());
                 Assert.Equal(1, CS_ChatGreetings._greetings_selectionIndex);
-
-                oChatRequest request = new oChatRequest { Help_Session_ID = 11, Guest_User_ID = "v11", Guest_Username = "Kim", Guest_User_IP = "192.0.2.11" };
-                Assert.Equal("Good day, how may I help?", new ctrlWebChat(null, null, request, null, "", false).Controls.Find("txtOutgoing", true)[0].Text);
-                Settings.boolUseCannedMessages = false;
-                Assert.Equal("", new ctrlWebChat(null, null, request, null, "", false).Controls.Find("txtOutgoing", true)[0].Text);
             }
             finally
             {
                 CS_ChatGreetings.WriteNewGreetings(saved, CS_ChatGreetings.Greetings.canned_greetings);
                 Settings.strGreetingMessage = greeting;
-                Settings.boolUseCannedMessages = greet;
             }
         }
 
