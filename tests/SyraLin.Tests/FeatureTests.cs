@@ -430,6 +430,28 @@ namespace SyraLin.Tests
             Assert.Contains(Application.OpenForms.OfType<frmExitPoll>(), f => f.Text == "Exit Poll: Alice");
         }
 
+        [Fact]
+        public void Paid_AWebsiteDeletedOnTheWebsitesPage_IsNotListedInAFeatureWindowOpenedLater()
+        {
+            Press(SignIn(), "Later");
+            _server.Command("paid 6 2", "feature 6");
+            Until(() => Sent(6) == "2" && FeatureManager.IsActiveFeature(6), "websites to be paid");
+            _main.CS_AGSXMPP_Client.WebsiteUpdate(new oWebsite { Domain = "news.example.com", UpdateType = CSAPIOBJRef.ObjectUpdateType.Add });
+            Until(() => _main.CS_AGSXMPP_Client.Websites.Cast<oWebsite>().Any(w => w.Domain == "news.example.com"), "the new site");
+
+            // Tasks > Features On Demand > Websites: the site's delete cell, confirmed twice; the page then sends one seat less.
+            frmFeatureContainer fod = OpenFromMenu("_FODSettings_Click");
+            ExplorerButton(fod, "btnWebsites").RaiseClick();
+            ctrlWebsiteManager sites = Assert.IsType<ctrlWebsiteManager>(Page(fod));
+            DataGridView grid = (DataGridView)Get(sites, "dgWebsites");
+            int row = grid.Rows.Cast<DataGridViewRow>().Single(r => "news.example.com".Equals(r.Cells[4].Value)).Index;
+            _yes.AddRange(new[] { "Are you sure you want to delete this website?", "Remember," });
+            Said(() => Call(sites, "dgWebsites_CellContentClick", grid, new DataGridViewCellEventArgs(2, row)));
+            Until(() => Sent(6) == "1", "the server's answer to the delete and the seat");
+            fod.Close();
+            Assert.DoesNotContain(OpenFromMenu("_FODSettings_Click")._WebsiteList, w => w.Domain == "news.example.com");
+        }
+
         private static ButtonItem ExplorerButton(frmFeatureContainer f, string name)
         {
             return ((ExplorerBarGroupItem)Get(f, "grpOperatorSeats")).SubItems.Cast<BaseItem>().OfType<ButtonItem>().FirstOrDefault(b => b.Name == name);

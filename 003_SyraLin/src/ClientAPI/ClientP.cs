@@ -590,9 +590,9 @@ namespace SyraLin.ClientAPI
                                 RemoveWebsite(_oWebsite);
                                 lock (_Websites = this._Websites)
                                 {
-                                    if (_Websites.Contains(_oWebsite))
+                                    for (int i = 0; (i <= (_Websites.Count - 1)); i++)
                                     {
-                                        _Websites.Remove(_oWebsite);
+                                        if (((oWebsite)_Websites[i]).ID == _oWebsite.ID) { _Websites.RemoveAt(i); break; }
                                     }
                                 }
                             }
