@@ -298,7 +298,12 @@ namespace SyraLinServer
                 c.Account = acc;
                 if (acc == null) return;
                 if (c.Role == "WV") foreach (oWebVisitor v in Items("oWebVisitor").Where(x => Company(((oWebVisitor)x).WebsiteID) == acc.Parent)) c.Send(Copy(v));
-                else foreach (oChatRequest r in Items("oChatRequest").Where(x => Company(((oChatRequest)x).WebsiteID) == acc.Parent)) c.Send(Copy(r));
+                else
+                {
+                    foreach (oChatRequest r in Items("oChatRequest").Where(x => Company(((oChatRequest)x).WebsiteID) == acc.Parent)) c.Send(Copy(r));
+                    // The callbacks too: the main window asks for them at Login_Complete, before this connection is open.
+                    c.Send(Callbacks(acc.Parent, false, 0));
+                }
                 return;
             }
             if (a.IsAccountCreation) return;

@@ -348,6 +348,16 @@ namespace SyraLin.Tests
         }
 
         [Fact]
+        public void ACallbackPlacedAsTheOperatorSignsIn_IsInTheCallCenterGrid_ThoughThePaneWasNeverShown()
+        {
+            // Placed before the chat connection is open, so only what the sign-in brings can show it.
+            string fay = Visitor("callback Fay 5550001111 Please call me back", "callback ").Split(' ')[1];
+            SignIn();
+            DataGridView grid = (DataGridView)Get(_main, "dgCallBack");
+            Until(() => grid.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells["colCallbackID"].Value) == fay), "the callback in the grid");
+        }
+
+        [Fact]
         public void Callbacks_PlacedByVisitors_AreTakenNotedRepliedGivenBackDeletedAndShownAmongTheDeleted()
         {
             oCallbackRequest[] agentSees = new oCallbackRequest[0];
