@@ -67,6 +67,7 @@ namespace SyraLinServer
         static readonly HashSet<string> SettingUpdates = new HashSet<string> {
             "QuantityUpdate", "UpdateFODValue", "UpdateStatus", "AutoChatStarterUpdate", "FODUPDATE_UPDATE", "AdmunUpdateOnFOD", "LiveLookPluginRequest", "Simple_Update" };
         static int NextId = 1000;
+        static int RoundRobinTurn; // the operator the last Round Robin request went to
         static string DataFile;
         static Timer ChatTimer;
 
@@ -582,6 +583,14 @@ namespace SyraLinServer
                         Guest_Email = mail ? w[2].Substring(6) : "", Inital_Help_Question = rest(mail ? 3 : 2), WebsiteID = guest.WebsiteID, DepartmentID = dept == null ? 0 : dept.GetTagInt("ID"),
                         Initator_ID = guest.Visitor_UniqueID, Mod_User_ID = "", Mod_Username = "", Session_StartDate = DateTime.Now, Guest_Last_Ping = DateTime.Now
                     };
+                    // On a Round Robin website the request is addressed to one signed-in, Available operator of the company, in turn.
+                    if (Items("oWebsite").Cast<oWebsite>().Any(x => x.ID == guest.WebsiteID && x.isRoundRobin == 1))
+                    {
+                        List<Account> ready = Conns.Where(x => x.Role == "A" && x.Account != null && x.Account.Parent == Company(guest.WebsiteID) && x.Account.Presence == UserPresence.Available)
+                            .Select(x => x.Account).Distinct().OrderBy(x => x.ID).ToList();
+                        Account turn = ready.FirstOrDefault(x => x.ID > RoundRobinTurn) ?? ready.FirstOrDefault();
+                        if (turn != null) r.Mod_ID = RoundRobinTurn = turn.ID;
+                    }
                     Items("oChatRequest").Add(r);
                     PushChat(r);
                     Print("chat " + r.Help_Session_ID + " requested by " + guest.Visitor_UniqueID);

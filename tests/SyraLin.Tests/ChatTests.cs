@@ -290,6 +290,65 @@ namespace SyraLin.Tests
         }
 
         [Fact]
+        public void RoundRobinWebsite_GivesEachRequestToOneAvailableOperatorInTurn_WhereItWaitsForHimAndIsAccepted()
+        {
+            // The operator and the agent of the same company, each signed in in his own main window.
+            SignIn(VIEW_MODE.SYRALIN_LEGACY_VIEW);
+            Settings.strSyraLinUsername = "agent@example.com";
+            Settings.strSyraLinPassword = "agent";
+            frmMainhWnd agent = new frmMainhWnd();
+            frmMainhWnd[] screens = { _main, agent };
+            Func<frmMainhWnd, string, SyraLin.UserControls.ctlChatRequestBox> box = (w, id) => ((Panel)Get(w, "panelChatRequestContainer")).Controls
+                .OfType<SyraLin.UserControls.ctlChatRequestBox>().FirstOrDefault(b => b.ChattingUserRequest.Help_Session_ID.ToString() == id);
+            // Round Robin for www.example.com, saved in the operator's settings; both consoles hear the server's answer.
+            Action<int> roundRobin = on =>
+            {
+                using (frmSettingshWnd settings = new frmSettingshWnd(_main, SyraLin.UserControls.Setttings_Controls.InitialSettingsForm.AlertsNotices))
+                {
+                    settings.Show();
+                    Control panel = (Control)Get(settings, "_SettingsAlertsNotices");
+                    ((CheckBox)panel.Controls.Find("chkEnableRoundRobin", true)[0]).Checked = on == 1;
+                    ((Button)panel.Controls.Find("btnRoundRobinSave", true)[0]).PerformClick();
+                }
+                TestHelpers.Until(() => screens.All(w => w.CS_AGSXMPP_Client.Websites.Cast<oWebsite>().Single(s => s.ID == 1).isRoundRobin == on), "Round Robin " + on + " at both operators");
+            };
+            bool agentAvailable = false;
+            _main.CS_AGSXMPP_Client.OperatorPresenceChange += p => agentAvailable |= p.ID == 2 && p.Presence == UserPresence.Available;
+            agent.Show();
+            Call(agent, "mnuSyraLinConnect_Click", null, EventArgs.Empty);
+            try
+            {
+                // The agent's sign-in leaves him Not Available (his company has no wallet) until he sets himself Available.
+                TestHelpers.Until(() => agent.MyAuthItem != null && (UserPresence)Get(agent, "_MyStatus") == UserPresence.NotAvailable, "the agent's sign-in");
+                Call(agent, "mnuSyraLinAvailable_Click", null, EventArgs.Empty);
+                TestHelpers.Until(() => agentAvailable, "the agent available at the operator's");
+                string[] visitors = { Visitor("visitor Ann 1", "visitor v").Split(' ')[1], Visitor("visitor Bob 1", "visitor v").Split(' ')[1] };
+                // Round Robin off: a request waits at both operators, as before.
+                string anyone = Visitor("chat " + visitors[0] + " Anyone there?", "chat ").Split(' ')[1];
+                TestHelpers.Until(() => screens.All(w => box(w, anyone) != null), "the request at both operators");
+
+                // Round Robin on: the two requests go one to each operator, shown waiting for him there only, and he accepts it.
+                roundRobin(1);
+                string[] asked = visitors.Select(v => Visitor("chat " + v + " Is this in stock?", "chat ").Split(' ')[1]).ToArray();
+                TestHelpers.Until(() => asked.All(id => screens.Any(w => box(w, id) != null)), "each request at an operator");
+                frmMainhWnd[] at = asked.Select(id => screens.Single(w => box(w, id) != null)).ToArray();
+                Assert.NotSame(at[0], at[1]);
+                for (int i = 0; i < 2; i++)
+                {
+                    Assert.Equal("Waiting for You", box(at[i], asked[i]).Controls["lblWaiting"].Text);
+                    ((Button)box(at[i], asked[i]).Controls["btnAccept"]).PerformClick();
+                    Visitor(null, "chat " + asked[i] + " accepted by " + at[i].MyAuthItem.Email);
+                    TestHelpers.Until(() => ((FormCollections)Get(at[i], "_frmCollection")).FormExists("frmChatContainer_" + visitors[i]), "the chat window at the operator");
+                }
+            }
+            finally
+            {
+                roundRobin(0);
+                Call(agent, "mnuSyraLinDisconnect_Click", null, EventArgs.Empty);
+            }
+        }
+
+        [Fact]
         public void ChatRequest_BeforeThePaneWasEverOpened_OpensItWithItsBox_AndItsBalloonRisesIntoViewAndAccepts()
         {
             SignIn(VIEW_MODE.SYRALIN_LEGACY_VIEW);
