@@ -304,6 +304,7 @@ namespace SyraLin.Tests
             string file = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_msgs_categories.xml";
             string kept = File.Exists(file) ? File.ReadAllText(file) : null, active = null;
             oChatRequest request = new oChatRequest { Help_Session_ID = 12, Guest_User_ID = "v12", Guest_Username = "Lee", Guest_User_IP = "192.0.2.12" };
+            Func<string> box = () => new ctrlWebChat(null, null, request, null, "", false).Controls.Find("txtOutgoing", true)[0].Text;
             try
             {
                 foreach (bool enabled in new[] { true, false })
@@ -314,8 +315,11 @@ namespace SyraLin.Tests
                         DataGridView greetings = Find<DataGridView>(panel, "dgCannedGreetings");
                         // A click on the second greeting's Active box; the Enable box as the operator leaves it.
                         Call(greetings, "OnCellContentClick", new DataGridViewCellEventArgs(1, 1));
-                        active = (string)greetings.Rows[1].Cells["colGreetingMessage"].Value;
+                        // Then its text edited and Save All pressed.
+                        greetings.Rows[1].Cells["colGreetingMessage"].Value = active = "Hi, welcome to the shoe shop!";
+                        Find<Button>(panel, "btnSaveAll").PerformClick();
                         Find<CheckBox>(panel, "chk_EnableCannedGreetings").Checked = enabled;
+                        Assert.Equal(enabled ? active : "", box());
                         settings.Close();
                     }
                     // A restart: Settings read back from what closing the window saved.
@@ -323,7 +327,7 @@ namespace SyraLin.Tests
                     Settings.boolUseCannedMessages = !enabled;
                     Settings.Load();
                     Assert.Equal(active, Settings.strGreetingMessage);
-                    Assert.Equal(enabled ? active : "", new ctrlWebChat(null, null, request, null, "", false).Controls.Find("txtOutgoing", true)[0].Text);
+                    Assert.Equal(enabled ? active : "", box());
                 }
             }
             finally

@@ -439,6 +439,7 @@ namespace SyraLin.UserControls.Setttings_Controls
                     drows = dsetSource.Tables[tblMessages].Select("strCategoryName='" + EscapeFilterValue(CannedGreetingMessage) + "'");
                     foreach (DataRow dr in drows)
                         dsetSource.Tables[tblMessages].Rows.Remove(dr);
+                    SyraLin.Settings.strGreetingMessage = "";
                     foreach (DataGridViewRow greetingRow in dgCannedGreetings.Rows)
                     {
                         if (greetingRow != null)
@@ -452,6 +453,7 @@ namespace SyraLin.UserControls.Setttings_Controls
                                 // it, so both forms parse.
                                 drow[isChecked] = (greetingRow.Cells["colActiveGreeting"].Value == null ? "false" : greetingRow.Cells["colActiveGreeting"].Value.ToString());
                                 drow[message] = greetingRow.Cells["colGreetingMessage"].Value;
+                                if (drow[isChecked].ToString().ToLower() == "true") SyraLin.Settings.strGreetingMessage = drow[message].ToString();
 
                                 dsetSource.Tables[tblMessages].Rows.Add(drow);
                             }
@@ -738,7 +740,6 @@ namespace SyraLin.UserControls.Setttings_Controls
                                     }
                                 }
                                 dgCannedGreetings.Rows[e.RowIndex].Cells["colActiveGreeting"].Value = true;
-                                SyraLin.Settings.strGreetingMessage = dgCannedGreetings.Rows[e.RowIndex].Cells["colGreetingMessage"].Value.ToString();
                                 SaveMessageCategories();
                             }
                         break;
