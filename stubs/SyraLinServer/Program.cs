@@ -533,6 +533,18 @@ namespace SyraLinServer
 
         static oChatRequest ChatById(int id) { return Items("oChatRequest").Cast<oChatRequest>().FirstOrDefault(x => x.Help_Session_ID == id); }
 
+        /// <summary>On a Round Robin website a request nobody has taken, addressed to nobody or to an operator no longer signed in,
+        /// goes to the next signed-in, Available operator of the company, in turn: as it arrives and at each resend.</summary>
+        static void RoundRobin(oChatRequest r)
+        {
+            List<Account> online = Conns.Where(x => x.Role == "A" && x.Account != null && x.Account.Parent == Company(r.WebsiteID))
+                .Select(x => x.Account).Distinct().OrderBy(x => x.ID).ToList();
+            if (r.OperatorEngaged == 1 || online.Any(x => x.ID == r.Mod_ID) || !Items("oWebsite").Cast<oWebsite>().Any(x => x.ID == r.WebsiteID && x.isRoundRobin == 1)) return;
+            List<Account> ready = online.Where(x => x.Presence == UserPresence.Available).ToList();
+            Account turn = ready.FirstOrDefault(x => x.ID > RoundRobinTurn) ?? ready.FirstOrDefault();
+            if (turn != null) r.Mod_ID = RoundRobinTurn = turn.ID;
+        }
+
         static void PushChat(oChatRequest chat) { Broadcast(Company(chat.WebsiteID), "WC", Copy(chat)); }
 
         /// <summary>The visitor side: a line typed on the console or sent to the control port (billing: the control port only).</summary>
@@ -552,7 +564,7 @@ namespace SyraLinServer
             switch (w[0].ToLower())
             {
                 case "resend":
-                    foreach (oChatRequest open in Items("oChatRequest")) PushChat(open);
+                    foreach (oChatRequest open in Items("oChatRequest")) { RoundRobin(open); PushChat(open); }
                     return;
                 case "visitor":
                     if (w.Length < 2) break;
@@ -588,14 +600,7 @@ namespace SyraLinServer
                         Guest_Email = mail ? w[2].Substring(6) : "", Inital_Help_Question = rest(mail ? 3 : 2), WebsiteID = guest.WebsiteID, DepartmentID = dept == null ? 0 : dept.GetTagInt("ID"),
                         Initator_ID = guest.Visitor_UniqueID, Mod_User_ID = "", Mod_Username = "", Session_StartDate = DateTime.Now, Guest_Last_Ping = DateTime.Now
                     };
-                    // On a Round Robin website the request is addressed to one signed-in, Available operator of the company, in turn.
-                    if (Items("oWebsite").Cast<oWebsite>().Any(x => x.ID == guest.WebsiteID && x.isRoundRobin == 1))
-                    {
-                        List<Account> ready = Conns.Where(x => x.Role == "A" && x.Account != null && x.Account.Parent == Company(guest.WebsiteID) && x.Account.Presence == UserPresence.Available)
-                            .Select(x => x.Account).Distinct().OrderBy(x => x.ID).ToList();
-                        Account turn = ready.FirstOrDefault(x => x.ID > RoundRobinTurn) ?? ready.FirstOrDefault();
-                        if (turn != null) r.Mod_ID = RoundRobinTurn = turn.ID;
-                    }
+                    RoundRobin(r);
                     Items("oChatRequest").Add(r);
                     PushChat(r);
                     Print("chat " + r.Help_Session_ID + " requested by " + guest.Visitor_UniqueID);
