@@ -452,6 +452,28 @@ namespace SyraLin.Tests
             Assert.DoesNotContain(OpenFromMenu("_FODSettings_Click")._WebsiteList, w => w.Domain == "news.example.com");
         }
 
+        [Fact]
+        public void Paid_AWebsiteAddedInAFeatureWindowOpenedAgain_IsListedThereAndInTheNextWindow()
+        {
+            Press(SignIn(), "Later");
+            _server.Command("paid 6", "feature 6");
+            Until(() => _values.ContainsKey(6) && FeatureManager.IsActiveFeature(6), "websites to be paid");
+            // The Websites page shown and its window closed; the window opened again adds a site on its Websites page.
+            frmFeatureContainer fod = OpenFromMenu("_FODSettings_Click");
+            ExplorerButton(fod, "btnWebsites").RaiseClick();
+            fod.Close();
+            fod = OpenFromMenu("_FODSettings_Click");
+            ExplorerButton(fod, "btnWebsites").RaiseClick();
+            ctrlWebsiteManager sites = Assert.IsType<ctrlWebsiteManager>(Page(fod));
+            string count = "Websites (" + (fod._WebsiteList.Count + 1) + ")";
+            On<frmAddWebsite>(f => { ((TextBox)Get(f, "txtDomain")).Text = "wiki.example.net"; Press(f, "Add Website"); return true; });
+            Assert.Equal("", Said(() => sites.newWebsiteToolStripMenuItem_Click(null, EventArgs.Empty)));
+            DataGridView grid = (DataGridView)Get(sites, "dgWebsites");
+            Until(() => grid.Rows.Cast<DataGridViewRow>().Any(r => "wiki.example.net".Equals(r.Cells[4].Value)) && ExplorerButton(fod, "btnWebsites").Text == count, "the new site in the grid and the count");
+            fod.Close();
+            Assert.Contains(OpenFromMenu("_FODSettings_Click")._WebsiteList, w => w.Domain == "wiki.example.net");
+        }
+
         private static ButtonItem ExplorerButton(frmFeatureContainer f, string name)
         {
             return ((ExplorerBarGroupItem)Get(f, "grpOperatorSeats")).SubItems.Cast<BaseItem>().OfType<ButtonItem>().FirstOrDefault(b => b.Name == name);

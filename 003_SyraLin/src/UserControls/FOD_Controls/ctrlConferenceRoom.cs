@@ -33,6 +33,8 @@ namespace SyraLin.UserControls.FOD_Controls
             // GetConferenceRooms and CreateConferenceRoom do not return their results directly.
             _frmParent.MainForm.CS_AGSXMPP_Client.AddConferenceRoom += new SyraLin.ClientAPI.ClientP.dgAddConferenceRoom(CS_AGSXMPP_Client_AddConferenceRoom);
             _frmParent.MainForm.CS_AGSXMPP_Client.ConferenceRoomList += new SyraLin.ClientAPI.ClientP.dgConferenceRoomList(CS_AGSXMPP_Client_ConferenceRoomList);
+            SyraLin.ClientAPI.ClientP client = _frmParent.MainForm.CS_AGSXMPP_Client;
+            Disposed += delegate { client.AddConferenceRoom -= CS_AGSXMPP_Client_AddConferenceRoom; client.ConferenceRoomList -= CS_AGSXMPP_Client_ConferenceRoomList; };
         }
 
         private void ctrlConferenceRoom_Load(object sender, EventArgs e)

@@ -53,6 +53,8 @@ namespace SyraLin.UserControls.FOD_Controls
             _frmParent.MainForm.CS_AGSXMPP_Client.AddDepartment += new ClientAPI.ClientP.dgAddDepartment(CS_AGSXMPP_Client_AddDepartment);
             _frmParent.MainForm.CS_AGSXMPP_Client.RemoveDepartment += new ClientAPI.ClientP.dgRemoveDepartment(CS_AGSXMPP_Client_RemoveDepartment);
             _frmParent.MainForm.CS_AGSXMPP_Client.UpdateDepartment += new ClientAPI.ClientP.dgUpdateDepartment(CS_AGSXMPP_Client_UpdateDepartment);
+            ClientAPI.ClientP client = _frmParent.MainForm.CS_AGSXMPP_Client;
+            Disposed += delegate { client.AddDepartment -= CS_AGSXMPP_Client_AddDepartment; client.RemoveDepartment -= CS_AGSXMPP_Client_RemoveDepartment; client.UpdateDepartment -= CS_AGSXMPP_Client_UpdateDepartment; };
 
             ///// load websites                      
             foreach (oWebsite website in _frmParent._WebsiteList)

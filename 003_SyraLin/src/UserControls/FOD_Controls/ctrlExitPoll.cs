@@ -23,6 +23,8 @@ namespace SyraLin.UserControls.FOD_Controls
             HandlePrivateLabeling();
             LoadWebsites();
             _ParentForm.MainForm.CS_AGSXMPP_Client.ExitPollDetails += new ClientAPI.ClientP.dgExitPoll(CS_AGSXMPP_Client_ExitPoll);
+            ClientAPI.ClientP client = _ParentForm.MainForm.CS_AGSXMPP_Client;
+            Disposed += delegate { client.ExitPollDetails -= CS_AGSXMPP_Client_ExitPoll; };
 
         }
         private void LoadWebsites()

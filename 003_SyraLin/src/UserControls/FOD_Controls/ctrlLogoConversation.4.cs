@@ -41,6 +41,8 @@ namespace SyraLin.UserControls.FOD_Controls
                 += new ClientAPI.ClientP.dgAddConversationWindowTemplate(CS_AGSXMPP_Client_AddConversationWindowTemplate);
             _ParentForm.MainForm.CS_AGSXMPP_Client.UpdateConversationWindowTemplate
                 += new ClientAPI.ClientP.dgUpdateConversationWindowTemplate(CS_AGSXMPP_Client_UpdateConversationWindowTemplate);
+            ClientAPI.ClientP client = _ParentForm.MainForm.CS_AGSXMPP_Client;
+            Disposed += delegate { client.AddConversationWindowTemplate -= CS_AGSXMPP_Client_AddConversationWindowTemplate; client.UpdateConversationWindowTemplate -= CS_AGSXMPP_Client_UpdateConversationWindowTemplate; };
         }
                 
         #endregion

@@ -48,6 +48,8 @@ namespace SyraLin.UserControls.FOD_Controls
             _frmParent.MainForm.CS_AGSXMPP_Client.EditingOperatorStatus += new ClientAPI.ClientP.dgEditingOperatorStatus(CS_AGSXMPP_Client_EditingOperatorStatus);
             _frmParent.MainForm.CS_AGSXMPP_Client.GetWebsitesForEditors += new ClientAPI.ClientP.dgGetWebsitesForEditors(CS_AGSXMPP_Client_GetWebsitesForEditors);
             _frmParent.MainForm.CS_AGSXMPP_Client.GetDepartmentsForEditors += new ClientAPI.ClientP.dgGetDepartmentsForEditors(CS_AGSXMPP_Client_GetDepartmentsForEditors);
+            ClientAPI.ClientP client = _frmParent.MainForm.CS_AGSXMPP_Client;
+            Disposed += delegate { client.AddOperator -= CS_AGSXMPP_Client_AddOperator; client.RemoveOperator -= CS_AGSXMPP_Client_RemoveOperator; client.EditingOperatorStatus -= CS_AGSXMPP_Client_EditingOperatorStatus; client.GetWebsitesForEditors -= CS_AGSXMPP_Client_GetWebsitesForEditors; client.GetDepartmentsForEditors -= CS_AGSXMPP_Client_GetDepartmentsForEditors; };
             _AccountServices = new SyraLin.syralin.accountservices.Index();
             _AccountServices.SendEmailCompleted += new SyraLin.syralin.accountservices.SendEmailCompletedEventHandler(_AccountServices_SendEmailCompleted);
             InitializeComponent();

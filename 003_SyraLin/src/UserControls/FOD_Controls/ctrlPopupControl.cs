@@ -147,6 +147,8 @@ namespace SyraLin.UserControls.FOD_Controls
             HandlePrivateLabeling();
             _ParentForm.MainForm.CS_AGSXMPP_Client.UpdatedPopupTemplateItem += new SyraLin.ClientAPI.ClientP.dgUpdatedPopupTemplateItem(CS_AGSXMPP_Client_UpdatedPopupTemplateItem);
             _ParentForm.MainForm.CS_AGSXMPP_Client.AddPopupTemplateItem += new SyraLin.ClientAPI.ClientP.dgAddPopupTemplateItem(CS_AGSXMPP_Client_AddPopupTemplateItem);
+            SyraLin.ClientAPI.ClientP client = _ParentForm.MainForm.CS_AGSXMPP_Client;
+            Disposed += delegate { client.UpdatedPopupTemplateItem -= CS_AGSXMPP_Client_UpdatedPopupTemplateItem; client.AddPopupTemplateItem -= CS_AGSXMPP_Client_AddPopupTemplateItem; };
             
         }
 

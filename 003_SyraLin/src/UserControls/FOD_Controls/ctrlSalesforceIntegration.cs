@@ -29,6 +29,8 @@ namespace SyraLin.UserControls.FOD_Controls
             panelSalesForceAgents.BringToFront();
 			lblTotalAgents.Text = "Total Sales Agents (" + _FOD.FODValue + ").";
 			_ParentForm.MainForm.CS_AGSXMPP_Client.OperatorSalesForceAgentUpdate += new SyraLin.ClientAPI.ClientP.dgOperatorSalesForceAgentUpdate(CS_AGSXMPP_Client_OperatorSalesForceAgentUpdate);
+			SyraLin.ClientAPI.ClientP client = _ParentForm.MainForm.CS_AGSXMPP_Client;
+			Disposed += delegate { client.OperatorSalesForceAgentUpdate -= CS_AGSXMPP_Client_OperatorSalesForceAgentUpdate; };
 		}
 
 		private void ctrlSalesforceIntegration_Load(object sender, EventArgs e)

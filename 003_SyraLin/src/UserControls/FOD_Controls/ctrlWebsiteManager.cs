@@ -35,6 +35,8 @@ namespace SyraLin.UserControls.FOD_Controls
             this._frmParent.MainForm.CS_AGSXMPP_Client.UpdateWebsite += new SyraLin.ClientAPI.ClientP.dgUpdateWebsite(this.CS_AGSXMPP_Client_UpdateWebsite);
             this._frmParent.MainForm.CS_AGSXMPP_Client.AddWebsite += new SyraLin.ClientAPI.ClientP.dgAddWebsite(this.CS_AGSXMPP_Client_AddWebsite);
             this._frmParent.MainForm.CS_AGSXMPP_Client.RemoveWebsite += new SyraLin.ClientAPI.ClientP.dgRemoveWebsite(this.CS_AGSXMPP_Client_RemoveWebsite);
+            SyraLin.ClientAPI.ClientP client = this._frmParent.MainForm.CS_AGSXMPP_Client;
+            Disposed += delegate { client.UpdateWebsite -= CS_AGSXMPP_Client_UpdateWebsite; client.AddWebsite -= CS_AGSXMPP_Client_AddWebsite; client.RemoveWebsite -= CS_AGSXMPP_Client_RemoveWebsite; };
         }
 
         private void ctrlWebsiteManager_Load(object sender, EventArgs e)
