@@ -304,8 +304,7 @@ namespace SyraLin.Tests
             Until(() => _values.ContainsKey(6) && FeatureManager.IsActiveFeature(6) && ExplorerButton(fod, "btnWebsites") != null, "the Websites button");
             ExplorerButton(fod, "btnWebsites").RaiseClick();
             ctrlWebsiteManager sitePage = Assert.IsType<ctrlWebsiteManager>(Page(fod));
-            On<frmAddWebsite>(f => { ((TextBox)Get(f, "txtDomain")).Text = "blog.example.com"; Press(f, "Add Website"); return true; });
-            Assert.Equal("", Said(() => sitePage.newWebsiteToolStripMenuItem_Click(null, EventArgs.Empty)));
+            AddWebsite(sitePage, "blog.example.com");
             Until(() => fod._WebsiteList.Any(w => w.Domain == "blog.example.com") && Sent(6) == "2", "the new site and its seat");
 
             // Operators, paid: the wizard adds an operator, whom the server then lists; the page counts three seats.
@@ -466,12 +465,18 @@ namespace SyraLin.Tests
             ExplorerButton(fod, "btnWebsites").RaiseClick();
             ctrlWebsiteManager sites = Assert.IsType<ctrlWebsiteManager>(Page(fod));
             string count = "Websites (" + (fod._WebsiteList.Count + 1) + ")";
-            On<frmAddWebsite>(f => { ((TextBox)Get(f, "txtDomain")).Text = "wiki.example.net"; Press(f, "Add Website"); return true; });
-            Assert.Equal("", Said(() => sites.newWebsiteToolStripMenuItem_Click(null, EventArgs.Empty)));
+            AddWebsite(sites, "wiki.example.net");
             DataGridView grid = (DataGridView)Get(sites, "dgWebsites");
             Until(() => grid.Rows.Cast<DataGridViewRow>().Any(r => "wiki.example.net".Equals(r.Cells[4].Value)) && ExplorerButton(fod, "btnWebsites").Text == count, "the new site in the grid and the count");
             fod.Close();
             Assert.Contains(OpenFromMenu("_FODSettings_Click")._WebsiteList, w => w.Domain == "wiki.example.net");
+        }
+
+        /// <summary>The Websites page's New Website item: the dialog takes the domain and adds it, with nothing said.</summary>
+        private void AddWebsite(ctrlWebsiteManager page, string domain)
+        {
+            On<frmAddWebsite>(f => { ((TextBox)Get(f, "txtDomain")).Text = domain; Press(f, "Add Website"); return true; });
+            Assert.Equal("", Said(() => page.newWebsiteToolStripMenuItem_Click(null, EventArgs.Empty)));
         }
 
         private static ButtonItem ExplorerButton(frmFeatureContainer f, string name)
