@@ -1042,6 +1042,7 @@ namespace SyraLin
                 panelLogin.BringToFront();
                 btnQuickTasks.Enabled = false;
                 ClearSyraLinTreeItems();
+                ClearTreeOnDisconnect();
             }
             HandleLoginPanel();
         }
@@ -1070,6 +1071,11 @@ namespace SyraLin
             //Clear the user controls
             if (_listChatRequestUserControls != null)
             {
+                foreach (UserControls.ctlChatRequestBox box in _listChatRequestUserControls.Values)
+                {
+                    box.StopNotifyTimer();
+                    panelChatRequestContainer.Controls.Remove(box);
+                }
                 _listChatRequestUserControls.Clear();
             }
             _listChatRequestUserControls = null;

@@ -371,6 +371,20 @@ namespace SyraLin.Tests
         }
 
         [Fact]
+        public void ChatRequestBox_OfARequestStillOpenAfterSignOutAndSignIn_IsShownOnce()
+        {
+            SignIn(VIEW_MODE.SYRALIN_LEGACY_VIEW);
+            Panel requests = (Panel)Get(_main, "panelChatRequestContainer");
+            string gus = Visitor("visitor Gus 1", "visitor v").Split(' ')[1], asked = Visitor("chat " + gus + " Do you ship abroad?", "chat ").Split(' ')[1];
+            TestHelpers.Until(() => requests.Controls.OfType<SyraLin.UserControls.ctlChatRequestBox>().Any(), "the request box");
+
+            ((DevComponents.DotNetBar.ButtonItem)Get(_main, "btnLogout")).RaiseClick();
+            Call(_main, "mnuSyraLinConnect_Click", null, EventArgs.Empty);
+            TestHelpers.Until(() => Get(_main, "_listChatRequestUserControls") is SortedList boxes && boxes.ContainsKey(Convert.ToInt32(asked)), "the request sent again");
+            Assert.Single(requests.Controls.OfType<SyraLin.UserControls.ctlChatRequestBox>(), b => b.ChattingUserRequest.Help_Session_ID.ToString() == asked);
+        }
+
+        [Fact]
         public void MainWindow_DoubleClickOnItsOwnSurface_OpensTheVisitorGrid_AndAgainTheTree()
         {
             SignIn(VIEW_MODE.SYRALIN_LEGACY_VIEW);

@@ -2916,6 +2916,8 @@ namespace SyraLin.ClientAPI
             // shutdown.
             bolUserDisconnect = true;
             StopAccountServerPing();
+            StopChatServerPing();
+            StopVisitorServerPing();
             if (objXMPPAccountConnection != null)
             {
                 try //Disconnect seems to throw an error if the connection is already closed elsewhere.
