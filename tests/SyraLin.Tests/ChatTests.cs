@@ -126,6 +126,12 @@ namespace SyraLin.Tests
             foreach (frmWalletCreation w in Application.OpenForms.OfType<frmWalletCreation>().ToList()) w.Close();
         }
 
+        /// <summary>The boxes in a main window's Chat Requests panel for the request with this id.</summary>
+        private static IEnumerable<SyraLin.UserControls.ctlChatRequestBox> Boxes(frmMainhWnd w, string id)
+        {
+            return ((Panel)Get(w, "panelChatRequestContainer")).Controls.OfType<SyraLin.UserControls.ctlChatRequestBox>().Where(b => b.ChattingUserRequest.Help_Session_ID.ToString() == id);
+        }
+
         private DataGridView Grid { get { return (DataGridView)Get(_main, "dgSiteActivity"); } }
         private DataGridViewRow Row(string visitor) { return Grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["colRowID"].Value) == visitor); }
         #endregion
@@ -210,9 +216,8 @@ namespace SyraLin.Tests
 
             // S7 in the grid: an accepted request's chat window is given the asking visitor, not the grid's first row.
             string asker = Row(ann).Index == 0 ? ben : ann, asked = Visitor("chat " + asker + " Any discounts?", "chat ").Split(' ')[1];
-            Panel requests = (Panel)Get(_main, "panelChatRequestContainer");
             SyraLin.UserControls.ctlChatRequestBox request = null;
-            TestHelpers.Until(() => (request = requests.Controls.OfType<SyraLin.UserControls.ctlChatRequestBox>().FirstOrDefault(b => b.ChattingUserRequest.Help_Session_ID.ToString() == asked)) != null, "the request box");
+            TestHelpers.Until(() => (request = Boxes(_main, asked).FirstOrDefault()) != null, "the request box");
             ((DevComponents.DotNetBar.ButtonItem)Get(_main, "btnChatRequestPanel")).RaiseClick();
             ((Button)request.Controls["btnAccept"]).PerformClick();
             frmChatContainer window = null;
@@ -238,8 +243,7 @@ namespace SyraLin.Tests
             _client.Login("agent@example.com", "agent", "5.0", UserPresence.Online);
             Assert.True(_loginCompleted.Wait(15000));
             SignIn(VIEW_MODE.SYRALIN_LEGACY_VIEW);
-            Panel requests = (Panel)Get(_main, "panelChatRequestContainer");
-            Func<string, SyraLin.UserControls.ctlChatRequestBox> box = id => requests.Controls.OfType<SyraLin.UserControls.ctlChatRequestBox>().FirstOrDefault(b => b.ChattingUserRequest.Help_Session_ID.ToString() == id);
+            Func<string, SyraLin.UserControls.ctlChatRequestBox> box = id => Boxes(_main, id).FirstOrDefault();
             string dan = Visitor("visitor Dan 1", "visitor v").Split(' ')[1];
 
             // Deny takes the box away; the request is nobody's yet, so the server is not told.
@@ -298,8 +302,7 @@ namespace SyraLin.Tests
             Settings.strSyraLinPassword = "agent";
             frmMainhWnd agent = new frmMainhWnd();
             frmMainhWnd[] screens = { _main, agent };
-            Func<frmMainhWnd, string, SyraLin.UserControls.ctlChatRequestBox> box = (w, id) => ((Panel)Get(w, "panelChatRequestContainer")).Controls
-                .OfType<SyraLin.UserControls.ctlChatRequestBox>().FirstOrDefault(b => b.ChattingUserRequest.Help_Session_ID.ToString() == id);
+            Func<frmMainhWnd, string, SyraLin.UserControls.ctlChatRequestBox> box = (w, id) => Boxes(w, id).FirstOrDefault();
             // Round Robin for www.example.com, saved in the operator's settings; both consoles hear the server's answer.
             Action<int> roundRobin = on =>
             {
@@ -354,13 +357,12 @@ namespace SyraLin.Tests
             SignIn(VIEW_MODE.SYRALIN_LEGACY_VIEW);
             Settings.disableNotification = false;
             Settings.boolChatNotifications = true;
-            Panel requests = (Panel)Get(_main, "panelChatRequestContainer");
             string fay = Visitor("visitor Fay 1", "visitor v").Split(' ')[1], asked = Visitor("chat " + fay + " Can I pay later?", "chat ").Split(' ')[1];
             BalloonNotifyEX balloon = null;
             TestHelpers.Until(() => (balloon = Application.OpenForms.OfType<BalloonNotifyEX>().FirstOrDefault(b => Get(b, "ObjItem") is oChatRequest r && r.Help_Session_ID.ToString() == asked)) != null
                 && balloon.Bottom <= Screen.PrimaryScreen.WorkingArea.Height, "the balloon to rise into view");
             Assert.True(((DevComponents.DotNetBar.ButtonItem)Get(_main, "btnChatRequestPanel")).Checked);
-            Assert.Contains(requests.Controls.OfType<SyraLin.UserControls.ctlChatRequestBox>(), b => b.ChattingUserRequest.Help_Session_ID.ToString() == asked);
+            Assert.NotEmpty(Boxes(_main, asked));
 
             ((Button)balloon.Controls["btnAccept"]).PerformClick();
             Assert.Equal("chat " + asked + " accepted by operator@example.com", Visitor(null, "chat " + asked + " accepted"));
@@ -374,14 +376,13 @@ namespace SyraLin.Tests
         public void ChatRequestBox_OfARequestStillOpenAfterSignOutAndSignIn_IsShownOnce()
         {
             SignIn(VIEW_MODE.SYRALIN_LEGACY_VIEW);
-            Panel requests = (Panel)Get(_main, "panelChatRequestContainer");
             string gus = Visitor("visitor Gus 1", "visitor v").Split(' ')[1], asked = Visitor("chat " + gus + " Do you ship abroad?", "chat ").Split(' ')[1];
-            TestHelpers.Until(() => requests.Controls.OfType<SyraLin.UserControls.ctlChatRequestBox>().Any(), "the request box");
+            TestHelpers.Until(() => Boxes(_main, asked).Any(), "the request box");
 
             ((DevComponents.DotNetBar.ButtonItem)Get(_main, "btnLogout")).RaiseClick();
             Call(_main, "mnuSyraLinConnect_Click", null, EventArgs.Empty);
             TestHelpers.Until(() => Get(_main, "_listChatRequestUserControls") is SortedList boxes && boxes.ContainsKey(Convert.ToInt32(asked)), "the request sent again");
-            Assert.Single(requests.Controls.OfType<SyraLin.UserControls.ctlChatRequestBox>(), b => b.ChattingUserRequest.Help_Session_ID.ToString() == asked);
+            Assert.Single(Boxes(_main, asked));
         }
 
         [Fact]
