@@ -21,8 +21,8 @@ namespace SyraLin.UserControls.FOD_Controls
             // Controls must exist before HandlePrivateLabeling and LoadWebsites fill them.
             InitializeComponent();
             HandlePrivateLabeling();
-            LoadWebsites();
             _ParentForm.MainForm.CS_AGSXMPP_Client.ExitPollDetails += new ClientAPI.ClientP.dgExitPoll(CS_AGSXMPP_Client_ExitPoll);
+            LoadWebsites();
             ClientAPI.ClientP client = _ParentForm.MainForm.CS_AGSXMPP_Client;
             Disposed += delegate { client.ExitPollDetails -= CS_AGSXMPP_Client_ExitPoll; };
 
