@@ -79,6 +79,7 @@ namespace SyraLin.Tests
         public void Dispose()
         {
             _server.Kill();
+            _server.WaitForExit();
             File.Delete(_data);
         }
     }

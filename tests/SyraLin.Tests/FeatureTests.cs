@@ -65,6 +65,7 @@ namespace SyraLin.Tests
         {
             _control.Close();
             _server.Kill();
+            _server.WaitForExit();
             File.Delete(_data);
         }
     }

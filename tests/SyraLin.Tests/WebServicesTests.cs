@@ -200,6 +200,7 @@ namespace SyraLin.Tests
         public void Dispose()
         {
             _server.Kill();
+            _server.WaitForExit();
             foreach (string v in new[] { "SYRALIN_DATA", "SYRALIN_STATS", "SYRALIN_OUTBOX" }) Environment.SetEnvironmentVariable(v, null);
             File.Delete(Data);
             File.Delete(Stats);
