@@ -104,8 +104,14 @@ namespace OscarServer
                         c.Account.List = new List<string>(p).GetRange(1, p.Length - 1);
                         after = Listed(c.Account.List);
                     }
+                    // As over the network, that presence comes a moment after the store: the client has taken the new
+                    // buddy into its own list by then (one told at once could arrive before, and be dropped).
                     if (c.Active)
-                        foreach (Conn b in after) if (!before.Contains(b)) Send(c, Status(b));
+                        ThreadPool.QueueUserWorkItem(_ =>
+                        {
+                            Thread.Sleep(500);
+                            foreach (Conn b in after) if (!before.Contains(b)) Send(c, Status(b));
+                        });
                     return true;
                 default:
                     if (Array.IndexOf(Routed, p[0]) < 0) return true;
