@@ -261,11 +261,14 @@ namespace SyraLin.UserControls.FOD_Controls
             {
                 // The worker thread calls this method, but the list may only be touched on the UI
                 // thread. Invoke re-enters the same method there, so the whole else branch,
-                // including the Post call, runs on the UI thread while the worker waits.
+                // including the Post call, runs on the UI thread while the worker waits. It is the
+                // list's own Invoke: under Mono each control answers InvokeRequired for the thread
+                // that made its own handle, and when the list's answer is true and this control's
+                // false, this.Invoke calls straight back here on the worker thread, without end.
                 if (listChooseLanguagePair.InvokeRequired)
                 {
                     Prep_ChooseLanguagePair_BG m = new Prep_ChooseLanguagePair_BG(Prep_ChooseLanguagePair);
-                    this.Invoke(m);
+                    listChooseLanguagePair.Invoke(m);
                 }
                 else
                 {
