@@ -231,7 +231,7 @@ namespace SyraLinServer
                 case "WC oExitPoll":
                     if (op != "get") Apply(e, "ExitpollID", op);
                     if (c.Role == "A")
-                        c.Send(new Element[] { new oExitPoll() }.Concat(Items("oExitPoll").Where(x => Company(((oExitPoll)x).WebsiteID) == p).Select(Copy)));
+                        c.Send(new Element[] { new oExitPoll() }.Concat(Items("oExitPoll").Where(x => Company(((oExitPoll)x).WebsiteID) == p && x.GetTag("WebsiteID") == e.GetTag("WebsiteID")).Select(Copy)));
                     break;
                 case "A oCallbackRequest":
                 case "WC oCallbackRequest":
