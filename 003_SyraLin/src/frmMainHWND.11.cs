@@ -30,10 +30,10 @@ namespace SyraLin
         {
             try
             {
-                // panelChatRequestContainer is created on the form's UI thread, so its
-                // InvokeRequired is the marshalling test. Invoke blocks the caller until the UI
-                // thread has run the same method again.
-                if (this.panelChatRequestContainer.InvokeRequired)
+                // The form's InvokeRequired is the marshalling test (under Mono the pane's is false
+                // until the pane's handle is made). Invoke blocks the caller until the UI thread
+                // has run the same method again.
+                if (base.InvokeRequired)
                 {
                     ClientP.dgChatRequestHelpStatusChange d = new ClientP.dgChatRequestHelpStatusChange(this._Client_ChatRequestHelpStatusChange);
                     base.Invoke(d, new object[] { _ChatRequest });
@@ -289,7 +289,7 @@ namespace SyraLin
             // are only ever touched on the thread that owns them.
             try
             {
-                if (this.panelChatRequestContainer.InvokeRequired)
+                if (base.InvokeRequired)
                 {
                     ClientP.dgUpdateChatRequest d = new ClientP.dgUpdateChatRequest(this._Client_UpdateChatRequest);
                     base.Invoke(d, new object[] { _ChatRequest });
@@ -556,7 +556,7 @@ namespace SyraLin
         {
             try
             {
-                if (this.panelChatRequestContainer.InvokeRequired)
+                if (base.InvokeRequired)
                 {
                     ClientP.dgRemoveChatRequest d = new ClientP.dgRemoveChatRequest(this._Client_RemoveChatRequest);
                     base.Invoke(d, new object[] { _ChatRequest });

@@ -160,7 +160,7 @@ namespace SyraLin
         {
             try
             {
-                if (panelChatRequestContainer.InvokeRequired)
+                if (InvokeRequired)
                 {
                     ClientP.dgChatRequestOwnershipTaken d = _Client_ChatRequestOwnershipTaken;
                     Invoke(d, _ChatRequest);
@@ -194,7 +194,7 @@ namespace SyraLin
         {
             try
             {
-                if (panelChatRequestContainer.InvokeRequired)
+                if (InvokeRequired)
                 {
                     ClientP.dgChatRequestOwnershipTakenByYou d = _Client_ChatRequestOwnershipTakenByYou;
                     Invoke(d, _oChatRequestTakeOwnerShip);
@@ -293,7 +293,7 @@ namespace SyraLin
         {
             try
             {
-                if (panelChatRequestContainer.InvokeRequired)
+                if (InvokeRequired)
                 {
                     ClientP.dgChatRequestMessage d = _Client_ChatRequestMessage;
                     Invoke(d, _ChatRequestMessage);

@@ -1,5 +1,6 @@
 // Stand-in for the HtmlSnap2 COM page renderer in SyraLin's build. No browser engine is at hand,
-// so a snap is a plain page-sized picture with the URL written on it.
+// so a snap is a plain blank page-sized picture. It writes no text: SyraLin snaps on a timer thread,
+// and Mono's libgdiplus corrupts its heap when text is drawn on two threads at once.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -21,17 +22,15 @@ namespace HtmlSnap2
         public void EnableActiveX(int enable) { }
         public void SetDelayTime(int milliseconds) { }
 
-        /// <summary>Renders the URL; the second argument (which frames to take) has no meaning here.</summary>
+        /// <summary>Makes the blank snap; the URL and the frames to take have no meaning here.</summary>
         public void SnapUrl(string url, string frames)
         {
             Clear();
             _snap = new Bitmap(Width, Height);
             using (Graphics g = Graphics.FromImage(_snap))
-            using (Font f = new Font(FontFamily.GenericSansSerif, 14f))
             {
                 g.Clear(Color.White);
                 g.DrawRectangle(Pens.Gray, 0, 0, Width - 1, Height - 1);
-                g.DrawString(url, f, Brushes.Black, new RectangleF(10, 10, Width - 20, Height - 20));
             }
         }
 
