@@ -38,6 +38,7 @@ namespace SyraLin.Tests
 
         public static void Until(Func<bool> done, string what)
         {
+            PostToThisThread();
             DateTime end = DateTime.Now.AddSeconds(15);
             while (!done())
             {
@@ -45,6 +46,21 @@ namespace SyraLin.Tests
                 System.Windows.Forms.Application.DoEvents();
                 Thread.Sleep(20);
             }
+        }
+
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts through one control, made on the thread that first used the
+        /// type. xunit may run a later test on another thread, whose DoEvents never runs those posts (a web service's or
+        /// a background worker's completion), so the control is made again on this thread when it is another's.
+        /// </summary>
+        public static void PostToThisThread()
+        {
+            FieldInfo field = typeof(System.Windows.Forms.WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+            System.Windows.Forms.Control control = (System.Windows.Forms.Control)field.GetValue(null);
+            if (!control.InvokeRequired) return;
+            control = new System.Windows.Forms.Control();
+            control.CreateControl();
+            field.SetValue(null, control);
         }
     }
 

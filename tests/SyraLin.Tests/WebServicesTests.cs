@@ -230,6 +230,7 @@ namespace SyraLin.Tests
             _server = server;
             // As under Application.Run, background workers complete on this thread (their handlers touch the forms).
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            TestHelpers.PostToThisThread();
             // Balloon notices are not these jobs' concern.
             Settings.disableNotification = true;
             _dialogTimer.Tick += delegate
