@@ -411,21 +411,40 @@ namespace SyraLin.Tests
             Until(() => Front(popups, "panelManagePopups"), "the popups listed anew");
             Assert.DoesNotContain("Spring sale", popupList.Items.Cast<string>());
 
-            // Exit poll: a visitor's answer (sent here as the chat server would store it) is listed; turning the poll on is kept.
+            // Exit poll: visitors' answers (sent here as the chat server would store them) are listed; turning the poll on is kept.
             Until(() => _main.CS_AGSXMPP_Client.VisitorChatServerConnected, "the chat server sign-in");
-            _main.CS_AGSXMPP_Client.ExitPollUpdate(new oExitPoll { WebsiteID = 1, VisitorName = "Alice", VisitorEmail = "alice@example.com", ExitPollComments = "Quick answers", UpdateType = CSAPIOBJRef.ObjectUpdateType.Add });
-            // The answer goes in over the chat connection and the page asks over the account one: wait until the server holds it.
-            int stored = 0;
-            ClientAPI.ClientP.dgExitPoll count = l => stored = l.Count;
-            _main.CS_AGSXMPP_Client.ExitPollDetails += count;
-            Until(() => { _main.CS_AGSXMPP_Client.GetExitPollDetails(new oExitPoll { WebsiteID = 1, UpdateType = CSAPIOBJRef.ObjectUpdateType.Export }); Thread.Sleep(100); return stored == 1; }, "the server to store the answer");
-            _main.CS_AGSXMPP_Client.ExitPollDetails -= count;
+            foreach (string name in new[] { "Alice", "Bob" })
+                _main.CS_AGSXMPP_Client.ExitPollUpdate(new oExitPoll { WebsiteID = 1, VisitorName = name, VisitorEmail = name + "@example.com", ExitPollComments = "Quick answers", UpdateType = CSAPIOBJRef.ObjectUpdateType.Add });
+            // The answers go in over the chat connection and the page asks over the account one: wait until the server holds them.
+            // One request at a time, so that no answer is on its way (to rebuild the grid) when the page is clicked.
+            string stored = "";
+            int asked = 0, answered = 0;
+            ClientAPI.ClientP.dgExitPoll names = l => { stored = string.Join(",", l.OfType<oExitPoll>().Select(x => x.VisitorName)); answered++; };
+            _main.CS_AGSXMPP_Client.ExitPollDetails += names;
+            Func<string, bool> holds = what =>
+            {
+                if (answered < asked) return false;
+                if (stored == what) return true;
+                asked++;
+                _main.CS_AGSXMPP_Client.GetExitPollDetails(new oExitPoll { WebsiteID = 1, UpdateType = CSAPIOBJRef.ObjectUpdateType.Export });
+                return false;
+            };
+            Until(() => holds("Alice,Bob"), "the server to store the answers");
             fod.HandleFeatureUserControl(frmFeatureContainer.FeatureType.ExitPoll, null, true);
             ctrlExitPoll poll = Assert.IsType<ctrlExitPoll>(Page(fod));
             DataGridView polls = (DataGridView)Get(poll, "dgExitPoll");
-            Until(() => polls.Rows.Count == 1 && "Alice".Equals(polls.Rows[0].Cells["colName"].Value), "the visitor's answer");
+            asked += 2; // the page asks twice as it loads
+            Until(() => answered == asked && polls.Rows.Count == 2 && "Bob".Equals(polls.Rows[1].Cells["colName"].Value), "the visitors' answers");
             ((CheckBox)Get(poll, "chkEnableExitPoll")).Checked = true;
             Until(() => Sent(25) == "1", "the poll to be turned on");
+            // A click on Bob's delete icon (his row not selected), confirmed, deletes his answer at the server, not the selected one.
+            polls.Rows[0].Selected = true;
+            Rectangle icon = polls.GetCellDisplayRectangle(1, 1, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, icon.X + icon.Width / 2, icon.Y + icon.Height / 2, 0);
+            _yes.Add("Are you sure you want to delete the selected poll?");
+            Said(() => { Call(polls, "OnMouseDown", click); Call(polls, "OnMouseUp", click); });
+            Until(() => holds("Alice"), "the server to delete Bob's answer");
+            _main.CS_AGSXMPP_Client.ExitPollDetails -= names;
             Call(poll, "dgExitPoll_CellClick", polls, new DataGridViewCellEventArgs(3, 0));
             Assert.Contains(Application.OpenForms.OfType<frmExitPoll>(), f => f.Text == "Exit Poll: Alice");
         }

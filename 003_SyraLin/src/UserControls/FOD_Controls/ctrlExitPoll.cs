@@ -190,10 +190,8 @@ namespace SyraLin.UserControls.FOD_Controls
                     case 1:
                         if (MessageBox.Show("Are you sure you want to delete the selected poll?", "Delete selected poll?", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
-                            // This reads the selected row rather than e.RowIndex, which matches
-                            // the clicked row only while the grid keeps FullRowSelect with
-                            // MultiSelect off.
-                            poll = (oExitPoll)((DataGridViewTextBoxCell)(dgExitPoll.SelectedRows[0].Cells["colID"])).Tag;
+                            // The clicked row: under Mono CellClick comes before the click selects it.
+                            poll = (oExitPoll)((DataGridViewTextBoxCell)(dgExitPoll.Rows[e.RowIndex].Cells["colID"])).Tag;
                             poll.UpdateType = ObjectUpdateType.Remove;
 
                             // The row is removed locally before the server is told, so a failed

@@ -314,9 +314,8 @@ namespace SyraLin.UserControls.Setttings_Controls
                     DialogResult x = MessageBox.Show("Delete this callback message permanently?", "Delete callback message?", MessageBoxButtons.YesNo);
                     if (x == DialogResult.Yes)
                     {
-                        // FullRowSelect makes the clicked row the selected one, so SelectedRows[0]
-                        // is the row being deleted.
-                        request = (CSAPIOBJRef.APIObjects.oCallbackRequest)dgCallback.SelectedRows[0].Cells["colID"].Tag;
+                        // The clicked row: under Mono CellClick comes before the click selects it.
+                        request = (CSAPIOBJRef.APIObjects.oCallbackRequest)dgCallback.Rows[e.RowIndex].Cells["colID"].Tag;
                         request.CallBackUpdateType = CSAPIOBJRef.CallBackRequestUpdateType.Delete;
                         MainForm.CS_AGSXMPP_Client.CallBackUpdate(request);
                         // The row is removed locally right after the update is sent, without
@@ -340,9 +339,9 @@ namespace SyraLin.UserControls.Setttings_Controls
                 }
                 else
                 {
-                    // Any other cell click shows the selected row. With no selection this throws,
-                    // and the catch ignores it.
-                    request = (CSAPIOBJRef.APIObjects.oCallbackRequest)dgCallback.SelectedRows[0].Cells["colID"].Tag;
+                    // Any other cell click shows the clicked row. A header click (RowIndex -1)
+                    // throws, and the catch ignores it.
+                    request = (CSAPIOBJRef.APIObjects.oCallbackRequest)dgCallback.Rows[e.RowIndex].Cells["colID"].Tag;
                     ShowDetails(request);
                 }
             }
