@@ -123,16 +123,17 @@ namespace SyraLin.UserControls.FOD_Controls
         public delegate void dgCS_AGSXMPP_Client_ExitPoll(agsXMPP.Xml.Dom.ElementList _ExitPollArray);
         /// <summary>
         /// Called by the XMPP client, possibly off the UI thread; Invoke blocks that caller until
-        /// the grid has been rebuilt.
+        /// the grid has been rebuilt. The window's InvokeRequired is the test: under Mono the
+        /// page's is false until the page's handle is made, which the first answer may precede.
         /// </summary>
         private void CS_AGSXMPP_Client_ExitPoll(agsXMPP.Xml.Dom.ElementList _ExitPollArray)
         {
             try
             {
-                if (this.InvokeRequired)
+                if (_ParentForm.InvokeRequired)
                 {
                     dgCS_AGSXMPP_Client_ExitPoll d = new dgCS_AGSXMPP_Client_ExitPoll(CS_AGSXMPP_Client_ExitPoll);
-                    this.Invoke(d, new object[] { _ExitPollArray });
+                    _ParentForm.Invoke(d, new object[] { _ExitPollArray });
                 }
                 else
                 {
