@@ -89,6 +89,7 @@ namespace Launcher
             // arrives through the UpdateFile events.
             threadBackgroundWorker2 = new Thread(new ThreadStart(this.objPatchManager.DownloadPatch));
             threadBackgroundWorker2.Priority = ThreadPriority.Highest;
+            threadBackgroundWorker2.IsBackground = true;
             threadBackgroundWorker2.Start();
 
         }
