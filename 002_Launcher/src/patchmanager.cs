@@ -88,7 +88,7 @@ namespace Launcher
                 if (strResponse.Length > 0)
                 {
                     AvailablePatchVersion = strResponse;
-                    if (Convert.ToInt32(ReplaceChars(strResponse)) > Convert.ToInt32(ReplaceChars(GetCurrentSyraLinVersion())) )
+                    if (new Version(strResponse.Trim()) > new Version(GetCurrentSyraLinVersion().Trim()))
                     {
                         //patch exists...
                         PatchExists(strResponse);

@@ -115,6 +115,14 @@ namespace SyraLin.Tests
         }
 
         [Fact]
+        public void OlderVersionWithATwoDigitPartReportsNoPatch()
+        {
+            clPatchManager pm = Start("4.10.0.0");
+            pm.CheckServerVersion();
+            Assert.Equal(new[] { "none" }, _events);
+        }
+
+        [Fact]
         public void MissingFileListIsReportedOnceAndNothingIsDownloaded()
         {
             clPatchManager pm = Start("5.0.0.2");
