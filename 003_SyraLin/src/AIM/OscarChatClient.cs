@@ -34,6 +34,8 @@ namespace AIM
             if (this.oscarSession == null)
             {
                 this.oscarSession = new Session(username, password);
+                this.groups.Clear();
+                this.ContactList.Clear();
                 this.InitEvents();
             }
 
