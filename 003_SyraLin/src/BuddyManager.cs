@@ -971,6 +971,7 @@ namespace SyraLin
 			text = text.Replace("JABBER:", "");
 			text = text.Replace("SKYPE:", "");
 			text = text.Replace("GOOGLE:", "");
+			text = text.Replace("BROWSER:", "");
 			text = text.Replace("ICQ:", "");
 			text = text.Replace("SYRALINB2B:", "");
 			text = HttpUtility.HtmlDecode(text);
@@ -1006,6 +1007,11 @@ namespace SyraLin
 					int num = xmlNodeList.Count - 1;
 					for (int i = 0; i <= num; i++)
 					{
+						// Entries without blocked or acct cannot be converted and are skipped.
+						if (xmlNodeList[i].Attributes["blocked"] == null || xmlNodeList[i].Attributes["acct"] == null)
+						{
+							continue;
+						}
 						if (GetMediumFromUName(HttpUtility.HtmlDecode(xmlNodeList[i].Attributes["uname"].Value)) == Medium.AIMUser)
 						{
 							Buddy buddy = new Buddy();
@@ -1243,6 +1249,7 @@ namespace SyraLin
 						else if (GetMediumFromUName(HttpUtility.HtmlDecode(xmlNodeList[i].Attributes["uname"].Value)) == Medium.SyraLinB2BUser && HttpUtility.HtmlDecode(xmlNodeList[i].Attributes["acct"].Value) == Settings.strSyraLinUsername && Strings.InStr(Settings.strSyraLinUsername, HttpUtility.HtmlDecode(xmlNodeList[i].InnerText), CompareMethod.Binary) == 0)
 						{
 							Buddy buddy9 = new Buddy();
+							buddy9.contact_object = HttpUtility.HtmlDecode(xmlNodeList[i].Attributes["acct"].Value);
 							buddy9.display_name = HttpUtility.HtmlDecode(xmlNodeList[i].InnerText);
 							buddy9.medium_info = GetMediumInfoFromUName(HttpUtility.HtmlDecode(xmlNodeList[i].Attributes["uname"].Value));
 							buddy9.blocked = Conversions.ToBoolean(HttpUtility.HtmlDecode(xmlNodeList[i].Attributes["blocked"].Value));
@@ -1264,7 +1271,7 @@ namespace SyraLin
 								ProjectData.SetProjectError(ex9);
 								ProjectData.ClearProjectError();
 							}
-							_buddies.Add(buddy9);
+							arrayList.Add(buddy9);
 							buddy9 = null;
 						}
 					}

@@ -78,6 +78,15 @@ namespace SyraLin.Tests
         }
 
         [Fact]
+        public void BuddyList_OldLayoutKeepsSyraLinContacts()
+        {
+            Settings.strSyraLinUsername = "me_op";
+            File.WriteAllText(BuddyManager.buddiesPath, "<buddies><buddy acct=\"me_op\" uname=\"SYRALINB2B:bob_op\" blocked=\"False\">Bob</buddy></buddies>");
+            BuddyManager.Load();
+            Assert.Equal("Bob", BuddyManager.FindBuddy("bob_op", Buddy.Medium.SyraLinB2BUser).display_name);
+        }
+
+        [Fact]
         public void AddContact_DoesNotDuplicate()
         {
             BuddyManager.AddContact("Bob", "bob_aim", false, Buddy.Medium.AIMUser);
