@@ -360,8 +360,8 @@ namespace SyraLin
         {
             try
             {
-                // Layout is suspended while nodes are cleared and added again; if anything throws,
-                // the catch skips ResumeLayout and the tree stays suspended.
+                // Layout is suspended while nodes are cleared and added again; the finally block
+                // resumes it even if anything throws.
                 _OnlineNode.TreeControl.SuspendLayout();
                 NodeComparer comparer = new NodeComparer(_Type);
                 ArrayList arLst = new ArrayList(_OnlineNode.Nodes.Count);
@@ -426,19 +426,24 @@ namespace SyraLin
                 }
                 arLst.Clear();
                 arLst = null;
-                // Adding each group node to _OnlineNode takes it out of nodesTemp, which is being
-                // enumerated; this depends on how the control's collection handles removal during
-                // iteration.
-                foreach (Node n in nodesTemp.Nodes)
+                // Adding each group node to _OnlineNode takes it out of nodesTemp, so a copy of
+                // the collection is enumerated instead.
+                foreach (Node n in new ArrayList(nodesTemp.Nodes))
                 {
                     _OnlineNode.Nodes.Add(n);
                 }
                 comparer = null;
-                _OnlineNode.TreeControl.ResumeLayout();
             }
             catch (Exception ex)
             {
                 ex.ToString();
+            }
+            finally
+            {
+                if (_OnlineNode != null && _OnlineNode.TreeControl != null)
+                {
+                    _OnlineNode.TreeControl.ResumeLayout();
+                }
             }
         }
 
