@@ -774,10 +774,11 @@ namespace SyraLin.ClientAPI
                                         bool _found = false;
                                         for (int i = 0; (i <= (_Operators.Count - 1)); i++)
                                         {
-                                            // Entries are matched on operator and website, and the
-                                            // cached presence is kept. A pair with no match is
-                                            // added as Offline and announced with AddOperator.
-                                            if (((oOperator)_Operators[i]).ID == _oOperator.ID && ((oOperator)_Operators[i]).WebsiteID == _oOperator.WebsiteID)
+                                            // Entries are matched on operator, website and
+                                            // department, and the cached presence is kept. A pair
+                                            // with no match is added as Offline and announced with
+                                            // AddOperator.
+                                            if (((oOperator)_Operators[i]).ID == _oOperator.ID && ((oOperator)_Operators[i]).WebsiteID == _oOperator.WebsiteID && ((oOperator)_Operators[i]).DepartmentID == _oOperator.DepartmentID)
                                             {
                                                 _found = true;
                                                 _oOperator.Presence = ((oOperator)_Operators[i]).Presence;
@@ -833,11 +834,10 @@ namespace SyraLin.ClientAPI
                                     {
                                         for (int i = 0; (i <= (_Operators.Count - 1)); i++)
                                         {
-                                            // Only the website is compared, so the first entry for
-                                            // that operator and website is removed whatever its
-                                            // department. RemoveOperator fires even when no entry
-                                            // matched.
-                                            if (((oOperator)_Operators[i]).ID == _oOperator.ID && ((oOperator)_Operators[i]).WebsiteID == Convert.ToInt32(_websiteid))
+                                            // The first entry for that operator, website and
+                                            // department is removed. RemoveOperator fires even
+                                            // when no entry matched.
+                                            if (((oOperator)_Operators[i]).ID == _oOperator.ID && ((oOperator)_Operators[i]).WebsiteID == Convert.ToInt32(_websiteid) && ((oOperator)_Operators[i]).DepartmentID == _oOperator.DepartmentID)
                                             {
                                                 _Operators.RemoveAt(i);
                                                 break;
@@ -1377,9 +1377,10 @@ namespace SyraLin.ClientAPI
                     oWebVisitor _oWebVisitor = ((oWebVisitor)msg.SelectSingleElement(typeof(oWebVisitor)));
                     if (_oWebVisitor != null)
                     {
-                        // The action type sent by the server is replaced: an unknown unique ID
-                        // becomes Add and a known one becomes Edit.
-                        _oWebVisitor.ObjectActionType = GetVisitorByUniqueID(_oWebVisitor.Visitor_UniqueID) == null ? ObjectActionType.Add : ObjectActionType.Edit;
+                        // Except for Delete, the action type sent by the server is replaced: an
+                        // unknown unique ID becomes Add and a known one becomes Edit.
+                        if (_oWebVisitor.ObjectActionType != ObjectActionType.Delete)
+                            _oWebVisitor.ObjectActionType = GetVisitorByUniqueID(_oWebVisitor.Visitor_UniqueID) == null ? ObjectActionType.Add : ObjectActionType.Edit;
                         switch (_oWebVisitor.ObjectActionType)
                         {
                             case ObjectActionType.Add:
