@@ -99,7 +99,7 @@ namespace TranslationServer
                 case "/Translation":
                     if (!installed) throw new InvalidOperationException("The language pair " + from + " to " + to + " is not installed.");
                     Match text = Regex.Match(body, "<sourceText[^>]*>(.*)</sourceText>", RegexOptions.Singleline);
-                    string translation = Regex.Replace(text.Groups[1].Value, @"[\p{L}']+", w =>
+                    string translation = Regex.Replace(WebUtility.HtmlDecode(text.Groups[1].Value), @"[\p{L}']+", w =>
                     {
                         string[] entry = glossary.FirstOrDefault(f => f[0] == from && f[1] == to && f[2].Equals(w.Value, StringComparison.OrdinalIgnoreCase));
                         if (entry == null) return w.Value;

@@ -137,6 +137,17 @@ namespace SyraLin.Tests
         }
 
         [Fact]
+        public void MessageWithBracesIsTranslated_AndAnIncomingOneBack()
+        {
+            ELDELIA.Translation t = Translator();
+            t.ChangeLanguages("English to French");
+            Assert.True(t.Post(new Uri("http://translationfarm.eldelia.com/Translation"), ELDELIA.Translation.LanguageActions.Translate, "Hello {order}"));
+            Assert.Equal("Bonjour {commande}", WebUtility.HtmlDecode(t.Text.Message));
+            Assert.True(t.Post(new Uri("http://translationfarm.eldelia.com/Translation"), ELDELIA.Translation.LanguageActions.TranslateIncoming, "Bonjour"));
+            Assert.Equal("Hello", WebUtility.HtmlDecode(t.Text.Message));
+        }
+
+        [Fact]
         public void InstalledPairsAreListedAndAPairWithoutAnEngineFails()
         {
             ELDELIA.Translation t = Translator();

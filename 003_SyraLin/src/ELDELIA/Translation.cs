@@ -187,11 +187,11 @@ namespace ELDELIA
             {
                 if (this._LanguagePairs == null) return string.Empty;
 
-                // The message and language codes are inserted without XML escaping. The returned
-                // text is also later used as a String.Format pattern, so any literal brace must be
+                // The language codes are inserted without XML escaping. The returned
+                // text is also later used as a String.Format pattern, after its braces are
                 // doubled.
                 string envelope = "<?xml version=\"1.0\"?>\r\n" +
-                    "<SOAP:Envelope xmlns:SOAP=http://schemas.xmlsoap.org/soap/envelope/" +
+                    "<SOAP:Envelope xmlns:SOAP=\"http://schemas.xmlsoap.org/soap/envelope/\"" +
                     " SOAP:encodingStyle=\"http://schemas.xmlsoap.org/soap/encoding/\">\r\n" +
                     "<SOAP:Body xmlns:t='urn:LogoMedia.net-TranslationServer'>\r\n" +
                     "<Translate>\r\n" +
@@ -212,13 +212,13 @@ namespace ELDELIA
                         // Each non-empty dictionary becomes an option named TDs_ plus its index,
                         // lower-cased. For example, index 2 holding "Medical" gives TDs_2 with the
                         // value "medical".
-                        envelope += "<t:Option Name= TDs_" + x + ">" + _languagepairs.GetDictionary(x).ToLower() + "</t:Option>\r\n";
+                        envelope += "<t:Option Name=\"TDs_" + x + "\">" + _languagepairs.GetDictionary(x).ToLower() + "</t:Option>\r\n";
                     }
 
                 }
 
                 envelope += "</t:Options>\r\n" +
-                    "<sourceText xml:space=\"preserve\">" + Message + "</sourceText>\r\n" +
+                    "<sourceText xml:space=\"preserve\">" + System.Web.HttpUtility.HtmlEncode(Message) + "</sourceText>\r\n" +
                     "</Translate>\r\n" +
                     "</SOAP:Body>\r\n" +
                     "</SOAP:Envelope>\r\n";
@@ -244,7 +244,7 @@ namespace ELDELIA
                 if (this._LanguagePairs == null) return string.Empty;
 
                 string envelope = "<?xml version=\"1.0\"?>\r\n" +
-                    "<SOAP:Envelope xmlns:SOAP=http://schemas.xmlsoap.org/soap/envelope/" +
+                    "<SOAP:Envelope xmlns:SOAP=\"http://schemas.xmlsoap.org/soap/envelope/\"" +
                     " SOAP:encodingStyle=\"http://schemas.xmlsoap.org/soap/encoding/\">\r\n" +
                     "<SOAP:Body xmlns:t='urn:LogoMedia.net-TranslationServer'>\r\n" +
                     "<Translate>\r\n" +
@@ -256,7 +256,7 @@ namespace ELDELIA
                     "<t:Option Name=\"HTML\">0</t:Option>\r\n" +
                     "<t:Option Name=\"TransVersion\">1</t:Option>\r\n" +
                     "</t:Options>\r\n" +
-                    "<sourceText xml:space=\"preserve\">" + Message + "</sourceText>\r\n" +
+                    "<sourceText xml:space=\"preserve\">" + System.Web.HttpUtility.HtmlEncode(Message) + "</sourceText>\r\n" +
                     "</Translate>\r\n" +
                     "</SOAP:Body>\r\n" +
                     "</SOAP:Envelope>\r\n";
@@ -363,7 +363,7 @@ namespace ELDELIA
                         // reaches String.Format as an argument, so the posted body is the
                         // unencoded envelope.
                         encode_message = EncodeMessage(post_data);
-                        post_data = String.Format(post_data, encode_message );
+                        post_data = String.Format(post_data.Replace("{", "{{").Replace("}", "}}"), encode_message );
  
 
                         bytes = encoding.GetBytes(post_data);
@@ -387,7 +387,7 @@ namespace ELDELIA
 
                         post_data = GetTranslateIncomingEnvelope(MessageToTranslate);
                         encode_message = EncodeMessage(post_data);
-                        post_data = String.Format(post_data, encode_message);
+                        post_data = String.Format(post_data.Replace("{", "{{").Replace("}", "}}"), encode_message);
 
 
                         bytes = encoding.GetBytes(post_data);
@@ -405,9 +405,8 @@ namespace ELDELIA
 
                         ParseTranslation(objStrmRdr.ReadToEnd());
 
-                        // Unlike Translate, this case breaks out and ends with false, even when
-                        // the translation succeeded.
-                        break;
+                        // Like Translate, this case returns true once a response is read.
+                        return true;
 
                     case LanguageActions.LanguagePairs:
 
