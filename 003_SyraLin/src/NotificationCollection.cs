@@ -220,9 +220,9 @@ namespace SyraLin
                                     else
                                     {
                                         // Rather than stepping past the previous balloon, this
-                                        // lands it one previous-balloon height above that
+                                        // lands it with its bottom on that
                                         // balloon's top.
-                                        return ((BalloonNotifyEX)List[c - 1]).Top - ((BalloonNotifyEX)List[c - 1]).Height;
+                                        return ((BalloonNotifyEX)List[c - 1]).Top - notifier.Height;
                                     }
 
                                 }
@@ -232,7 +232,7 @@ namespace SyraLin
                             case BalloonNotifyEX.TaskState.stacked:
                                 if (notifier.Bottom != ((BalloonNotifyEX)List[c - 1]).Top)
                                 {
-                                    return ((BalloonNotifyEX)List[c - 1]).Top - ((BalloonNotifyEX)List[c - 1]).Height;
+                                    return ((BalloonNotifyEX)List[c - 1]).Top - notifier.Height;
                                 }
                                 else
                                     break;
