@@ -473,13 +473,13 @@ namespace SyraLin.Objects.CannedResponses
         {
             try
             {
-                // The mouse event args are not used, so this handler can be called with null from
-                // the buttons.
+                // The buttons call this handler with null mouse event args; while editing, only
+                // that call loads the text being edited.
                 string strResult = ((ListBox)sender).Text;
 
                 if (boolEditing == true)
                 {
-                    if (strResult != null && strResult  != "")
+                    if (e == null && strResult != null && strResult  != "")
                     {
                         txtResponse.Text = CS_ChatGreetings.RemoveLines(strResult);
                     }
