@@ -59,12 +59,15 @@ namespace SyraLin.Objects
             {
                 try
                 {
-                    // Only these two exact type names are closed. A frmChatContainer or any other
+                    // Only these exact type names are closed. Any other
                     // type is dropped by Clear without being closed.
                     switch (List[i].GetType().Name)
                     {
                         case "DotNetMagicForm":
                             ((Crownwood.DotNetMagic.Forms.DotNetMagicForm)List[i]).Close();
+                            break;
+                        case "frmChatContainer":
+                            ((frmChatContainer)List[i]).Close();
                             break;
                         case "Office2007RibbonForm":
                             ((DevComponents.DotNetBar.Office2007RibbonForm)List[i]).Close();
@@ -82,8 +85,8 @@ namespace SyraLin.Objects
         #region "GetForm"
 
         /// <summary>
-        /// Matches case-insensitively. Every entry is cast to DotNetMagicForm, so the first entry
-        /// of another type throws and the search ends with null even if a match lies further on. A
+        /// Matches case-insensitively. Every entry is cast to DotNetMagicForm, so an entry
+        /// of another type throws and is skipped while the search goes on. A
         /// null name also gives null.
         /// </summary>
         public Crownwood.DotNetMagic.Forms.DotNetMagicForm GetFormByName(string name)
@@ -99,7 +102,7 @@ namespace SyraLin.Objects
                 }
                 catch
                 {
-                    return null;
+                    continue;
                 }
             }
             return null;
