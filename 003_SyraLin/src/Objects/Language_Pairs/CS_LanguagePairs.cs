@@ -112,7 +112,7 @@ namespace SyraLin.Objects.Language_Pairs
 
 					for (int i=0;i<InstalledLanguagePairs.Items.Count;i++)
 					{
-						sr.WriteLine("  <Pair index=\""+i+"\" selected=\"false\" name=\""+ InstalledLanguagePairs.Items[i].Text + "\"></Pair>");						
+						sr.WriteLine("  <Pair index=\""+i+"\" selected=\"false\" name=\""+ System.Security.SecurityElement.Escape(InstalledLanguagePairs.Items[i].Text) + "\"></Pair>");						
 					}	
 					sr.WriteLine("</LanguagePair>");
 					sr.Close();
@@ -131,7 +131,7 @@ namespace SyraLin.Objects.Language_Pairs
 	
 					for (int i=0;i<InstalledLanguagePairs.Items.Count;i++)
 					{
-						newxmlsw.WriteLine("  <Pair index=\""+i+"\" selected=\"false\" name=\""+InstalledLanguagePairs.Items[i].Text+"\"></Pair>");						
+						newxmlsw.WriteLine("  <Pair index=\""+i+"\" selected=\"false\" name=\""+System.Security.SecurityElement.Escape(InstalledLanguagePairs.Items[i].Text)+"\"></Pair>");						
 
 					}	
 					newxmlsw.WriteLine("</LanguagePair>");
@@ -165,7 +165,7 @@ namespace SyraLin.Objects.Language_Pairs
 
 					for (int i=0;i<InstalledLanguagePairs.Items.Count;i++)
 					{
-						newxmlsw.WriteLine("  <Pair index=\""+i+"\" selected=\"false\" name=\""+InstalledLanguagePairs.Items[i].Text+"\"></Pair>");						
+						newxmlsw.WriteLine("  <Pair index=\""+i+"\" selected=\"false\" name=\""+System.Security.SecurityElement.Escape(InstalledLanguagePairs.Items[i].Text)+"\"></Pair>");						
 
 					}	
 					newxmlsw.WriteLine("</LanguagePair>");
