@@ -94,31 +94,30 @@ namespace SyraLin.Objects
                 case NodeSortType.ascName:
                     return intReturn;
                 case NodeSortType.dscName:
-                    // Inverts the result by testing only for 1 and returns 1 for everything else,
-                    // equal items included. A compare result other than 1, -1 or 0 ends up as 1.
+                    // Inverts the result by negating it; equal items still compare as 0.
                     if (intReturn == 1)
                         return -1;
 
-                    return 1;
+                    return -intReturn;
                 case NodeSortType.ascIM:
                     return intReturn;
                 case NodeSortType.dscIM:
                     if (intReturn == 1)
                         return -1;
 
-                    return 1;
+                    return -intReturn;
                 case NodeSortType.ascNameIM:
                     return intReturn;
                 case NodeSortType.dscNameIM:
                     if (intReturn == 1)
                         return -1;
 
-                    return 1;
+                    return -intReturn;
                 case NodeSortType.dscGroups:
                     if (intReturn == 1)
                         return -1;
 
-                    return 1;
+                    return -intReturn;
                 case NodeSortType.ascGroups:
                     return intReturn;
                 default:
