@@ -77,7 +77,7 @@ namespace SyraLin.Tests
             Assert.Null(error);
             Assert.False(string.IsNullOrEmpty(saved.ID));
 
-            // A clSalesForce that has signed in sends nothing more, so the search takes a new one.
+            // The search takes a new clSalesForce, which signs in on its own.
             MatchingLeads found = null;
             ManualResetEventSlim done = new ManualResetEventSlim();
             clSalesForce sf = Salesforce("secret");
@@ -110,6 +110,52 @@ namespace SyraLin.Tests
             sf.FindLead("someone@example.org");
             Assert.True(done.Wait(Wait), "no answer to FindLead");
             Assert.StartsWith("There was a problem with your SalesForce login credentials", error.Message);
+        }
+
+        [Fact]
+        public void SignedInSalesforceAnswersItsNextRequest()
+        {
+            string email = "visitor-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.org";
+            LeadItem saved = null;
+            MatchingLeads found = null;
+            Exception err = null;
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            clSalesForce sf = Salesforce("secret");
+            sf.UnhandeledException += e => { err = e; done.Set(); };
+            sf.SaveLeadCompleted += (l, e, chat) => { saved = l; err = e; done.Set(); };
+            sf.MatchingLeadsCompleted += leads => { found = leads; done.Set(); };
+            sf.SaveLead(new LeadItem { FirstName = "Ann", LastName = "Lee", Company = "Acme", Email = email }, null);
+            Assert.True(done.Wait(Wait), "no answer to SaveLead");
+            Assert.Null(err);
+
+            // The same clSalesForce, now signed in, searches too.
+            done.Reset();
+            sf.FindLead(email);
+            Assert.True(done.Wait(Wait), "no answer to FindLead");
+            Assert.Equal(saved.ID, Assert.Single(found.Leads.Cast<LeadItem>()).ID);
+        }
+
+        [Fact]
+        public void CaseSearchForAContactWithoutCasesFinishesEmpty()
+        {
+            string email = "contact-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.org";
+            SyraLin.sforce.SforceService org = new SyraLin.sforce.SforceService();
+            org.SessionHeaderValue = new SyraLin.sforce.SessionHeader { sessionId = org.login("auditor@acme.example", "x").sessionId };
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            System.Xml.XmlElement last = doc.CreateElement("LastName"), mail = doc.CreateElement("Email");
+            last.InnerText = "Lee";
+            mail.InnerText = email;
+            Assert.True(org.create(new[] { new SyraLin.sforce.sObject { type = "Contact", Any = new[] { last, mail } } })[0].success);
+
+            MatchingCases found = null;
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            clSalesForce sf = Salesforce("secret");
+            sf.UnhandeledException += e => done.Set();
+            sf.ContactFound += c => { };
+            sf.MatchingCasesCompleted += cases => { found = cases; done.Set(); };
+            sf.FindCase(email);
+            Assert.True(done.Wait(Wait), "no answer to FindCase");
+            Assert.Empty(found.Cases);
         }
 
         #endregion

@@ -99,9 +99,9 @@ namespace SyraLin.Salesforce
             userState.SearchValue = objects;
 
             // Nothing is sent directly. The action and its input are packed into the user state
-            // and run from sf_Binding_loginCompleted after the login succeeds. When userInfo is
-            // already set or the binding is gone, this call does nothing.
-            if (sf_Binding != null && userInfo == null)
+            // and run from sf_Binding_loginCompleted after the login succeeds. When the binding
+            // is gone, this call does nothing.
+            if (sf_Binding != null)
             {
                 // The login call takes the password with the security token appended as one
                 // string. Convert.ToString on the concatenation means a null part adds nothing.
@@ -121,7 +121,7 @@ namespace SyraLin.Salesforce
             // this query drives the follow-up case search.
             userState.QueryString = "select Id,AccountId,AssistantName,AssistantPhone,Birthdate,Department,Description,Email,Fax,FirstName,HomePhone,LastCURequestDate,LastCUUpdateDate,LastName,LeadSource,MailingCity,MailingState,MailingCountry,MailingPostalCode,MailingStreet,MasterRecordId,Name,OtherCity,OtherCountry,OtherPostalCode,OtherState,OtherPhone,OtherStreet,OwnerId,Phone,Salutation,Title from Contact where Email='" + EscapeSoql(Email) + "'";
 
-            if (sf_Binding != null && userInfo == null)
+            if (sf_Binding != null)
             {
                 sf_Binding.loginAsync(AuthItem.SalesForceUsername, Convert.ToString(AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken), userState);
             }
@@ -137,7 +137,7 @@ namespace SyraLin.Salesforce
             // way.
             userState.QueryString = userState.QueryString = "select CaseNumber, Id, SuppliedName, SuppliedCompany, SuppliedEmail, SuppliedPhone, Description, Origin, Type, Reason, Status, Subject, Priority, ContactId from Case where CaseNumber='" + EscapeSoql(CaseNumber) + "'";
 
-            if (sf_Binding != null && userInfo == null)
+            if (sf_Binding != null)
             {
                 sf_Binding.loginAsync(AuthItem.SalesForceUsername, Convert.ToString(AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken), userState);
             }
@@ -151,7 +151,7 @@ namespace SyraLin.Salesforce
             userState.SearchValue = Email;
             userState.QueryString = "select ID, Description, FirstName, LastName, Company, Title, Website, Street, City, State, Country, PostalCode, Email, Phone, LeadSource, Fax, MobilePhone, Industry, Rating, Salutation, IsConverted from Lead where Email='" + EscapeSoql(Email) + "'";
 
-            if (sf_Binding != null && userInfo == null)
+            if (sf_Binding != null)
             {
                 sf_Binding.loginAsync(AuthItem.SalesForceUsername, Convert.ToString(AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken), userState);
             }
@@ -189,7 +189,7 @@ namespace SyraLin.Salesforce
                 userState.ChatRequest = _UserObject;
                 userState.Case = Case;
 
-                if (sf_Binding != null && userInfo == null)
+                if (sf_Binding != null)
                 {
                     sf_Binding.loginAsync(AuthItem.SalesForceUsername, Convert.ToString(AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken), userState);
                 }
@@ -214,7 +214,7 @@ namespace SyraLin.Salesforce
                 userState.ChatRequest = _UserObject;
                 userState.Case = Case;
 
-                if (sf_Binding != null && userInfo == null)
+                if (sf_Binding != null)
                 {
                     sf_Binding.loginAsync(AuthItem.SalesForceUsername, Convert.ToString(AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken), userState);
                 }
@@ -239,7 +239,7 @@ namespace SyraLin.Salesforce
                 userState.ChatRequest = _UserObject;
                 userState.Lead = Lead;
 
-                if (sf_Binding != null && userInfo == null)
+                if (sf_Binding != null)
                 {
                     sf_Binding.loginAsync(AuthItem.SalesForceUsername, Convert.ToString(AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken), userState);
                 }
@@ -268,7 +268,7 @@ namespace SyraLin.Salesforce
                 userState.ChatRequest = _UserObject;
                 userState.Lead = Lead;
 
-                if (sf_Binding != null && userInfo == null)
+                if (sf_Binding != null)
                 {
                     sf_Binding.loginAsync(AuthItem.SalesForceUsername, Convert.ToString(AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken), userState);
                 }
@@ -339,8 +339,8 @@ namespace SyraLin.Salesforce
                     sf_Binding.Url = returnValue.serverUrl;
                     sf_Binding.SessionHeaderValue = new SessionHeader();
                     sf_Binding.SessionHeaderValue.sessionId = returnValue.sessionId;
-                    // Once userInfo is set, the public methods no longer call loginAsync, because
-                    // each of them only logs in while userInfo is null.
+                    // Every public request logs in again, so the session and userInfo are
+                    // refreshed here for each request.
                     userInfo = returnValue.userInfo;
 
                     // The as-cast gives null for any other state type, so every loginAsync call in
@@ -810,12 +810,11 @@ namespace SyraLin.Salesforce
                 CaseItem tmpCaseItem;
                 LeadItem tmpLeadItem;
                 Exception err = null;
-                // On a transport error the method returns before the switch, so none of the
-                // completion events below is raised for that query.
+                // On a transport error the switch still runs. QueryHasRecords reports no records,
+                // and err carries the error to the read-back branches below.
                 if (e.Error != null)
                 {
                     err = new Exception(e.Error.ToString());
-                    return;
                 }
 
                 string tmpqry = string.Empty;
@@ -894,6 +893,7 @@ namespace SyraLin.Salesforce
                                 }
                                 tmpCaseItem = null;
                             }
+                        }
                             // MatchingCasesCompleted is raised only when at least one case with a
                             // CaseNumber was found by ContactId. Otherwise the same email is
                             // retried against SuppliedEmail, and that query's result is raised
@@ -912,7 +912,6 @@ namespace SyraLin.Salesforce
                                 EmailSearch = null;
                             }
 
-                        }
                         break;
 
                     case SalesForceActions.CaseEmailSearch:
@@ -963,9 +962,8 @@ namespace SyraLin.Salesforce
                     // Id so that SaveCaseCompleted carries values the service filled in, such as
                     // CaseNumber.
                     case SalesForceActions.NewCaseQueryCaseNumber:
-                        // err is always null at this point because the error path returned
-                        // earlier. A re-read with no rows reports a null case with a null
-                        // exception.
+                        // err is set when the re-read failed. A re-read with no rows and no
+                        // error reports a null case with a null exception.
                         if (QueryHasRecords(e) && err == null)
                         {
                             // Only the first row is used. The Id query is limited to one row.
@@ -1028,7 +1026,7 @@ namespace SyraLin.Salesforce
                 bool SuccessfullCreate = false;
                 string recID = string.Empty;
                 Exception err = null;
-                if (e.Result != null)
+                if (e.Error == null && e.Result != null)
                 {
                     // Only the first element is checked for null. A null later in the array would
                     // throw inside the loop and be logged by the catch.
@@ -1136,7 +1134,7 @@ namespace SyraLin.Salesforce
                 string recID = string.Empty;
                 bool SuccessfullUpdate = false;
                 Exception err = null;
-                if (e.Result != null)
+                if (e.Error == null && e.Result != null)
                 {
                     if (e.Result[0] != null)
                     {
