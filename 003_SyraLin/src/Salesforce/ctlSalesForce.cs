@@ -660,6 +660,13 @@ namespace SyraLin.Salesforce
                 {
                     tabControlSalesforce.Enabled = true;
 
+                    if (err != null)
+                    {
+                        MessageBox.Show("The lead could not be saved.\r\n" + err.Message, "SalesForce Error!", MessageBoxButtons.OK);
+                        DisposeSalesForce();
+                        return;
+                    }
+
                     // Matching is by exact email. Adding a lead that wasn't found lets the next
                     // Save Lead see its ID and take the update path.
                     bool found = false;
@@ -695,6 +702,14 @@ namespace SyraLin.Salesforce
                 // results that arrive after the tab was re-enabled, are ignored here.
                 if (UserObject != null && UserObject.Guest_User_ID == this.UserObject.Guest_User_ID && !tabControlSalesforce.Enabled)
                 {
+                    if (err != null)
+                    {
+                        tabControlSalesforce.Enabled = true;
+                        MessageBox.Show("The case could not be saved.\r\n" + err.Message, "SalesForce Error!", MessageBoxButtons.OK);
+                        DisposeSalesForce();
+                        return;
+                    }
+
                     // Writing the returned number here makes the next Save Case take the update
                     // path, because an empty case number means create.
                     txtCaseNumber.Text = Case.CaseNumber;
@@ -834,9 +849,8 @@ namespace SyraLin.Salesforce
 
                 SetComboBoxItems(caseItem);
                 txtCaseNumber.Text = caseItem.CaseNumber;
-                // A null Description throws here. The catch then skips the remaining fields, but
-                // the second block still runs.
-                textBoxCaseOpNotes.Text = caseItem.Description.Replace("\n", "\r\n");
+                // A null Description is shown as empty.
+                textBoxCaseOpNotes.Text = (caseItem.Description ?? "").Replace("\n", "\r\n");
                 txtCaseSubject.Text = caseItem.Subject;
                 textBoxCaseName.Text = caseItem.SuppliedName;
                 textBoxCaseCompany.Text = caseItem.SuppliedCompany;
@@ -865,17 +879,19 @@ namespace SyraLin.Salesforce
             catch
             {
             }
-
-            // Kept apart from the block above so that a failure while filling fields doesn't stop
-            // the lead lookup. The case connection is closed and a fresh one opened for it.
-            try
+            finally
             {
-                DisposeSalesForce();
-                InitializeSalesForce();
-                sForce.FindLead(UserObject.Guest_Email);
-            }
-            catch
-            {
+                // Kept apart from the block above so that a failure while filling fields doesn't stop
+                // the lead lookup. The case connection is closed and a fresh one opened for it.
+                try
+                {
+                    DisposeSalesForce();
+                    InitializeSalesForce();
+                    sForce.FindLead(UserObject.Guest_Email);
+                }
+                catch
+                {
+                }
             }
         }
 

@@ -1214,6 +1214,11 @@ namespace SyraLin.UserControls.FOD_Controls
             {
                 panelLeadSearch.Enabled = true;
 
+                if (err != null)
+                {
+                    MessageBox.Show("The lead could not be saved.\r\n" + err.Message, "SalesForce Error!", MessageBoxButtons.OK);
+                }
+
                 bool blnFound = false;
 
                 // Cached leads are keyed by email. The saved lead replaces the cached copy so a
@@ -1251,6 +1256,11 @@ namespace SyraLin.UserControls.FOD_Controls
             try
             {
                 panelCaseSearch.Enabled = true;
+
+                if (err != null)
+                {
+                    MessageBox.Show("The case could not be saved.\r\n" + err.Message, "SalesForce Error!", MessageBoxButtons.OK);
+                }
 
                 bool blnFound = false;
 
