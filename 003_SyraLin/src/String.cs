@@ -37,6 +37,8 @@ namespace SyraLin.VBScript
         {
             //start at the index based on the lenght of the sting minus
             //the specified lenght and assign it a variable
+            if (length >= param.Length)
+                return param;
             string result = param.Substring
                                       (param.Length - length, length);
             //return the result of the operation
@@ -53,7 +55,7 @@ namespace SyraLin.VBScript
         {
             //start at the specified index in the string ang get N number of
             //characters depending on the lenght and assign it to a variable
-            string result = param.Substring(startIndex, length);
+            string result = param.Substring(startIndex, Math.Min(length, param.Length - startIndex));
             //return the result of the operation
             return result;
         }
@@ -115,7 +117,7 @@ namespace SyraLin.VBScript
             // [ABC] - Matches A, B or C.  
             // 
 
-            Regex numberCheck = new Regex(@"(^[-+]?\d+(,?\d*)*\.?\d*([Ee][-+]\d*)?$)|" + @"(^[-+]?\d?(,?\d*)*\.\d+([Ee][-+]\d*)?$)");
+            Regex numberCheck = new Regex(@"(^[-+]?\d[\d,]*\.?\d*([Ee][-+]\d*)?$)|" + @"(^[-+]?[\d,]*\.\d+([Ee][-+]\d*)?$)");
             // The first alternative needs a digit before any point and the second needs one after
             // it, so "12", "1,234.5" and "-.5" match, but "" and "." do not. An exponent must
             // carry a sign: "1E+5" matches, "1E5" does not.
