@@ -141,7 +141,7 @@ namespace SyraLin
 
             // Old values are always read from the fixed syralin machine key, whatever the
             // affiliate ID, and are copied as strings, losing their original registry types.
-            MyReg2 = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\syralin", true);
+            MyReg2 = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\syralin", false);
             if (MyReg2 != null)
             {
                 string[] retVals = MyReg2.GetValueNames();
@@ -156,9 +156,18 @@ namespace SyraLin
                 MyReg2.Close();
             }
    
-            // Deleting with false does not throw when the old key is absent; deleting under
-            // LocalMachine may still throw without the needed permission.
-            Registry.LocalMachine.DeleteSubKey(@"SOFTWARE\syralin", false); //remove old key
+            // Deleting with false does not throw when the old key is absent; without the needed
+            // permission under LocalMachine the old key is left in place.
+            try
+            {
+                Registry.LocalMachine.DeleteSubKey(@"SOFTWARE\syralin", false); //remove old key
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
+            catch (SecurityException)
+            {
+            }
             MyReg = null;
             MyReg2 = null;
         }
