@@ -199,6 +199,7 @@ namespace SyraLin.UserControls.Conversation_Controls
             this.btnShowChatHistory.Name = "btnShowChatHistory";
             this.btnShowChatHistory.Size = new System.Drawing.Size(36, 24);
             this.btnShowChatHistory.ToolTipText = "View Message History with the current user.";
+            this.btnShowChatHistory.Click += new System.EventHandler(this.btnShowChatHistory_Click);
             // 
             // btnPrintChatText
             // 
@@ -208,6 +209,7 @@ namespace SyraLin.UserControls.Conversation_Controls
             this.btnPrintChatText.Name = "btnPrintChatText";
             this.btnPrintChatText.Size = new System.Drawing.Size(36, 24);
             this.btnPrintChatText.ToolTipText = "Print Conversation Transcript.";
+            this.btnPrintChatText.Click += new System.EventHandler(this.btnPrintChatText_Click);
             // 
             // toolStripSendFile
             // 
@@ -564,7 +566,12 @@ namespace SyraLin.UserControls.Conversation_Controls
                         }
                 }
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                isSystemMessage = true;
+                this.txtIncoming.AppendText("[SYSTEM]: The last message could not be delivered.\r\n");
+                isSystemMessage = false;
+            }
             #endregion
         }
         #region MSN Print Methods
