@@ -73,7 +73,7 @@ namespace SyraLin.UserControls.FOD_Controls
                     "\r\nfunction write_ad()" +
                     "\r\n{" +
                     "\r\nvar img_tag = \"<a href='javascript:pu(\\\"https://chat.syralin.com/chatframe.aspx?csuid=" + websiteID + "\\\",0);'/><i\" + \"mg border='0' \" + \"src='\" + adServerURL + csuid + \"' name='imgcs2' /></a>\";" +
-                    "\r\nvar img_cs = \"<img name='imgcs1' src='http://adsrvr1.syralin.com/image_chatchecker.aspx?csinit=1&csuid=\" + csuid + \"&url=\" + uurl + \"&ref=\" + uref + \"&updTime=\" + (new Date()).getTime()+ \"/>\";" +
+                    "\r\nvar img_cs = \"<img name='imgcs1' src='http://adsrvr1.syralin.com/image_chatchecker.aspx?csinit=1&csuid=\" + csuid + \"&url=\" + uurl + \"&ref=\" + uref + \"&updTime=\" + (new Date()).getTime()+ \"' />\";" +
                     "\r\n" +
                     "\r\ndocument.write(\"<font style='white-space:nowrap'>\");" +
                     "\r\ndocument.write(img_tag);" +
