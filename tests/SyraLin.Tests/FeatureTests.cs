@@ -350,6 +350,9 @@ namespace SyraLin.Tests
             // Conference rooms: a new room comes back in the page's room list.
             ctrlConferenceRoom rooms = Assert.IsType<ctrlConferenceRoom>(Page(fod));
             ((TextBoxItem)Get(rooms, "txtRoomSubject")).TextBox.Text = "Weekly review";
+            // Answered No first: nothing is created and the create button is usable again.
+            Said(() => Call(rooms, "btnCreateConferenceRoom_Click", null, EventArgs.Empty));
+            Assert.True(((ButtonItem)Get(rooms, "btnCreateConferenceRoom")).Enabled);
             _yes.Add("Are you sure you would like to create");
             Said(() => Call(rooms, "btnCreateConferenceRoom_Click", null, EventArgs.Empty));
             ItemContainer roomList = (ItemContainer)Get(rooms, "roomContainer");

@@ -272,6 +272,10 @@ namespace SyraLin.UserControls.FOD_Controls
 
                     _ConferenceRoom = null;
                 }
+                else
+                {
+                    btnCreateConferenceRoom.Enabled = true;
+                }
             }
             catch (Exception ex)
             {
