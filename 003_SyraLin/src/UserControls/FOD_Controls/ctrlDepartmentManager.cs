@@ -273,15 +273,14 @@ namespace SyraLin.UserControls.FOD_Controls
                         txtDepartmentUpdateInfo.Text = "";
                         txtDepartmentUpdateName.Text = "";
                     }
-                    else
-                    {
-                        MessageBox.Show("Error deleting department. Please try again later.");
-                    }
                     // The grid is reloaded whichever answer was given.
                     LoadDepartments();
                 }
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                MessageBox.Show("Error deleting department. Please try again later.");
+            }
         }
 
         private void btnUpdateDepartment_Click(object sender, EventArgs e)
