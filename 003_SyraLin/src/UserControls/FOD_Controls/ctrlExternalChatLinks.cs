@@ -311,7 +311,7 @@ namespace SyraLin.UserControls.FOD_Controls
 
         private void txtHTMLSnippet_LinkClicked(object sender, LinkClickedEventArgs e)
         {
-            frmWebExplorer html_browser = new frmWebExplorer(txtHTMLSnippet.Text);
+            frmWebExplorer html_browser = new frmWebExplorer(e.LinkText);
             html_browser.Show();
         }
 
