@@ -226,7 +226,7 @@ namespace SyraLin.UserControls.FOD_Controls
 				{
 				
 				// These inputs stay disabled until UploadIconTemplateCompleted re-enables them.
-				// Nothing else in this control turns them back on.
+				// If the request cannot be built, the catch below turns the panel and button back on.
 				this.panelManageTemplate.Enabled = false;
 				this.btnSyraLinIconTemplateUpload.Text="Uploading";
 				this.btnSyraLinIconTemplateUpload.Enabled=false;
@@ -251,7 +251,7 @@ namespace SyraLin.UserControls.FOD_Controls
 				else
 				{
 					// Image.FromFile throws for a missing or unreadable file. The catch below
-					// reports it and leaves the inputs enabled.
+					// reports it and re-enables the panel and upload button.
 					_icon.OfflineBinaryData = Globals.ImageToByteArray(System.Drawing.Image.FromFile(this.txtSyraLinIconTemplateOffline.Text));
 				}
 				_icon.OnlineBinaryData  = Globals.ImageToByteArray(System.Drawing.Image.FromFile(this.txtSyraLinIconTemplateOnline.Text));
@@ -265,6 +265,9 @@ namespace SyraLin.UserControls.FOD_Controls
 				// Exceptions from validation and image loading are reported here, and no request
 				// is sent.
 				MessageBox.Show("An Error occurred during file upload.\r\nError: " +  Exp.Message,"Upload Error");
+				this.panelManageTemplate.Enabled = true;
+				this.btnSyraLinIconTemplateUpload.Enabled=true;
+				this.btnSyraLinIconTemplateUpload.Text="Upload Template";
 			}
 
 		}
