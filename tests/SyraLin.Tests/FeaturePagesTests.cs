@@ -202,9 +202,15 @@ namespace SyraLin.Tests
                 File.Delete(glossary);
             }
 
-            // Page thumbnails: the delay is kept in the settings (in milliseconds).
+            // Page thumbnails: the delay is kept in the settings (in milliseconds); the folder chosen before is kept and shown.
             int delay = Settings.ThumbnailDelayTime;
-            ((NumericUpDown)Get(Open<ctrlPageThumbnails>(FeatureType.PageThumbnails), "numericUpDown1")).Value = 7;
+            string folder = Settings.strSaveThumbnailsToLocation;
+            Settings.strSaveThumbnailsToLocation = Path.GetTempPath();
+            ctrlPageThumbnails thumbnails = Open<ctrlPageThumbnails>(FeatureType.PageThumbnails);
+            Assert.Equal(Path.GetTempPath(), Settings.strSaveThumbnailsToLocation);
+            Assert.Equal(Path.GetTempPath(), ((Control)Get(thumbnails, "txtSaveFileToLocation")).Text);
+            Settings.strSaveThumbnailsToLocation = folder;
+            ((NumericUpDown)Get(thumbnails, "numericUpDown1")).Value = 7;
             Assert.Equal(7000, Settings.ThumbnailDelayTime);
             Settings.ThumbnailDelayTime = delay;
 

@@ -22,6 +22,7 @@ namespace SyraLin.UserControls.FOD_Controls
         string _LongCompanyText = "";
         oFeatureOnDemand _FOD;
         frmFeatureContainer _frmParent;
+        private static readonly Random _random = new Random();
 
         public ctrlPageThumbnails(oFeatureOnDemand fod, frmFeatureContainer parent)
         {
@@ -42,15 +43,15 @@ namespace SyraLin.UserControls.FOD_Controls
                 SyraLin.UserControls.FOD_Controls.ThumbnailSerializer.ThumbnailArray.Images = new System.Collections.ArrayList();
             }
 
-            if (SyraLin.Settings.strSaveThumbnailsToLocation != "")
+            if (SyraLin.Settings.strSaveThumbnailsToLocation == "")
             {
                 SyraLin.Settings.strSaveThumbnailsToLocation = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + @"\SyraLin\Thumbnails";
                 if (!Directory.Exists(SyraLin.Settings.strSaveThumbnailsToLocation))
                 {
                     Directory.CreateDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + @"\SyraLin\Thumbnails");
                 }
-                this.txtSaveFileToLocation.Text = SyraLin.Settings.strSaveThumbnailsToLocation;
             }
+            this.txtSaveFileToLocation.Text = SyraLin.Settings.strSaveThumbnailsToLocation;
         }
         /// <summary>
         /// Expects a DotNetBar ButtonItem as sender, or the cast throws. Any name not listed falls
@@ -291,7 +292,7 @@ namespace SyraLin.UserControls.FOD_Controls
         /// </summary>
         private string GenerateRandomImageName()
         {
-            Random ran = new Random();
+            Random ran = _random;
             int rann = ran.Next(300, 6000);
             ran = null;
             string strName = "img" + rann.ToString() + ".gif";
