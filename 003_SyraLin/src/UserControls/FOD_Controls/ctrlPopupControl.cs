@@ -1325,7 +1325,18 @@ namespace SyraLin.UserControls.FOD_Controls
                 // UploadPopupTemplate sends only when the ID is above zero.
                 ChangePanelWebBrowser(panelUploadingImages, item, true, new Point(37, 166),true);
                 _ParentForm.EnableDisableExplorerButtons(false);
-                UploadPopupTemplate(item, true);
+                item.ItemAction = IconItemAction.List;
+                try
+                {
+                    UploadPopupTemplate(item, true);
+                }
+                catch { }
+                // ItemAction becomes Edited only when the request was sent; otherwise no reply
+                // will come to re-enable the buttons.
+                if (item.ItemAction != IconItemAction.Edited)
+                {
+                    UploadError("Unable to read the template images and the popup template was not saved.");
+                }
             }
         }
 
@@ -1369,7 +1380,7 @@ namespace SyraLin.UserControls.FOD_Controls
         /// <summary>
         /// Only templates with WebsiteID above zero can be deleted. After the remove request, the
         /// cache and both template combos are cleared, and a fresh list is requested for the
-        /// website chosen on the create panel. The templates then arrive again through the add
+        /// website chosen on the edit panel. The templates then arrive again through the add
         /// handler while the loading panel is shown.
         /// </summary>
         private void btnDeleteTemplate_Click(object sender, System.EventArgs e)
@@ -1402,7 +1413,7 @@ namespace SyraLin.UserControls.FOD_Controls
                         _PopupItems = null;
                         _PopupItems = new ArrayList();
                         oPopupItem curItem = new oPopupItem();
-                        curItem.WebsiteID = ((oWebsite)_ParentForm._WebsiteList[(int)comboBoxCreatePopupWebsites.SelectedIndex]).ID;
+                        curItem.WebsiteID = ((oWebsite)_ParentForm._WebsiteList[(int)comboBoxEditTemplateWebsites.SelectedIndex]).ID;
                         curItem.ItemAction = IconItemAction.List;
                         _ParentForm.MainForm.CS_AGSXMPP_Client.PopupTemplatesUpdate(curItem);
                         curItem = null;
