@@ -641,6 +641,7 @@ namespace SyraLin.UserControls.FOD_Controls
             }
             catch
             {
+                panelCaseSearch.Enabled = true;
             }
         }
         private void buttonXSaveCase_Click(object sender, EventArgs e)
@@ -731,6 +732,7 @@ namespace SyraLin.UserControls.FOD_Controls
             }
             catch
             {
+                panelLeadSearch.Enabled = true;
             }
         }
 
