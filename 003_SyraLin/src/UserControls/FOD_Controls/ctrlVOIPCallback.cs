@@ -53,6 +53,7 @@ namespace SyraLin.UserControls.FOD_Controls
         /// </summary>
         private void cmbCallBackMethod_SelectionChangeCommitted(object sender, EventArgs e)
         {
+            string previousValue = _FOD.FODValue;
             try
             {
                 switch (((ComboBox)sender).SelectedIndex)
@@ -77,6 +78,9 @@ namespace SyraLin.UserControls.FOD_Controls
             catch (Exception er)
             {
                 er.ToString();
+                _FOD.FODValue = previousValue;
+                cmbCallBackMethod.SelectedIndex = previousValue == "0" ? 0 : previousValue == "1" ? 1 : previousValue == "2" ? 2 : -1;
+                MessageBox.Show("The callback method could not be updated: " + er.Message, _ShortCompanyText, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
