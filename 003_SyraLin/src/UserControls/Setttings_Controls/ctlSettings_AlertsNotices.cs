@@ -1388,7 +1388,7 @@ private void intervalUpDown_SelectedItemChanged(object sender, EventArgs e)
 }
 
 /// <summary>
-/// This path rejects empty or unparseable text. The 0 to 60 message comes from
+/// This path rejects empty or unparseable text, and values outside 0 to 60, matching
 /// intervalUpDown_SelectedItemChanged.
 /// </summary>
 private void btnIntervalSave_Click(object sender, EventArgs e)
@@ -1405,6 +1405,11 @@ private void btnIntervalSave_Click(object sender, EventArgs e)
             // Only ID, interval and UpdateType are filled on the object sent. The cached entry for
             // the matched domain is updated as well.
             website.ChatRequestTimeInterval = Convert.ToInt32(intervalUpDown.Text);
+            if (website.ChatRequestTimeInterval < 0 || website.ChatRequestTimeInterval > 60)
+            {
+                lblError.Text = "Enter valid minutes";
+                return;
+            }
             if(MainForm != null)
             {
                 foreach (oWebsite web in MainForm.CS_AGSXMPP_Client.Websites)
