@@ -933,10 +933,10 @@ namespace SyraLin
                     xmldoc.LoadXml("<items>" + text + "</items>");
                     System.Xml.XmlNodeList callbacknodes = xmldoc.SelectNodes("//items//callback");
 
-                    System.IO.StreamWriter sw;
-                    // CreateText truncates the file after it has been read into memory. A failure
-                    // between here and Close can leave it partly written.
-                    sw = System.IO.File.CreateText(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\SyraLin\\" + "\\call.dat");
+                    System.IO.StringWriter sw;
+                    // The callbacks are gathered in memory first, and call.dat is rewritten only
+                    // once all of them are ready.
+                    sw = new System.IO.StringWriter();
                     foreach (System.Xml.XmlNode node in callbacknodes)
                     {
                         if ((node != null))
@@ -952,6 +952,7 @@ namespace SyraLin
                     sw.WriteLine("<callback callback_id=\"" + callback.CallBackID + "\" has_read=\"" + callback.HasRead + "\" name=\"" + HttpUtility.HtmlEncode(callback.Name) + "\" number=\"" + HttpUtility.HtmlEncode(callback.PhoneNumber) + "\" callback_message=\"" + HttpUtility.HtmlEncode(callback.Question) + "\" operator_email=\"" + HttpUtility.HtmlEncode(callback.OperatorAcceptedEmail) + "\" operator_id=\"" + callback.OperatorAcceptedID + "\" operator_memo=\"" + HttpUtility.HtmlEncode(callback.OperatorAcceptedMessage) + "\" callback_date=\"" + callback.DatePlaced + "\" time_accepted=\"" + callback.DateAccepted + "\"></callback>");
 
                     sw.Flush();
+                    File.WriteAllText(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\SyraLin\\" + "\\call.dat", sw.ToString());
                     sw.Close();
                     sw = null;
                 }

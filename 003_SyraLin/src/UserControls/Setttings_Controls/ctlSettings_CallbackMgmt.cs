@@ -796,9 +796,9 @@ namespace SyraLin.UserControls.Setttings_Controls
                     m_loadXML.LoadXml("<items>" + m_XMLDocument + "</items>");
 
                     XmlNodeList _XMLChatSessions = m_loadXML.SelectNodes("//items//callback");
-                    // File.CreateText truncates call.dat. That is why the whole file is read and
-                    // its reader closed above before this line.
-                    StreamWriter m_WriteCache = File.CreateText(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\SyraLin\\" + "\\call.dat");
+                    // The kept callbacks are gathered in memory first, and call.dat is rewritten
+                    // only once all of them are ready.
+                    StringWriter m_WriteCache = new StringWriter();
                     foreach (XmlNode m_XMLChatSession in _XMLChatSessions)
                     {
                         if (m_XMLChatSession != null)
@@ -816,6 +816,7 @@ namespace SyraLin.UserControls.Setttings_Controls
                         }
                     }
                     m_WriteCache.Flush();
+                    File.WriteAllText(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\SyraLin\\" + "\\call.dat", m_WriteCache.ToString());
                     m_WriteCache.Close();
                     m_WriteCache = null;
                 }
