@@ -308,6 +308,31 @@ namespace SyraLin.Tests
         }
 
         [Fact]
+        public void ResponseCategories_TheFirstOneIsAddedWhenNoneExistYet()
+        {
+            string file = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_msgs_categories.xml";
+            string kept = File.Exists(file) ? File.ReadAllText(file) : null;
+            try
+            {
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses");
+                // Only the greeting category: no response category yet.
+                File.WriteAllText(file, "<messageslist><messages /><categories><defaultcategories><category strCategoryName=\"Canned Greetings\" /></defaultcategories><customcategories /></categories></messageslist>");
+                using (frmSettingshWnd settings = Open(InitialSettingsForm.ManageCannedCategories))
+                {
+                    Control panel = (Control)Get(settings, "_SettingsGreetings");
+                    Find<TextBox>(panel, "txtNewCategory").Text = "Sales";
+                    Find<Button>(panel, "btnAddCategory").PerformClick();
+                    Assert.Contains("Sales", Find<ComboBox>(panel, "comboBoxEx1").Items.Cast<object>().Select(o => o.ToString()));
+                }
+                Assert.Contains("strCategoryName=\"Sales\"", File.ReadAllText(file));
+            }
+            finally
+            {
+                if (kept != null) File.WriteAllText(file, kept); else File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void GreetingTickedActiveInThePanel_StartsTheNextAcceptedWebChat_AfterARestartToo_UnlessCannedGreetingsAreOff()
         {
             string file = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SyraLin\" + @"\CannedResponses\cs_msgs_categories.xml";

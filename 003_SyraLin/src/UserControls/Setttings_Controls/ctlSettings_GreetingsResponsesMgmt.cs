@@ -484,6 +484,7 @@ namespace SyraLin.UserControls.Setttings_Controls
                 }
                 foreach (object category in this._ResponseCategories)
                 {
+                    if (category == null) continue;
                     DataRow drow = dset.Tables[tblCategories].NewRow();
                     drow[strCategoryName] = category.ToString();
                     drow[isDefault] = (category.ToString() == CannedGreetingMessage);
@@ -643,7 +644,7 @@ namespace SyraLin.UserControls.Setttings_Controls
                             string New_Category = txtNewCategory.Text.ToLower();
                             foreach (object cat in this._ResponseCategories)
                             {
-                                if (cat.ToString().ToLower() == New_Category)
+                                if (cat != null && cat.ToString().ToLower() == New_Category)
                                 { exists = true; break; }
                             }
 
@@ -664,6 +665,7 @@ namespace SyraLin.UserControls.Setttings_Controls
 
                             foreach (object category in this._ResponseCategories)
                             {
+                                if (category == null) continue;
                                 drow = dset.Tables[tblCategories].NewRow();
                                 drow[strCategoryName] = category.ToString();
                                 drow[isDefault] = (category.ToString() == CannedGreetingMessage);
