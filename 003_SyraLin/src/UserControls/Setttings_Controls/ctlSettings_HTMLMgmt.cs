@@ -908,46 +908,64 @@ namespace SyraLin.UserControls.Setttings_Controls
                     this.cmbWebsites.Items.AddRange(temp);
                     // Setting SelectedIndex from code does not raise SelectionChangeCommitted, so
                     // the snippet text is filled in on the next line rather than by the combo
-                    // handler. An empty website list makes this index, and the Items[0] read
-                    // below, throw.
-                    this.cmbWebsites.SelectedIndex = 0;
-                    this.txtHTMLCode.Text = GetWebsiteJasvascriptHTML(((CSAPIOBJRef.APIObjects.oWebsite)((ComboItem)this.cmbWebsites.Items[0]).Tag).ID);
+                    // handler. An empty website list skips both steps and leaves the combo
+                    // without a selection.
+                    if (this.cmbWebsites.Items.Count > 0)
+                    {
+                        this.cmbWebsites.SelectedIndex = 0;
+                        this.txtHTMLCode.Text = GetWebsiteJasvascriptHTML(((CSAPIOBJRef.APIObjects.oWebsite)((ComboItem)this.cmbWebsites.Items[0]).Tag).ID);
+                    }
                     this.panelJavascriptHtmlSnippet.BringToFront();
                     break;
                 case "btnEmailSignature":
                     this.cmbWebsitesEmailSig.Items.Clear();
                     this.cmbWebsitesEmailSig.Items.AddRange(temp);
-                    this.cmbWebsitesEmailSig.SelectedIndex = 0;
-                    this.txtEmailSignature.Text = GetWebsiteEmailSignature(((CSAPIOBJRef.APIObjects.oWebsite)((ComboItem)this.cmbWebsitesEmailSig.Items[0]).Tag).ID, email, string.Empty);
+                    if (this.cmbWebsitesEmailSig.Items.Count > 0)
+                    {
+                        this.cmbWebsitesEmailSig.SelectedIndex = 0;
+                        this.txtEmailSignature.Text = GetWebsiteEmailSignature(((CSAPIOBJRef.APIObjects.oWebsite)((ComboItem)this.cmbWebsitesEmailSig.Items[0]).Tag).ID, email, string.Empty);
+                    }
                     this.panelEmailSignature.BringToFront();
                     break;
                 case "btnDirectLink":
                     this.cmbWebsiteDirectLink.Items.Clear();
                     this.cmbWebsiteDirectLink.Items.AddRange(temp);
-                    this.cmbWebsiteDirectLink.SelectedIndex = 0;
-                    this.txtDirectChatLink.Text = GetWebsiteDireckLink(((CSAPIOBJRef.APIObjects.oWebsite)((ComboItem)this.cmbWebsiteDirectLink.Items[0]).Tag).ID, email, string.Empty);
+                    if (this.cmbWebsiteDirectLink.Items.Count > 0)
+                    {
+                        this.cmbWebsiteDirectLink.SelectedIndex = 0;
+                        this.txtDirectChatLink.Text = GetWebsiteDireckLink(((CSAPIOBJRef.APIObjects.oWebsite)((ComboItem)this.cmbWebsiteDirectLink.Items[0]).Tag).ID, email, string.Empty);
+                    }
                     this.panelDirectLink.BringToFront();
                     break;
                 case "btnInlineFlash":
                     this.cmbWebsiteInlineFlashChat.Items.Clear();
                     this.cmbWebsiteInlineFlashChat.Items.AddRange(temp);
-                    this.cmbWebsiteInlineFlashChat.SelectedIndex = 0;
-                    this.txtInlineFlashChat.Text = GetInlineFlashSnippet(((CSAPIOBJRef.APIObjects.oWebsite)((ComboItem)this.cmbWebsiteInlineFlashChat.Items[0]).Tag).ID, new Size(250, 300),
-                        "Visitor", "Repsenatives are unavailable.", "Repsenatives are available!", "Live Assistance");
+                    if (this.cmbWebsiteInlineFlashChat.Items.Count > 0)
+                    {
+                        this.cmbWebsiteInlineFlashChat.SelectedIndex = 0;
+                        this.txtInlineFlashChat.Text = GetInlineFlashSnippet(((CSAPIOBJRef.APIObjects.oWebsite)((ComboItem)this.cmbWebsiteInlineFlashChat.Items[0]).Tag).ID, new Size(250, 300),
+                            "Visitor", "Repsenatives are unavailable.", "Repsenatives are available!", "Live Assistance");
+                    }
                     this.panelInlineFlash.BringToFront();
                     break;
                 case "btnAuctionsSnippet":
                     this.cmbWebsiteAuctions.Items.Clear();
                     this.cmbWebsiteAuctions.Items.AddRange(temp);
-                    this.cmbWebsiteAuctions.SelectedIndex = 0;
-                    this.txtAuctionsSupport.Text = GetAuctionsSnippet(((CSAPIOBJRef.APIObjects.oWebsite)((ComboItem)this.cmbWebsiteAuctions.Items[0]).Tag).ID);
+                    if (this.cmbWebsiteAuctions.Items.Count > 0)
+                    {
+                        this.cmbWebsiteAuctions.SelectedIndex = 0;
+                        this.txtAuctionsSupport.Text = GetAuctionsSnippet(((CSAPIOBJRef.APIObjects.oWebsite)((ComboItem)this.cmbWebsiteAuctions.Items[0]).Tag).ID);
+                    }
                     this.panelAuctionsSupport.BringToFront();
                     break;
                 case "btnInstantCallBack":
                     this.cmbInstantWebsite.Items.Clear();
                     this.cmbInstantWebsite.Items.AddRange(temp);
-                    this.cmbInstantWebsite.SelectedIndex = 0;
-                    this.txtInstantCallHtmlCode.Text = GetInstantCallBackSnippet(((CSAPIOBJRef.APIObjects.oWebsite)((ComboItem)this.cmbInstantWebsite.Items[0]).Tag).ID);
+                    if (this.cmbInstantWebsite.Items.Count > 0)
+                    {
+                        this.cmbInstantWebsite.SelectedIndex = 0;
+                        this.txtInstantCallHtmlCode.Text = GetInstantCallBackSnippet(((CSAPIOBJRef.APIObjects.oWebsite)((ComboItem)this.cmbInstantWebsite.Items[0]).Tag).ID);
+                    }
                     this.panelInstantCallBack.BringToFront();
                     break;
             }
