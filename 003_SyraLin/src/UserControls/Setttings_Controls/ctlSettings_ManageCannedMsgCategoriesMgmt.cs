@@ -853,6 +853,10 @@ namespace SyraLin.UserControls.Setttings_Controls
 
         private void btnSaveAll_Click(object sender, System.EventArgs e)
         {
+            if (treeCategories.SelectedNode == null)
+            {
+                return;
+            }
             SaveMessageCategories();
         }
 
