@@ -498,7 +498,8 @@ namespace SyraLin.UserControls.Setttings_Controls
             this.listViewSettings.Items.Add(lvi); 
 
             // With no auth object or no permission list, this block is skipped and the button
-            // keeps its designer visibility.
+            // stays hidden.
+            btnMasterBanList.Visible = false;
             if (objAuth != null && Settings.strMasterIPBlockPermissionList != null)
             {
                 // The button is hidden first and shown again only when the operator's address is
