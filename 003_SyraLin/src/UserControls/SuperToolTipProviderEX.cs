@@ -148,8 +148,12 @@ namespace SyraLin.UserControls
                             DataGridViewRow mRow = (DataGridViewRow)source;
                             // A row has no bounds of its own here, so the anchor comes from the
                             // whole grid's Bounds. Those are relative to the grid's parent and are
-                            // not converted to screen coordinates.
+                            // converted to screen coordinates through that parent.
                             _Location = mRow.DataGridView.Bounds;
+                            if (mRow.DataGridView.Parent != null)
+                            {
+                                _Location.Location = mRow.DataGridView.Parent.PointToScreen(_Location.Location);
+                            }
 
 
                             _Location.Y += 20;
@@ -205,7 +209,7 @@ namespace SyraLin.UserControls
             else
             {
                 //Hide the current tooltip on the source control's thread
-                if (source != null)
+                if (source != null && HideTooltip != null)
                 {
 
                     // The current tooltip is hidden through Control.Invoke on the owning control,
