@@ -207,7 +207,7 @@ namespace SyraLin.UserControls
                             btnAction1.Enabled = false;
                             if (System.IO.Directory.Exists(Settings.strSaveFileTransferToLocation) == false)
                             {
-                                System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\SyraLin\\FTP");
+                                System.IO.Directory.CreateDirectory(Settings.strSaveFileTransferToLocation);
                             }
                             // The destination is the save folder plus the bare file name from
                             // LocalFileName.
