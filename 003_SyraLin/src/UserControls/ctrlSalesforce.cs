@@ -1720,6 +1720,7 @@ namespace SyraLin.UserControls
                             // at the end also runs for an updated lead; UpdateExisting_Lead adds
                             // no task itself.
                             create_result = UpdateExisting_Lead(leadID, oldNotes);
+                            sf_leadID = leadID;
                         }
                         else
                         {
