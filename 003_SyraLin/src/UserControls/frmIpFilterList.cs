@@ -264,6 +264,8 @@ namespace SyraLin.UserControls
 			this.dgIPFilterList.Size = new System.Drawing.Size(356, 292);
 			this.dgIPFilterList.TabIndex = 55;
 			this.dgIPFilterList.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgIPFilterList_CellClick);
+			this.dgIPFilterList.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgIPFilterList_CellContentClick);
+			this.dgIPFilterList.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgIPFilterList_CellContentClick);
 			// colDeleteIP
 			this.colDeleteIP.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
 			this.colDeleteIP.HeaderText = "";
@@ -451,7 +453,7 @@ namespace SyraLin.UserControls
 		/// <summary>
 		/// Saves only rows whose IP is not already in the stored list. Rows that are already stored
 		/// are skipped even if their Hide box changed, because those changes are written
-		/// immediately in dgIPFilterList_CellClick. Blank rows and rows still showing the
+		/// immediately in dgIPFilterList_CellContentClick. Blank rows and rows still showing the
 		/// placeholder text are ignored.
 		/// </summary>
 		private void btnSaveAll_Click(object sender, EventArgs e)
@@ -532,25 +534,29 @@ namespace SyraLin.UserControls
 						}
 						break;
 					}
-					case 1:
-					{
-						// Cells[2] is colIPAddress. Placeholder rows are not written to the store
-						// because no real IP has been entered yet.
-						if(dgIPFilterList.Rows[e.RowIndex].Cells[2].Value != null && 
-							dgIPFilterList.Rows[e.RowIndex].Cells["colIPAddress"].Value.ToString() != "Enter the IP here.")
-						{
-							IPFilter _New = new IPFilter();
-							_New.IP = dgIPFilterList.Rows[e.RowIndex].Cells["colIPAddress"].Value.ToString();
-							_New.HideIP = Convert.ToBoolean(dgIPFilterList.Rows[e.RowIndex].Cells["colHideIP"].Value);
-							// The cell still holds the value from before the click when this
-							// handler runs. The value is inverted so the store gets the state the
-							// user just selected.
-							if(_New.HideIP){_New.HideIP = false;}
-							else{_New.HideIP = true;}
-							IPFilterManager.UpdateIPFilter(_New);
-						}
-						break;
-					}
+				}
+			}
+			catch{}
+		}
+
+		/// <summary>
+		/// Raised only for a click on the Hide box itself, after the box has toggled. The pending
+		/// checkbox edit is committed first so the cell holds the state the user just selected.
+		/// </summary>
+		private void dgIPFilterList_CellContentClick(object sender, DataGridViewCellEventArgs e)
+		{
+			try
+			{
+				// Cells[2] is colIPAddress. Placeholder rows are not written to the store
+				// because no real IP has been entered yet.
+				if(e.ColumnIndex == 1 && dgIPFilterList.Rows[e.RowIndex].Cells[2].Value != null && 
+					dgIPFilterList.Rows[e.RowIndex].Cells["colIPAddress"].Value.ToString() != "Enter the IP here.")
+				{
+					IPFilter _New = new IPFilter();
+					_New.IP = dgIPFilterList.Rows[e.RowIndex].Cells["colIPAddress"].Value.ToString();
+					dgIPFilterList.CommitEdit(DataGridViewDataErrorContexts.Commit);
+					_New.HideIP = Convert.ToBoolean(dgIPFilterList.Rows[e.RowIndex].Cells["colHideIP"].Value);
+					IPFilterManager.UpdateIPFilter(_New);
 				}
 			}
 			catch{}
