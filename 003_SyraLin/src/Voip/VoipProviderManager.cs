@@ -74,9 +74,9 @@ namespace SyraLin.Voip
 
             foreach (Type pluginType in plugInAssembly.GetExportedTypes())
             {
-                // Every public class that implements IVoipProvider is created through its
+                // Every public non-abstract class that implements IVoipProvider is created through its
                 // parameterless constructor. A class without one throws here.
-                if (pluginType.IsClass && basePlugIn.IsAssignableFrom(pluginType))
+                if (pluginType.IsClass && !pluginType.IsAbstract && basePlugIn.IsAssignableFrom(pluginType))
                 {
                     providers.Add(Activator.CreateInstance(pluginType) as IVoipProvider);
                 }
