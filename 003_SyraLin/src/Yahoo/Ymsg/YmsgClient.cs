@@ -113,7 +113,7 @@ namespace Yahoo.Ymsg {
 			int index	= cookie.IndexOf("v=");
 			int idx		= cookie.IndexOf(';',index);
 			string cookieV = cookie.Substring(index, idx - index);
-			index	= cookie.IndexOf("=");
+			index	= cookie.IndexOf("z=", idx);
 			idx		= cookie.IndexOf(';',index);
 			string cookieT = cookie.Substring(index, idx - index);
 			string retVal = "Y=" + cookieV + "; T=" + cookieT;
@@ -325,9 +325,10 @@ namespace Yahoo.Ymsg {
 
 		/// <summary>
 		/// One packet object is reused for every read. ProcessPacket and all the events it raises
-		/// run on this background thread, not the Windows Forms UI thread. An IOException is
-		/// reported with the last service read. Any other exception is reported only when its
-		/// message is "Yahoo Broken". Either way the loop ends.
+		/// run on this background thread, not the Windows Forms UI thread. An exception thrown
+		/// while handling a packet is reported and the loop goes on. An IOException is
+		/// reported with the last service read. Any other exception is reported too. Either way
+		/// the loop ends.
 		/// </summary>
 		private void Receive() 
 		{
@@ -337,7 +338,15 @@ namespace Yahoo.Ymsg {
 				while(true) 
 				{
 					response.ReadFrom(s);
-					ProcessPacket(response);
+					try
+					{
+						ProcessPacket(response);
+					}
+					catch(Exception handlerExc)
+					{
+						if (handlerExc is ThreadAbortException || handlerExc is IOException) throw;
+						OnError(new ChatEventArgs(response.Service.ToString(), handlerExc));
+					}
 				}
 			} 
 			catch(IOException e) 
@@ -346,7 +355,7 @@ namespace Yahoo.Ymsg {
 			}
 			catch(Exception exc) 
 			{
-                if (exc.Message.Equals("Yahoo Broken"))
+                if (!(exc is ThreadAbortException))
                 {
                     OnError(new ChatEventArgs("0", exc));
                 }
