@@ -383,7 +383,10 @@ namespace SyraLin.ZALRITO
 					MessageBox.Show("Administrator message was sent.");
 				}
 
-			}catch{}
+			}catch(Exception ex)
+			{
+				MessageBox.Show("Administrator message was not sent: " + ex.Message);
+			}
 
 			txtMessage.Enabled = true;
 			btnSendGlobalMessage.Enabled = true;
