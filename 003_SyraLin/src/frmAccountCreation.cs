@@ -261,7 +261,7 @@ namespace SyraLin
             {
               strDomain = txtDomain.Text.ToLower();
               strDomain = strDomain.Replace("http://", "");
-              strDomain = strDomain.Replace("http", "");
+              strDomain = strDomain.Replace("https://", "");
               strDomain = strDomain.Replace("://", "");
               strDomain = strDomain.Replace("//", "");
               strDomain = strDomain.Replace(":", "");
@@ -285,8 +285,8 @@ namespace SyraLin
                 }
 
               // The reserved brand string is refused in the domain, the e-mail and the display
-              // name. The domain is already lower-case at this point, while the other two are
-              // matched as typed.
+              // name. The domain is already lower-case at this point, and the other two are
+              // lowered before matching.
               if (strDomain.IndexOf("syralin") > -1)
               {
                 this.txtDomain.Focus();
@@ -325,7 +325,7 @@ namespace SyraLin
                   return;
                 }
 
-                if (txtEmail.Text.Trim().IndexOf("syralin") > -1)
+                if (txtEmail.Text.Trim().ToLower().IndexOf("syralin") > -1)
                 {
                   this.txtEmail.Focus();
                   e.Cancel = true;
@@ -390,7 +390,7 @@ namespace SyraLin
               return;
             }
 
-            if (txtUsername.Text.Trim().IndexOf("syralin") > -1)
+            if (txtUsername.Text.Trim().ToLower().IndexOf("syralin") > -1)
             {
               this.txtUsername.Focus();
               e.Cancel = true;
@@ -469,7 +469,7 @@ namespace SyraLin
       // domain that was validated is the domain that is sent.
       string strDomain = txtDomain.Text.ToLower();
       strDomain = strDomain.Replace("http://", "");
-      strDomain = strDomain.Replace("http", "");
+      strDomain = strDomain.Replace("https://", "");
       strDomain = strDomain.Replace("://", "");
       strDomain = strDomain.Replace("//", "");
       strDomain = strDomain.Replace(":", "");
@@ -499,7 +499,7 @@ namespace SyraLin
 
       string strDomain = txtDomain.Text.ToLower();
       strDomain = strDomain.Replace("http://", "");
-      strDomain = strDomain.Replace("http", "");
+      strDomain = strDomain.Replace("https://", "");
       strDomain = strDomain.Replace("://", "");
       strDomain = strDomain.Replace("//", "");
       strDomain = strDomain.Replace(":", "");
@@ -586,7 +586,7 @@ namespace SyraLin
         string strDomain = txtDomain.Text.ToLower();
         // Same steps as step 3 of wizard1_NextButtonClick; keep them equal.
         strDomain = strDomain.Replace("http://", "");
-        strDomain = strDomain.Replace("http", "");
+        strDomain = strDomain.Replace("https://", "");
         strDomain = strDomain.Replace("://", "");
         strDomain = strDomain.Replace("//", "");
         strDomain = strDomain.Replace(":", "");
