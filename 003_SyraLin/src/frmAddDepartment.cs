@@ -104,8 +104,8 @@ namespace SyraLin
                     _Department.Info = txtAddDepartmentInfo.Text;
                     _Department.UpdateType = CSAPIOBJRef.ObjectUpdateType.Add;
                     // If no website has arrived yet, SelectedIndex is -1 and this throws; the
-                    // empty catch below then swallows it and the form stays open with the wizard
-                    // still enabled.
+                    // catch below then shows a message and the form stays open with the wizard
+                    // enabled again.
                     _Department.WebsiteID = ((oWebsite)(_WebsiteList[cbWebsitesAddDepartment.SelectedIndex])).ID;
                     // Hide checked sends DepartmentEnabled = false.
                     if (chkDeptHide.Checked == true)
@@ -143,7 +143,11 @@ namespace SyraLin
                     txtAddDepartmentName.Focus();
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                wizardAddNewWebsite.Enabled = true;
+                MessageBox.Show("The department could not be added: " + ex.Message, "Add Department");
+            }
             
         }
         
