@@ -411,13 +411,16 @@ namespace SyraLin
 
                 Done = true;
             }
-            catch
+            catch (Exception ex)
             {
                 Done = false;
+                MessageBox.Show("The operator could not be added: " + ex.Message, "Add Operator", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                e.Cancel = true;
+                return;
             }
 
-            // The manager is flagged and reloaded only after a successful send. The form closes
-            // either way.
+            // The manager is flagged and reloaded only after a successful send. After a failed
+            // send the form stays open.
             if (Done == true && _ctrlOperatorManager != null)
             {
                 _ctrlOperatorManager.OperatorAdded = true;
