@@ -624,16 +624,16 @@ namespace SyraLin
                                     if (g.IntervalMetric >= 12)
                                     {
 
-                                        hhddl = g.Date.ToString();
+                                        hhddl = g.Date.ToString(CultureInfo.GetCultureInfo("en-US"));
                                         hhddl = hhddl.Replace(" 12:00:00 AM", string.Empty);
-                                        g.Date = Convert.ToDateTime(hhddl.Trim().ToString() + " " + g.IntervalMetric + ":00:00 PM");
+                                        g.Date = Convert.ToDateTime(hhddl.Trim().ToString() + " " + g.IntervalMetric + ":00:00 PM", CultureInfo.GetCultureInfo("en-US"));
                                     }
                                     else if (g.IntervalMetric < 12)
                                     {
 
-                                        hhddl = g.Date.ToString();
+                                        hhddl = g.Date.ToString(CultureInfo.GetCultureInfo("en-US"));
                                         hhddl = hhddl.Replace(" 12:00:00 AM", string.Empty);
-                                        g.Date = Convert.ToDateTime(hhddl.Trim().ToString() + " " + g.IntervalMetric + ":00:00 AM");
+                                        g.Date = Convert.ToDateTime(hhddl.Trim().ToString() + " " + g.IntervalMetric + ":00:00 AM", CultureInfo.GetCultureInfo("en-US"));
                                     }
                                 }
                                 // The Add call sits inside the per-item try. An item whose date
@@ -720,15 +720,15 @@ namespace SyraLin
                                     if (g.IntervalMetric >= 12)
                                     {
 
-                                        hhddl = g.Date.ToString();
+                                        hhddl = g.Date.ToString(CultureInfo.GetCultureInfo("en-US"));
                                         hhddl = hhddl.Replace(" 12:00:00 AM", string.Empty);
-                                        g.Date = Convert.ToDateTime(hhddl.Trim().ToString() + " " + g.IntervalMetric + ":00:00 PM");
+                                        g.Date = Convert.ToDateTime(hhddl.Trim().ToString() + " " + g.IntervalMetric + ":00:00 PM", CultureInfo.GetCultureInfo("en-US"));
                                     }
                                     else if (g.IntervalMetric < 12)
                                     {
-                                        hhddl = g.Date.ToString();
+                                        hhddl = g.Date.ToString(CultureInfo.GetCultureInfo("en-US"));
                                         hhddl = hhddl.Replace(" 12:00:00 AM", string.Empty);
-                                        g.Date = Convert.ToDateTime(hhddl.Trim().ToString() + " " + g.IntervalMetric + ":00:00 AM"); 
+                                        g.Date = Convert.ToDateTime(hhddl.Trim().ToString() + " " + g.IntervalMetric + ":00:00 AM", CultureInfo.GetCultureInfo("en-US")); 
                                     }
                                 }
                                 _GraphItems.Add(g);
