@@ -254,8 +254,9 @@ namespace SyraLin
                                         Node m = treeItems.GetNodeFromKey("0_" + ws.ID);
                                         if (m != null)
                                         {
-                                            foreach (Node tn in m.Nodes)
+                                            for (int t = m.Nodes.Count - 1; t > -1; t--)
                                             {
+                                                Node tn = m.Nodes[t];
                                                 if (FoundIP.IP == ((oWebVisitor)tn.Tag).IP)
                                                 {
                                                     // Hiding in tree view takes the visitor out of the
@@ -265,7 +266,7 @@ namespace SyraLin
                                                 }
                                                 else if (FoundIP.IP.IndexOf("*") > -1)
                                                 {
-                                                    if (((oWebVisitor)tn.Tag).IP.Replace(".", "").StartsWith(FoundIP.IP.Replace(".", "").Replace("*", "")))
+                                                    if (((oWebVisitor)tn.Tag).IP.StartsWith(FoundIP.IP.Substring(0, FoundIP.IP.IndexOf("*"))))
                                                     {
                                                         _Client_RemoveWebVisitor((oWebVisitor)tn.Tag);
                                                     }
@@ -288,7 +289,7 @@ namespace SyraLin
                                         Node m = treeItems.GetNodeFromKey("0_" + wv.WebsiteID);
                                         if (m != null)
                                         {
-                                            if (treeItems.GetNodeFromKey("oWebVisitor_" + wv.Visitor_UniqueID) == null)
+                                            if (treeItems.GetNodeFromKey("oWebVisitor_" + wv.Visitor_UniqueID) == null && IPFilterManager.IPAddressIsVisible(wv))
                                             {
                                                 WebVisitorNode webNode = new WebVisitorNode(wv);
                                                 webNode.UpdateNodeText += new WebVisitorNode.dgUpdateNodeText(_VisitorNode_UpdateNodeText);
@@ -308,7 +309,7 @@ namespace SyraLin
                         else
                         {
                             // Grid mode compares exact IPs first and then uses the same
-                            // dot-stripped prefix match for wildcard entries.
+                            // prefix match for wildcard entries.
                             foreach (DataGridViewRow row in dgSiteActivity.Rows)
                             {
                                 if (row != null && row.Tag != null)
@@ -326,7 +327,7 @@ namespace SyraLin
                                     }
                                     else if (FoundIP.IP.IndexOf("*") > -1)
                                     {
-                                        if (((oWebVisitor)row.Tag).IP.Replace(".", "").StartsWith(FoundIP.IP.Replace(".", "").Replace("*", "")))
+                                        if (((oWebVisitor)row.Tag).IP.StartsWith(FoundIP.IP.Substring(0, FoundIP.IP.IndexOf("*"))))
                                         {
                                             if (_Hide)
                                             {

@@ -208,10 +208,15 @@ namespace SyraLin.Tests
                     Assert.DoesNotContain(IPFilterManager.GetIPFilterList().Cast<IPFilter>(), f => f.IP == "127.0.0.1");
                     filterIps.RaiseClick();
                     Assert.Equal(new[] { true, true }, shown());
+                    // A wildcard entry keeps to whole octets: 12.70.* does not hide 127.0.0.1.
+                    Assert.True(IPFilterManager.AddIPFilter(new[] { new IPFilter { IPAddress = "12.70.*", HideIP = true } }));
+                    filterIps.RaiseClick();
+                    filterIps.RaiseClick();
+                    Assert.Equal(new[] { true, true }, shown());
                     Assert.Equal(new[] { "Are you sure you would like to delete this IP?" }, _said);
                     _said.Clear();
                 }
-                finally { while (IPFilterManager.RemoveIPFilter(new IPFilter { IP = "127.0.0.1" })) { } }
+                finally { foreach (string ip in new[] { "127.0.0.1", "12.70.*" }) while (IPFilterManager.RemoveIPFilter(new IPFilter { IP = ip })) { } }
             }
 
             // S7 in the grid: an accepted request's chat window is given the asking visitor, not the grid's first row.
