@@ -780,9 +780,8 @@ namespace SyraLin
 
 				string key = "frmChatContainer_" + Settings.strGoogleUsername + "_" + msg.From.User;
 
-				// The JID is rebuilt from the sender's user part plus our own server and resource,
-				// not the sender's full JID.
-				agsXMPP.Jid _jid = new agsXMPP.Jid(msg.From.User, this.gmail.Server, this.gmail.Resource);
+				// The JID is rebuilt from the sender's user part, server and resource.
+				agsXMPP.Jid _jid = new agsXMPP.Jid(msg.From.User, msg.From.Server, msg.From.Resource);
 				frmChatContainer frm = new frmChatContainer(this, TreeItem.Item_Type.GoogleUser, _jid, msg.From.User, msg.Body, false, key);
 
 				object uc = frm.GetChatUserControl(key);
