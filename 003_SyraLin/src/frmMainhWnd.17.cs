@@ -253,10 +253,9 @@ namespace SyraLin
                             // name. HandleJabber_TreeItems builds the same string, so both paths
                             // look up the same form.
                             string WindowName = "frmChatContainer_" + Settings.strJabberUsername + "_" + msg.From.User;
-                            // The reply address uses the account's own server and resource, not
-                            // the sender's domain. It only reaches contacts on the same server
-                            // under the same user name.
-                            Jid jTo = new Jid(msg.From.User, jabber.Server, jabber.Resource);
+                            // The reply address uses the sender's own server and resource, so
+                            // replies go back to where the message came from.
+                            Jid jTo = new Jid(msg.From.User, msg.From.Server, msg.From.Resource);
                             // The incoming body is passed in so the new window shows the first
                             // message. The false flag differs from the true used when the user
                             // opens a window from the tree.
