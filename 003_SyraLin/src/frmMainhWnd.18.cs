@@ -654,7 +654,7 @@ namespace SyraLin
                         // A leading "0" is dropped. When followed by a space, as in "0 44 20
                         // 7946", it becomes a country prefix: "+44 20 7946", and later
                         // "+44207946".
-                        if (_CallBackRequest.PhoneNumber.IndexOf("0 ") == -1)
+                        if (_CallBackRequest.PhoneNumber.StartsWith("0 ") == false)
                         {
                             _CallBackRequest.PhoneNumber = _CallBackRequest.PhoneNumber.Remove(0, 1);
                         }
@@ -673,7 +673,7 @@ namespace SyraLin
                             _CallBackRequest.PhoneNumber = "+1" + _CallBackRequest.PhoneNumber.Replace("-", "").Replace("(", "").Replace(")", "").Replace(" ", "");
                         }
                     }
-                    else if (Globals.IsEmail(_CallBackRequest.PhoneNumber) == false)
+                    else if (Globals.IsEmail(_CallBackRequest.PhoneNumber) == false && _CallBackRequest.PhoneNumber != "None")
                     {
                         if (_CallBackRequest.PhoneNumber.StartsWith(" "))
                         {
