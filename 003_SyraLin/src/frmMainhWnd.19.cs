@@ -220,10 +220,10 @@ namespace SyraLin
                     else
                     {
                         // use a grid cell item to update on the database
-                        ((oCallbackRequest)dgCallBack.SelectedRows[0].Cells["colCalled"].Tag).HasRead = 3;
-                        ((oCallbackRequest)dgCallBack.SelectedRows[0].Cells["colCalled"].Tag).DateAccepted = DateTime.Now;
+                        ((oCallbackRequest)_selectedCallbackRoad.Cells["colCalled"].Tag).HasRead = 3;
+                        ((oCallbackRequest)_selectedCallbackRoad.Cells["colCalled"].Tag).DateAccepted = DateTime.Now;
                         oCallbackRequest ocr = new oCallbackRequest();
-                        ocr = (oCallbackRequest)dgCallBack.SelectedRows[0].Cells["colCalled"].Tag;
+                        ocr = (oCallbackRequest)_selectedCallbackRoad.Cells["colCalled"].Tag;
                         ocr.CallBackUpdateType = CallBackRequestUpdateType.CallBackRequestUpdateType_Update;
                         _Client.CallBackUpdate(ocr);
                     }
