@@ -489,10 +489,8 @@ namespace SyraLin
 					mainWindow.Width = workingArea.Width - Width;
 				} // if
 
-				// The clamped values are used only as defaults when the registry keys are missing.
-				// If WindowX or WindowY is stored, the raw stored value wins and the clamp above
-				// has no effect.
-				SetDesktopLocation(Convert.ToInt32(SysRegistry.GetReg("WindowX", mainWindow.Width.ToString())), Convert.ToInt32(SysRegistry.GetReg("WindowY", mainWindow.Height.ToString())));
+				// The clamped values are used as the window location.
+				SetDesktopLocation(mainWindow.Width, mainWindow.Height);
 			} // Sub
 
 		#endregion
