@@ -171,7 +171,7 @@ namespace SyraLin
 
                             if (jabber != null && sContact != null) 
                             {
-                                Jid j = new Jid(sContact, jabber.Server, jabber.Resource);
+                                Jid j = new Jid(sContact, jabber.Server, null);
                                 jabber.PresenceManager.Unsubscribe(j);
                                 jabber.RosterManager.RemoveRosterItem(j);
                             }
@@ -313,7 +313,7 @@ namespace SyraLin
                             RemoveContactFromTree(_buddy.medium_info, _buddy.display_name, _buddy.im_client);
                             if (jabber != null && sContact != null)
                             {
-                                Jid j = new Jid(sContact, jabber.Server, jabber.Resource);
+                                Jid j = new Jid(sContact, jabber.Server, null);
                                 jabber.PresenceManager.Unsubscribe(j);
                                 jabber.RosterManager.RemoveRosterItem(j);
                             }
