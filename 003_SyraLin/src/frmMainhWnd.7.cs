@@ -617,7 +617,7 @@ namespace SyraLin
                     MgWebsiteId = 0;
                     this.MgFileExist = false;
 
-                    // Requests every website that has not yet been requested in this pass. Each
+                    // Requests the next website that has not yet been requested in this pass. The
                     // call sets MgWebsiteId again.
                     for (int xx123 = 0; xx123 < _Client.Websites.Count; xx123++)
                     {
@@ -625,6 +625,7 @@ namespace SyraLin
                         {
                             GettingMovingGraph(((CSAPIOBJRef.APIObjects.oWebsite)_Client.Websites[xx123]).ID);
                             MgArrayList.Add(((CSAPIOBJRef.APIObjects.oWebsite)_Client.Websites[xx123]).ID);
+                            break;
                         }
                     }
 
