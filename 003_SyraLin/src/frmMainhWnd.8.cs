@@ -43,11 +43,11 @@ namespace SyraLin
 			{
 				if (mParentNode == null)
 				{
-					foreach (Node pNode in treeItems.Nodes)
+					foreach (Node pNode in new ArrayList(treeItems.Nodes))
 					{
 						// The match is on the exact runtime type of Tag, so a type derived from
 						// oOperator is not treated as an operator node.
-						if (pNode.Tag.GetType() == typeof(oOperator))
+						if (pNode.Tag != null && pNode.Tag.GetType() == typeof(oOperator))
 						{
 							pNode.Remove();
 							ClearOperatorsFromTree(pNode);
@@ -63,9 +63,9 @@ namespace SyraLin
 				}
 				else
 				{
-					foreach (Node pNode in mParentNode.Nodes)
+					foreach (Node pNode in new ArrayList(mParentNode.Nodes))
 					{
-						if (pNode.Tag.GetType() == typeof(oOperator))
+						if (pNode.Tag != null && pNode.Tag.GetType() == typeof(oOperator))
 						{
 							pNode.Remove();
 							ClearOperatorsFromTree(pNode);
@@ -947,7 +947,7 @@ namespace SyraLin
 				if (pnode != null)
 				{
 					Node newnode = new Node();
-					foreach (Node fnode in pnode.Nodes)
+					foreach (Node fnode in new ArrayList(pnode.Nodes))
 					{
 						if (fnode != null)
 						{
@@ -959,7 +959,7 @@ namespace SyraLin
 					Node websitenode = treeItems.GetNodeFromKey(System.Convert.ToString("oWebsite_" + Department.WebsiteID));
 					if (websitenode != null)
 					{
-						foreach (Node fnode in newnode.Nodes)
+						foreach (Node fnode in new ArrayList(newnode.Nodes))
 						{
 							if (fnode != null)
 							{
