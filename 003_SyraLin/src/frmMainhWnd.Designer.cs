@@ -990,7 +990,7 @@ namespace SyraLin
 
 							if (nodeEnd != null)
 							{
-								timesUnavailable[1] = ((end.Date - begin.Date).Days > 0 ? DateTime.Now.Date.AddDays((end.Date - begin.Date).Days).Date : DateTime.Now.Date + end.TimeOfDay).ToString();
+								timesUnavailable[1] = ((end.Date - begin.Date).Days > 0 ? DateTime.Now.Date.AddDays((end.Date - begin.Date).Days) + end.TimeOfDay : DateTime.Now.Date + end.TimeOfDay).ToString();
 							}
 
 							if (nodeAccess != null)
