@@ -1,5 +1,5 @@
 // Stand-in for the SyraLin account, web-chat and web-visitor servers in SyraLin's build: written from
-// the handlers of 003_SyraLin/src/ClientAPI/ClientP.cs, which is all that shows their protocol.
+// the handlers of SyraLin/src/ClientAPI/ClientP.cs, which is all that shows their protocol.
 using System;
 using System.Collections.Generic;
 using System.IO;
