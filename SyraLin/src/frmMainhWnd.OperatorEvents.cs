@@ -118,8 +118,8 @@ namespace SyraLin
 						// Offline contacts, and presences not handled in this switch, share one
 						// image index with the Offline case. They go under the offline contacts
 						// node and skip the buddy group lookup.
-						NewContact.ImageIndex = WM_WINDOWPOSCHANGING;
-						NewContact.SelectedImageIndex = WM_WINDOWPOSCHANGING;
+						NewContact.ImageIndex = 70;
+						NewContact.SelectedImageIndex = 70;
 						_OfflineContactsNode.Nodes.Insert(0, NewContact);
 						break;
 					#endregion
@@ -216,8 +216,8 @@ namespace SyraLin
 					#endregion
 
 					default:
-						NewContact.ImageIndex = WM_WINDOWPOSCHANGING;
-						NewContact.SelectedImageIndex = WM_WINDOWPOSCHANGING;
+						NewContact.ImageIndex = 70;
+						NewContact.SelectedImageIndex = 70;
 						_OfflineContactsNode.Nodes.Insert(0, NewContact);
 						break;
 				}
@@ -350,8 +350,8 @@ namespace SyraLin
 						break;
 
 					case CSAPIOBJRef.UserPresence.Offline:
-						NodeExists.ImageIndex = WM_WINDOWPOSCHANGING;
-						NodeExists.SelectedImageIndex = WM_WINDOWPOSCHANGING;
+						NodeExists.ImageIndex = 70;
+						NodeExists.SelectedImageIndex = 70;
 						break;
 
 					case CSAPIOBJRef.UserPresence.Busy:
@@ -367,8 +367,8 @@ namespace SyraLin
 						break;
 
 					default:
-						NodeExists.ImageIndex = WM_WINDOWPOSCHANGING;
-						NodeExists.SelectedImageIndex = WM_WINDOWPOSCHANGING;
+						NodeExists.ImageIndex = 70;
+						NodeExists.SelectedImageIndex = 70;
 						break;
 				}
 				// A presence cast to -1 is treated the same as Offline. Such operators go under
@@ -648,8 +648,8 @@ namespace SyraLin
 										NodeExists2.Key = NodeExists.Key;
 										
 										NodeExists.Remove();
-										NodeExists2.ImageIndex = WM_WINDOWPOSCHANGING;
-										NodeExists2.SelectedImageIndex = WM_WINDOWPOSCHANGING;
+										NodeExists2.ImageIndex = 70;
+										NodeExists2.SelectedImageIndex = 70;
 										((CSAPIOBJRef.APIObjects.oOperator)NodeExists2.Tag).Presence = OperatorPresenceChange.Presence;
 										OfflineNode.Nodes.Add(NodeExists2);
 										TimeSpan ts = DateTime.Now.Subtract(TimeSyraLinConnected);
@@ -767,8 +767,8 @@ namespace SyraLin
 						}
 						break;
 					case CSAPIOBJRef.UserPresence.Offline:
-						NodeExists.ImageIndex = WM_WINDOWPOSCHANGING;
-						NodeExists.SelectedImageIndex = WM_WINDOWPOSCHANGING;
+						NodeExists.ImageIndex = 70;
+						NodeExists.SelectedImageIndex = 70;
 						((CSAPIOBJRef.APIObjects.oSyraLinB2BOperator)NodeExists.Tag).Presence = OperatorPresenceChange.Presence;
 
 						Crownwood.DotNetMagic.Controls.Node NodeExists22 = (Crownwood.DotNetMagic.Controls.Node)NodeExists.Clone();

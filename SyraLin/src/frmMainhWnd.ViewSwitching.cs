@@ -238,8 +238,8 @@ namespace SyraLin
                                     // dropped from the tree.
                                     if (offlineNode != null)
                                     {
-                                        Node.ImageIndex = WM_WINDOWPOSCHANGING;
-                                        Node.SelectedImageIndex = WM_WINDOWPOSCHANGING;
+                                        Node.ImageIndex = 70;
+                                        Node.SelectedImageIndex = 70;
                                         offlineNode.Nodes.Add(Node);
                                     }
                                     offlineNode = null;
@@ -596,8 +596,8 @@ namespace SyraLin
                                         Node.SelectedImageIndex = 3;
                                         break;
                                     case UserPresence.offline:
-                                        Node.ImageIndex = WM_WINDOWPOSCHANGING;
-                                        Node.SelectedImageIndex = WM_WINDOWPOSCHANGING;
+                                        Node.ImageIndex = 70;
+                                        Node.SelectedImageIndex = 70;
                                         break;
                                     case UserPresence.unavailable:
                                         Node.ImageIndex = 63;
