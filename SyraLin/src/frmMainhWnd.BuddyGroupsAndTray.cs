@@ -878,12 +878,12 @@ namespace SyraLin
 			{
 				// Message 17 is WM_QUERYENDSESSION; setting the flag lets a Windows shutdown or
 				// logoff close the form.
-				case 17:
+				case WM_QUERYENDSESSION:
 					{
 						SyraLinClosing = true;
 						break;
 					}
-                case 0x0046: // WM_WINDOWPOSCHANGING
+                case WM_WINDOWPOSCHANGING:
 					{
                         // The snap runs only when docking is on; base.WndProc is still called
                         // afterwards in every case, so each message keeps its default handling.
