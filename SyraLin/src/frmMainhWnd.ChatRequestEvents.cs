@@ -45,7 +45,7 @@ namespace SyraLin
                     // is empty.
                     object tag = null;
                     // View mode 0 is the tree view. Every other value falls through to the grid.
-                    if (Settings.SyraLin_View_Mode == 0) /*treeview*/
+                    if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW) /*treeview*/
                     {
                         // Tree node keys follow the pattern "oWebVisitor_" + guest id, so a
                         // visitor with guest id 42 has the key "oWebVisitor_42". If there is no
@@ -300,7 +300,7 @@ namespace SyraLin
                     if (_ChatRequest != null)
                     {
 
-                        if (Settings.SyraLin_View_Mode == 0) /*treeview*/
+                        if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW) /*treeview*/
                         {
                             Objects.WebVisitorNode nWebVisitor = (WebVisitorNode)treeItems.GetNodeFromKey((string)("oWebVisitor_" + _ChatRequest.Guest_User_ID));
                             if (nWebVisitor != null)
@@ -592,7 +592,7 @@ namespace SyraLin
                     this._frmCollection = new FormCollections();
                 }
                 object tag = null;
-                if (Settings.SyraLin_View_Mode == 0) /*treeview*/
+                if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW) /*treeview*/
                 {
                     Objects.WebVisitorNode nWebVisitor = (WebVisitorNode)treeItems.GetNodeFromKey((string)("oWebVisitor_" + _ChatRequest.Guest_User_ID));
                     if (nWebVisitor != null)

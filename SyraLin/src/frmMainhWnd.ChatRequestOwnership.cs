@@ -217,7 +217,7 @@ namespace SyraLin
                         // In view mode 0, visitors live in the tree under the key
                         // "oWebVisitor_<id>". The other mode reads them from the site activity
                         // grid.
-                        if (Settings.SyraLin_View_Mode == 0)
+                        if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW)
                         {
                             WebVisitorNode VisitorNode =
                                 (WebVisitorNode)
@@ -885,7 +885,7 @@ namespace SyraLin
         public int GetWebVisiorPresence(oWebVisitor WebVisitor)
         {
             int nRet=0; 
-            if (Settings.SyraLin_View_Mode == 0)
+            if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW)
             {
                 WebVisitorNode node = (WebVisitorNode)treeItems.GetNodeFromKey("oWebVisitor_" + WebVisitor.Visitor_UniqueID);
             

@@ -434,7 +434,7 @@ namespace SyraLin
 				// In view mode 2 the current width belongs to the grid view. The IM view keeps its
 				// own width and takes only the shared height. In every other mode the roles are
 				// swapped, so each view remembers its own width while both share one height.
-				if (Settings.SyraLin_View_Mode == 2)
+				if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_GRID_VIEW)
 				{
 					Settings.GridViewSize = new Size(this.Width, this.Height);
 					Settings.IMViewSize = new Size(Settings.IMViewSize.Width, this.Height);

@@ -683,7 +683,7 @@ namespace SyraLin
                 // edge keeps that edge, and one flush with the left edge keeps its left edge.
                 // Otherwise the form is anchored by comparing its position with half the screen
                 // width, then clamped to the screen edges.
-                if (Settings.SyraLin_View_Mode == 2)
+                if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_GRID_VIEW)
                 {
                     if (Screen.FromControl(this).Bounds.Right == this.Right)
                     {

@@ -381,7 +381,7 @@ namespace SyraLin
 						treeItems.GetNodeFromKey(Convert.ToString("-1_" + Operator.WebsiteID)).Nodes.Add(NodeExists);
 					}
 				}
-				else if (Settings.SyraLin_View_Mode == 0)
+				else if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW)
 				{
 					if (Operator.DepartmentID != 0)
 					{
@@ -447,7 +447,7 @@ namespace SyraLin
 						OperatorNode.Text = Operator.Username + " [" + Operator.Email + "]";
 						OperatorNode.Tag = Operator;
 
-						if (((Settings.SyraLin_View_Mode == 0) && (Operator.Presence != CSAPIOBJRef.UserPresence.Offline) && (Operator.DepartmentID != OrigDeptID)))
+						if (((Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW) && (Operator.Presence != CSAPIOBJRef.UserPresence.Offline) && (Operator.DepartmentID != OrigDeptID)))
 						{
 							OperatorNode.Remove();
 
@@ -569,7 +569,7 @@ namespace SyraLin
 								NodeExists2.Key = NodeExists.Key;
 
 								NodeExists.Remove();
-								if (Settings.SyraLin_View_Mode == 0)
+								if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW)
 								{
 									if (((CSAPIOBJRef.APIObjects.oOperator)NodeExists2.Tag).DepartmentID != 0)
 									{
@@ -616,7 +616,7 @@ namespace SyraLin
 											/********************************************************
 											 * Sets all the nodes visitors to no Assigned                *
 											 ********************************************************/
-											if (Settings.SyraLin_View_Mode == 0)
+											if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW)
 											{
 												// Waiting visitors under an operator going offline
 												// are moved to the website's "no department" node,

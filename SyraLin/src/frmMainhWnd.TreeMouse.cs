@@ -40,7 +40,7 @@ namespace SyraLin
                     Point _point = System.Drawing.Point.Empty;
                     // In view mode 2 the X coordinate is mirrored against the grid width. In both
                     // modes the menu is shifted 25 pixels down from the pointer.
-                    if (Settings.SyraLin_View_Mode == 2)
+                    if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_GRID_VIEW)
                     {
                         _point = new Point(this.dgSiteActivity.Width - e.X, e.Y + 25);
                         _point = _point;

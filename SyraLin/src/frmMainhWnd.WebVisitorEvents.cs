@@ -85,7 +85,7 @@ namespace SyraLin
                     }
 
 
-                    if (Settings.SyraLin_View_Mode == 0)
+                    if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW)
                     {
                         if (isVisible)
                         {
@@ -453,7 +453,7 @@ namespace SyraLin
                 }
                 else
                 {
-                    if (Settings.SyraLin_View_Mode == 0)
+                    if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW)
                     {
                         WebVisitorNode node = (WebVisitorNode)this.treeItems.GetNodeFromKey("oWebVisitor_" + WebVisitor.Visitor_UniqueID);
                         if (null != node)
@@ -549,7 +549,7 @@ namespace SyraLin
                         return;
                     }
 
-                    if (Settings.SyraLin_View_Mode == 0)
+                    if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW)
                     {
                         WebVisitorNode webVisitor = (WebVisitorNode)this.treeItems.GetNodeFromKey("oWebVisitor_" + WebVisitor.Visitor_UniqueID);
                         if (webVisitor != null)
