@@ -297,8 +297,8 @@ namespace SyraLin
                                                 webNode.Tag = wv;
                                                 // 66 is the image index used here for a restored
                                                 // visitor node.
-                                                webNode.SelectedImageIndex = 66;
-                                                webNode.ImageIndex = 66;
+                                                webNode.SelectedImageIndex = (int)IconIndex.Status_Unhelped;
+                                                webNode.ImageIndex = (int)IconIndex.Status_Unhelped;
                                                 m.Nodes.Add(webNode);
                                             }
                                         }

@@ -286,8 +286,8 @@ namespace SyraLin
 						{
 							// The SkypeOut and regular Skype icons differ. The same pair of
 							// indexes is repeated in the new-node branch below.
-							n.ImageIndex = 61;
-							n.SelectedImageIndex = 61;
+							n.ImageIndex = (int)IconIndex.SkypeCallIcon;
+							n.SelectedImageIndex = (int)IconIndex.SkypeCallIcon;
 						}
 						else
 						{
@@ -324,8 +324,8 @@ namespace SyraLin
 
 					if (userObject.IsSkypeOut)
 					{
-						n.ImageIndex = 61;
-						n.SelectedImageIndex = 61;
+						n.ImageIndex = (int)IconIndex.SkypeCallIcon;
+						n.SelectedImageIndex = (int)IconIndex.SkypeCallIcon;
 					}
 					else
 					{

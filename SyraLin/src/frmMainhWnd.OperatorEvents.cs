@@ -46,8 +46,8 @@ namespace SyraLin
 					#region Online
 
 					case CSAPIOBJRef.UserPresence.Online:
-						NewContact.ImageIndex = 3;
-						NewContact.SelectedImageIndex = 3;
+						NewContact.ImageIndex = (int)IconIndex.ICON_Online;
+						NewContact.SelectedImageIndex = (int)IconIndex.ICON_Online;
 
 						if (MyAuthItem.UserID != SyraLinB2BOperator.ID)
 						{
@@ -127,8 +127,8 @@ namespace SyraLin
 					#region Busy
 
 					case CSAPIOBJRef.UserPresence.Busy:
-						NewContact.ImageIndex = 63;
-						NewContact.SelectedImageIndex = 63;
+						NewContact.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+						NewContact.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 
                         buddy = BuddyManager.FindBuddy(SyraLinB2BOperator.Email, Buddy.Medium.SyraLinB2BUser);
 						if (buddy != null)
@@ -173,8 +173,8 @@ namespace SyraLin
 					#region Away
 
 					case CSAPIOBJRef.UserPresence.Away:
-						NewContact.ImageIndex = 63;
-						NewContact.SelectedImageIndex = 63;
+						NewContact.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+						NewContact.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 
                         buddy = BuddyManager.FindBuddy(SyraLinB2BOperator.Email, Buddy.Medium.SyraLinB2BUser);
 						if (buddy != null)
@@ -333,8 +333,8 @@ namespace SyraLin
 				switch (Operator.Presence)
 				{
 					case CSAPIOBJRef.UserPresence.Online:
-						NodeExists.ImageIndex = 3;
-						NodeExists.SelectedImageIndex = 3;
+						NodeExists.ImageIndex = (int)IconIndex.ICON_Online;
+						NodeExists.SelectedImageIndex = (int)IconIndex.ICON_Online;
 						AddFilterOperator(Operator.Username, Operator.ID);
 						if (_MyAuthItem.UserID != Operator.ID)
 						{
@@ -355,14 +355,14 @@ namespace SyraLin
 						break;
 
 					case CSAPIOBJRef.UserPresence.Busy:
-						NodeExists.ImageIndex = 0x3F;
-						NodeExists.SelectedImageIndex = 0x3F;
+						NodeExists.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+						NodeExists.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 						AddFilterOperator(Operator.Username, Operator.ID);
 						break;
 
 					case CSAPIOBJRef.UserPresence.Away:
-						NodeExists.ImageIndex = 0x3F;
-						NodeExists.SelectedImageIndex = 0x3F;
+						NodeExists.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+						NodeExists.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 						AddFilterOperator(Operator.Username, Operator.ID);
 						break;
 
@@ -542,23 +542,23 @@ namespace SyraLin
 								switch (OperatorPresenceChange.Presence)
 								{
 									case CSAPIOBJRef.UserPresence.Online:
-										NodeExists.ImageIndex = 3;
-										NodeExists.SelectedImageIndex = 3;
+										NodeExists.ImageIndex = (int)IconIndex.ICON_Online;
+										NodeExists.SelectedImageIndex = (int)IconIndex.ICON_Online;
 										break;
 
 									case CSAPIOBJRef.UserPresence.Busy:
-										NodeExists.ImageIndex = 0x3f;
-										NodeExists.SelectedImageIndex = 0x3f;
+										NodeExists.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+										NodeExists.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 										break;
 
 									case CSAPIOBJRef.UserPresence.Away:
-										NodeExists.ImageIndex = 0x3f;
-										NodeExists.SelectedImageIndex = 0x3f;
+										NodeExists.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+										NodeExists.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 										break;
 
 									default:
-										NodeExists.ImageIndex = 0x3f;
-										NodeExists.SelectedImageIndex = 0x3f;
+										NodeExists.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+										NodeExists.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 										break;
 								}
 								((CSAPIOBJRef.APIObjects.oOperator)NodeExists.Tag).Presence = OperatorPresenceChange.Presence;
@@ -604,8 +604,8 @@ namespace SyraLin
 								switch (OperatorPresenceChange.Presence)
 								{
 									case CSAPIOBJRef.UserPresence.Online:
-										NodeExists.ImageIndex = 3;
-										NodeExists.SelectedImageIndex = 3;
+										NodeExists.ImageIndex = (int)IconIndex.ICON_Online;
+										NodeExists.SelectedImageIndex = (int)IconIndex.ICON_Online;
 										((CSAPIOBJRef.APIObjects.oOperator)NodeExists.Tag).Presence = OperatorPresenceChange.Presence;
 										break;
 
@@ -666,14 +666,14 @@ namespace SyraLin
 									#endregion
 
 									case CSAPIOBJRef.UserPresence.Busy:
-										NodeExists.ImageIndex = 0x3f;
-										NodeExists.SelectedImageIndex = 0x3f;
+										NodeExists.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+										NodeExists.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 										((CSAPIOBJRef.APIObjects.oOperator)NodeExists.Tag).Presence = OperatorPresenceChange.Presence;
 										break;
 
 									case CSAPIOBJRef.UserPresence.Away:
-										NodeExists.ImageIndex = 0x3f;
-										NodeExists.SelectedImageIndex = 0x3f;
+										NodeExists.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+										NodeExists.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 										((CSAPIOBJRef.APIObjects.oOperator)NodeExists.Tag).Presence = OperatorPresenceChange.Presence;
 										break;
 								}
@@ -749,8 +749,8 @@ namespace SyraLin
 						// node. Otherwise only the image and presence change in place.
 						if (OperatorPresenceChange.JustLoggedIn)
 						{
-							NodeExists.ImageIndex = 3;
-							NodeExists.SelectedImageIndex = 3;
+							NodeExists.ImageIndex = (int)IconIndex.ICON_Online;
+							NodeExists.SelectedImageIndex = (int)IconIndex.ICON_Online;
 							((CSAPIOBJRef.APIObjects.oSyraLinB2BOperator)NodeExists.Tag).Presence = OperatorPresenceChange.Presence;
 							Crownwood.DotNetMagic.Controls.Node NodeExists2 = (Crownwood.DotNetMagic.Controls.Node)NodeExists.Clone();
 							NodeExists2.Tag = NodeExists.Tag;
@@ -761,8 +761,8 @@ namespace SyraLin
 						}
 						else
 						{
-							NodeExists.ImageIndex = 3;
-							NodeExists.SelectedImageIndex = 3;
+							NodeExists.ImageIndex = (int)IconIndex.ICON_Online;
+							NodeExists.SelectedImageIndex = (int)IconIndex.ICON_Online;
 							((CSAPIOBJRef.APIObjects.oSyraLinB2BOperator)NodeExists.Tag).Presence = OperatorPresenceChange.Presence;
 						}
 						break;
@@ -781,8 +781,8 @@ namespace SyraLin
 					case CSAPIOBJRef.UserPresence.Busy:
 						if (OperatorPresenceChange.JustLoggedIn)
 						{
-							NodeExists.ImageIndex = 63;
-							NodeExists.SelectedImageIndex = 63;
+							NodeExists.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+							NodeExists.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 							((CSAPIOBJRef.APIObjects.oSyraLinB2BOperator)NodeExists.Tag).Presence = OperatorPresenceChange.Presence;
 							Crownwood.DotNetMagic.Controls.Node NodeExists2 = (Crownwood.DotNetMagic.Controls.Node)NodeExists.Clone();
 							NodeExists2.Tag = NodeExists.Tag;
@@ -793,16 +793,16 @@ namespace SyraLin
 						}
 						else
 						{
-							NodeExists.ImageIndex = 63;
-							NodeExists.SelectedImageIndex = 63;
+							NodeExists.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+							NodeExists.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 							((CSAPIOBJRef.APIObjects.oSyraLinB2BOperator)NodeExists.Tag).Presence = OperatorPresenceChange.Presence;
 						}
 						break;
 					case CSAPIOBJRef.UserPresence.Away:
 						if (OperatorPresenceChange.JustLoggedIn)
 						{
-							NodeExists.ImageIndex = 63;
-							NodeExists.SelectedImageIndex = 63;
+							NodeExists.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+							NodeExists.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 							((CSAPIOBJRef.APIObjects.oSyraLinB2BOperator)NodeExists.Tag).Presence = OperatorPresenceChange.Presence;
 							Crownwood.DotNetMagic.Controls.Node NodeExists2 = (Crownwood.DotNetMagic.Controls.Node)NodeExists.Clone();
 							NodeExists2.Tag = NodeExists.Tag;
@@ -813,8 +813,8 @@ namespace SyraLin
 						}
 						else
 						{
-							NodeExists.ImageIndex = 63;
-							NodeExists.SelectedImageIndex = 63;
+							NodeExists.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+							NodeExists.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
 							((CSAPIOBJRef.APIObjects.oSyraLinB2BOperator)NodeExists.Tag).Presence = OperatorPresenceChange.Presence;
 						}
 						break;

@@ -226,8 +226,8 @@ namespace SyraLin
                             switch (Associate.Presence)
                             {
                                 case UserPresence.available:
-                                    Node.ImageIndex = 3;
-                                    Node.SelectedImageIndex = 3;
+                                    Node.ImageIndex = (int)IconIndex.ICON_Online;
+                                    Node.SelectedImageIndex = (int)IconIndex.ICON_Online;
                                     // Operators who are not offline are inserted at index 0, which
                                     // places them above the "Offline Operators" child.
                                     webSubNode.Nodes.Insert(0, Node);
@@ -245,13 +245,13 @@ namespace SyraLin
                                     offlineNode = null;
                                     break;
                                 case UserPresence.unavailable:
-                                    Node.ImageIndex = 63;
-                                    Node.SelectedImageIndex = 63;
+                                    Node.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+                                    Node.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
                                     webSubNode.Nodes.Insert(0, Node);
                                     break;
                                 case UserPresence.inactive:
-                                    Node.ImageIndex = 63;
-                                    Node.SelectedImageIndex = 63;
+                                    Node.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+                                    Node.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
                                     webSubNode.Nodes.Insert(0, Node);
                                     break;
                             }
@@ -592,20 +592,20 @@ namespace SyraLin
                                 switch (Associate.Presence)
                                 {
                                     case UserPresence.available:
-                                        Node.ImageIndex = 3;
-                                        Node.SelectedImageIndex = 3;
+                                        Node.ImageIndex = (int)IconIndex.ICON_Online;
+                                        Node.SelectedImageIndex = (int)IconIndex.ICON_Online;
                                         break;
                                     case UserPresence.offline:
                                         Node.ImageIndex = 70;
                                         Node.SelectedImageIndex = 70;
                                         break;
                                     case UserPresence.unavailable:
-                                        Node.ImageIndex = 63;
-                                        Node.SelectedImageIndex = 63;
+                                        Node.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+                                        Node.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
                                         break;
                                     case UserPresence.inactive:
-                                        Node.ImageIndex = 63;
-                                        Node.SelectedImageIndex = 63;
+                                        Node.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
+                                        Node.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
                                         break;
                                 }
                                 // if no departmentID was set, or the feature is not active then dont 
@@ -677,8 +677,8 @@ namespace SyraLin
                                 webVisitNode.UpdateNodeText += new WebVisitorNode.dgUpdateNodeText(_VisitorNode_UpdateNodeText);
                                 webVisitNode.Key = "oWebVisitor_" + webVisitor.Visitor_UniqueID;
                                 webVisitNode.Tag = webVisitor;
-                                webVisitNode.SelectedImageIndex = 66;
-                                webVisitNode.ImageIndex = 66;
+                                webVisitNode.SelectedImageIndex = (int)IconIndex.Status_Unhelped;
+                                webVisitNode.ImageIndex = (int)IconIndex.Status_Unhelped;
                                 visitorsNode.Nodes.Insert(0, webVisitNode);
                             }
                         }

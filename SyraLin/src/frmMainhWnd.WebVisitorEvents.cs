@@ -104,8 +104,8 @@ namespace SyraLin
 
                                     node.Key = "oWebVisitor_" + WebVisitor.Visitor_UniqueID;
                                     node.Tag = WebVisitor;
-                                    node.SelectedImageIndex = 66;
-                                    node.ImageIndex = 66;
+                                    node.SelectedImageIndex = (int)IconIndex.Status_Unhelped;
+                                    node.ImageIndex = (int)IconIndex.Status_Unhelped;
 
                                     // A node is inserted only if no node with this visitor key
                                     // exists, so a repeated arrival does not duplicate the entry.
