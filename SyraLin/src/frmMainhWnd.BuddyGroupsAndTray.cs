@@ -1002,7 +1002,7 @@ namespace SyraLin
                 catch (Exception) { }
                 // This runs even when raising the settings window failed, because the inner catch
                 // keeps going.
-                _frmCollection.BringAllWinodwsToFront();
+                _frmCollection.BringAllWindowsToFront();
             }
             catch { }
         }

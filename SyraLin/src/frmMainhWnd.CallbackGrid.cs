@@ -327,7 +327,7 @@ namespace SyraLin
                 this.ascendingToolStripMenuItem.Checked = true;
                 this.descendingToolStripMenuItem.Checked = false;
                 this.toolStripCallStatusDescending.Checked = false;
-                this.toolStripCallStatusAsecnding.Checked = false;
+                this.toolStripCallStatusAscending.Checked = false;
             }
         }
         private void descendingToolStripMenuItem_Click(object sender, EventArgs e)
@@ -339,7 +339,7 @@ namespace SyraLin
                 this.ascendingToolStripMenuItem.Checked = false;
                 this.descendingToolStripMenuItem.Checked = true;
                 this.toolStripCallStatusDescending.Checked = false;
-                this.toolStripCallStatusAsecnding.Checked = false;
+                this.toolStripCallStatusAscending.Checked = false;
             }
         }
         
@@ -352,10 +352,10 @@ namespace SyraLin
                 this.ascendingToolStripMenuItem.Checked = false;
                 this.descendingToolStripMenuItem.Checked = false;
                 this.toolStripCallStatusDescending.Checked = true;
-                this.toolStripCallStatusAsecnding.Checked = false;
+                this.toolStripCallStatusAscending.Checked = false;
             }
         }
-        private void toolStripCallStatusAsecnding_Click(object sender, EventArgs e)
+        private void toolStripCallStatusAscending_Click(object sender, EventArgs e)
         {
             if (dgCallBack.RowCount > 0)
             {
@@ -364,7 +364,7 @@ namespace SyraLin
                 this.ascendingToolStripMenuItem.Checked = false;
                 this.descendingToolStripMenuItem.Checked = false;
                 this.toolStripCallStatusDescending.Checked = false;
-                this.toolStripCallStatusAsecnding.Checked = true;
+                this.toolStripCallStatusAscending.Checked = true;
             }
         }
         /// <summary>

@@ -673,7 +673,7 @@ namespace SyraLin
                     string strQuestion = string.Empty;
                     strQuestion = _ChatRequest.Inital_Help_Question;
                 
-                    CreateBalloonNoticiation(_ChatRequest, strQuestion);
+                    CreateBalloonNotification(_ChatRequest, strQuestion);
                     
                     try
                     {

@@ -882,7 +882,7 @@ namespace SyraLin
         /// previously chatted, -2 for denied, and 0 otherwise, including when the visitor is not
         /// found.
         /// </summary>
-        public int GetWebVisiorPresence(oWebVisitor WebVisitor)
+        public int GetWebVisitorPresence(oWebVisitor WebVisitor)
         {
             int nRet=0; 
             if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW)

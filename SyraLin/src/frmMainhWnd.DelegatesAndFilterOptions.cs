@@ -82,7 +82,7 @@ namespace SyraLin
         private delegate void BuddyPresenceUpdate_BG(AIM.Contact buddy);
         private delegate void chat_FileRequest_BG(AIM.Contact c, string IP, string filename, uint filesize, csammisrun.OscarLib.Cookie key);
         private delegate void delAIMLoginStatus(bool LoggedIn);
-        private delegate void delICQoginStatus(bool LoggedIn);
+        private delegate void delICQLoginStatus(bool LoggedIn);
         private delegate void delOnAIMAddBuddy(AIM.Contact buddy);
         private delegate void delOnICQAddBuddy(AIM.Contact buddy);
         public enum BlockTypeVal

@@ -1199,7 +1199,7 @@ namespace SyraLin
 			this.ascendingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.descendingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripCallStatus = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripCallStatusAsecnding = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripCallStatusAscending = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripCallStatusDescending = new System.Windows.Forms.ToolStripMenuItem();
 			this.txtCallbackMessage = new System.Windows.Forms.TextBox();
 			this.groupDialPad = new DevComponents.DotNetBar.Controls.GroupPanel();
@@ -1599,9 +1599,9 @@ namespace SyraLin
 			this.descendingToolStripMenuItem.Text = "Descending";
 			this.descendingToolStripMenuItem.Click += new System.EventHandler(this.descendingToolStripMenuItem_Click);
 			this.toolStripCallStatus.Text = "Sort by Status";
-			this.toolStripCallStatus.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripCallStatusAsecnding, this.toolStripCallStatusDescending });
-			this.toolStripCallStatusAsecnding.Text = "Ascending";
-			this.toolStripCallStatusAsecnding.Click += new System.EventHandler(this.toolStripCallStatusAsecnding_Click);
+			this.toolStripCallStatus.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripCallStatusAscending, this.toolStripCallStatusDescending });
+			this.toolStripCallStatusAscending.Text = "Ascending";
+			this.toolStripCallStatusAscending.Click += new System.EventHandler(this.toolStripCallStatusAscending_Click);
 			this.toolStripCallStatusDescending.Text = "Descending";
 			this.toolStripCallStatusDescending.Click += new System.EventHandler(this.toolStripCallStatusDescending_Click);
 			this.txtCallbackMessage.Dock = System.Windows.Forms.DockStyle.Bottom;

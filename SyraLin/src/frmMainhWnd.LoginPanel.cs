@@ -668,7 +668,7 @@ namespace SyraLin
             lblLoginPassword.Text = clPrivateLabelSettings.ShortCompanyName + " Login Password:";
         }
 
-        public void DestoryfrmBrowserQuickInfo()
+        public void DestroyfrmBrowserQuickInfo()
         {
         }
 

@@ -59,7 +59,7 @@ namespace SyraLin
                 bool boolCont_Start_Visitor_Engagement = false;
 
                 //Check if User Has Recently Declined Invite
-                int status = GetWebVisiorPresence((oWebVisitor)ObjItem);
+                int status = GetWebVisitorPresence((oWebVisitor)ObjItem);
                 switch (status) {
                     case 0:
                         //Check if this user is already in an engagement

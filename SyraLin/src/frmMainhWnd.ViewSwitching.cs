@@ -758,7 +758,7 @@ namespace SyraLin
         private void superTooltip_TooltipClosed(object sender, System.EventArgs e)
         {
         }
-        private void CreateBalloonNoticiation(object ObjItem, string message)
+        private void CreateBalloonNotification(object ObjItem, string message)
         {
             try
             {

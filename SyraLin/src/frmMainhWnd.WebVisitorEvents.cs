@@ -80,7 +80,7 @@ namespace SyraLin
                     {
                         if (isVisible)
                         {
-                            CreateBalloonNoticiation(WebVisitor, WebVisitor.WebsiteID.ToString());
+                            CreateBalloonNotification(WebVisitor, WebVisitor.WebsiteID.ToString());
                         }
                     }
 

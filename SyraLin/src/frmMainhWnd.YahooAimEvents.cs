@@ -885,7 +885,7 @@ namespace SyraLin
 			{
 				if(this.InvokeRequired)
 				{
-					this.Invoke(new delICQoginStatus(ICQClient_LoginStatus), new object[] { LoggedIn });
+					this.Invoke(new delICQLoginStatus(ICQClient_LoginStatus), new object[] { LoggedIn });
 				}
 				else
 				{

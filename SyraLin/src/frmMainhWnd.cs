@@ -94,7 +94,7 @@ namespace SyraLin
         private ToolStripMenuItem ascendingToolStripMenuItem;
         private ToolStripMenuItem descendingToolStripMenuItem;
         private ToolStripMenuItem toolStripCallStatus;
-        private ToolStripMenuItem toolStripCallStatusAsecnding;
+        private ToolStripMenuItem toolStripCallStatusAscending;
         private ToolStripMenuItem toolStripCallStatusDescending;
         private ButtonItem btnGlobalAddBuddy;
         private ButtonItem btnMenuView;

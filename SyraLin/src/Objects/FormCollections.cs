@@ -384,7 +384,7 @@ namespace SyraLin.Objects
         /// Restores and activates every known form in list order, so the last one in the list ends
         /// up active. Any exception stops the pass for the remaining forms.
         /// </summary>
-        public void BringAllWinodwsToFront()
+        public void BringAllWindowsToFront()
         {
             try
             {
