@@ -1252,7 +1252,7 @@ namespace SyraLin
 			this.contextMenuSyraLin = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.mnuSyraLinConnect = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuSyraLinDisconnect = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+			this.mnuSyraLinSetStatus = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuSyraLinAvailable = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuSyraLinAwayToWeb = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuSyraLinNotAvailable = new System.Windows.Forms.ToolStripMenuItem();
@@ -1288,7 +1288,7 @@ namespace SyraLin
 			this.contextMenuGoogleTalk = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.mnuGoogleConnect = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuGoogleDisconnect = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
+			this.mnuGoogleSetStatus = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuGoogleAvailable = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuGoogleNotAvailable = new System.Windows.Forms.ToolStripMenuItem();
 			this.addRemoveGoogleContact = new System.Windows.Forms.ToolStripMenuItem();
@@ -1742,13 +1742,13 @@ namespace SyraLin
 			// 
 			// network menus, opened from the status bubbles
 			// 
-			this.contextMenuSyraLin.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuSyraLinConnect, this.mnuSyraLinDisconnect, this.toolStripMenuItem4, this.mnuSyraLinAddContact });
+			this.contextMenuSyraLin.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuSyraLinConnect, this.mnuSyraLinDisconnect, this.mnuSyraLinSetStatus, this.mnuSyraLinAddContact });
 			this.mnuSyraLinConnect.Text = "Connect";
 			this.mnuSyraLinConnect.Click += new System.EventHandler(this.mnuSyraLinConnect_Click);
 			this.mnuSyraLinDisconnect.Text = "Disconnect";
 			this.mnuSyraLinDisconnect.Click += new System.EventHandler(this.mnuSyraLinDisconnect_Click);
-			this.toolStripMenuItem4.Text = "Set Status";
-			this.toolStripMenuItem4.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuSyraLinAvailable, this.mnuSyraLinAwayToWeb, this.mnuSyraLinNotAvailable });
+			this.mnuSyraLinSetStatus.Text = "Set Status";
+			this.mnuSyraLinSetStatus.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuSyraLinAvailable, this.mnuSyraLinAwayToWeb, this.mnuSyraLinNotAvailable });
 			this.mnuSyraLinAvailable.Text = "Available";
 			this.mnuSyraLinAvailable.Click += new System.EventHandler(this.mnuSyraLinAvailable_Click);
 			this.mnuSyraLinAwayToWeb.Text = "Away to Web Visitors";
@@ -1809,13 +1809,13 @@ namespace SyraLin
 			this.mnuYahooAway.Click += new System.EventHandler(this.mnuYahooAway_Click);
 			this.mnuYahooAddContact.Text = "Add Contact";
 			this.mnuYahooAddContact.Click += new System.EventHandler(this.mnuYahooAddContact_Click);
-			this.contextMenuGoogleTalk.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuGoogleConnect, this.mnuGoogleDisconnect, this.toolStripMenuItem6, this.addRemoveGoogleContact });
+			this.contextMenuGoogleTalk.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuGoogleConnect, this.mnuGoogleDisconnect, this.mnuGoogleSetStatus, this.addRemoveGoogleContact });
 			this.mnuGoogleConnect.Text = "Connect";
 			this.mnuGoogleConnect.Click += new System.EventHandler(this.mnuGoogleConnect_Click);
 			this.mnuGoogleDisconnect.Text = "Disconnect";
 			this.mnuGoogleDisconnect.Click += new System.EventHandler(this.mnuGoogleDisconnect_Click);
-			this.toolStripMenuItem6.Text = "Set Status";
-			this.toolStripMenuItem6.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuGoogleAvailable, this.mnuGoogleNotAvailable });
+			this.mnuGoogleSetStatus.Text = "Set Status";
+			this.mnuGoogleSetStatus.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuGoogleAvailable, this.mnuGoogleNotAvailable });
 			this.mnuGoogleAvailable.Text = "Available";
 			this.mnuGoogleAvailable.Click += new System.EventHandler(this.mnuGoogleAvailable_Click);
 			this.mnuGoogleNotAvailable.Text = "Not Available";

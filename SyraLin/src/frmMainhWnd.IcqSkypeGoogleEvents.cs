@@ -672,8 +672,8 @@ namespace SyraLin
 
 						this.mnuGoogleConnect.Enabled = true;
 						this.mnuGoogleDisconnect.Enabled = false;
-						this.toolStripMenuItem6.Enabled = false;
-						this.toolStripMenuItem6.Enabled = false;
+						this.mnuGoogleSetStatus.Enabled = false;
+						this.mnuGoogleSetStatus.Enabled = false;
 						this.addRemoveGoogleContact.Enabled = false;
 
 						this.bGoogleConnected = false;

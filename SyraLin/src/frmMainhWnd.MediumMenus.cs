@@ -685,8 +685,8 @@ namespace SyraLin
 
 					mnuGoogleConnect.Enabled = false;
 					mnuGoogleDisconnect.Enabled = true;
-					toolStripMenuItem6.Enabled = true;
-					toolStripMenuItem6.Enabled = true;
+					mnuGoogleSetStatus.Enabled = true;
+					mnuGoogleSetStatus.Enabled = true;
 					bGoogleConnected = true;
 					addRemoveGoogleContact.Enabled = true;
 				}
@@ -716,8 +716,8 @@ namespace SyraLin
 			
 			mnuGoogleConnect.Enabled = true;
 			mnuGoogleDisconnect.Enabled = false;
-			toolStripMenuItem6.Enabled = false;
-			toolStripMenuItem6.Enabled = false;
+			mnuGoogleSetStatus.Enabled = false;
+			mnuGoogleSetStatus.Enabled = false;
 			addRemoveGoogleContact.Enabled = false;
 			bGoogleConnected = false;
 			

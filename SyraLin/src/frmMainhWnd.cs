@@ -176,7 +176,7 @@ namespace SyraLin
         private ToolStripMenuItem mnuSyraLinConnect;
         private ToolStripMenuItem mnuSyraLinDisconnect;
         private ToolStripSeparator toolStripSeparator8;
-        private ToolStripMenuItem toolStripMenuItem4;
+        private ToolStripMenuItem mnuSyraLinSetStatus;
         private ToolStripMenuItem mnuSyraLinAvailable;
         private ToolStripMenuItem mnuSyraLinNotAvailable;
         private ToolStripSeparator toolStripSeparator9;
@@ -194,7 +194,7 @@ namespace SyraLin
         private ToolStripMenuItem mnuGoogleConnect;
         private ToolStripMenuItem mnuGoogleDisconnect;
         private ToolStripSeparator toolStripSeparator14;
-        private ToolStripMenuItem toolStripMenuItem6;
+        private ToolStripMenuItem mnuGoogleSetStatus;
         private ToolStripMenuItem mnuGoogleAvailable;
         private ToolStripMenuItem mnuGoogleNotAvailable;
         private ToolStripSeparator toolStripSeparator15;
