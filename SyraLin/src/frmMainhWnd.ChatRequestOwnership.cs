@@ -493,8 +493,8 @@ namespace SyraLin
                             }
                         }
                     }
-                    // isFirstLoad is set only after a full pass, and any exception skips it.
-                    isFirstLoad = true;
+                    // playCallbackSound is set only after a full pass, and any exception skips it.
+                    playCallbackSound = true;
                 }
             }
             catch

@@ -15,7 +15,7 @@ namespace SyraLin
         int reconnectStatus = Convert.ToInt32(CSAPIOBJRef.UserPresence.Available);
         public static string[] timesUnavailable = new string[3];
 
-        static bool isFirstLoad = true;
+        static bool playCallbackSound = true;
         static Hashtable reconnectIM = new Hashtable();
 
         //Server State: End
@@ -334,11 +334,11 @@ namespace SyraLin
                 // request fails or _Client is null.
                 dgCallBack.Rows.Clear();
 
-                // Any change made while the combo is enabled marks the first load as over.
-                // isFirstLoad is static, so this is shared by every form instance.
+                // Any change made while the combo is enabled turns the callback sound off.
+                // playCallbackSound is static, so this is shared by every form instance.
                 if (cbCallbackOptions.Enabled == true)
                 {
-                    isFirstLoad = false;
+                    playCallbackSound = false;
                 }
 
                 switch (cbCallbackOptions.SelectedItem.ToString())

@@ -604,7 +604,7 @@ namespace SyraLin
                             if (timespan.TotalMinutes >= 2)
                             {
                                 btnCallCenterDialPad.RaiseClick();
-                                if (Settings.disableSounds == false && isFirstLoad == true)
+                                if (Settings.disableSounds == false && playCallbackSound == true)
                                 {
                                     SyraLin.Objects.Sounds.Sounds.PlaySound(Settings.strCallBackSound, 0, Convert.ToInt32(SyraLin.Objects.Sounds.Sounds.PlaySoundFlags.SND_ASYNC | SyraLin.Objects.Sounds.Sounds.PlaySoundFlags.SND_NOSTOP));
                                 }
@@ -613,7 +613,7 @@ namespace SyraLin
                             {
                                 this.InitialCallback = true;
                                 this.btnCallCenterDialPad.RaiseClick();
-                                if (Settings.disableSounds == false && isFirstLoad == true)
+                                if (Settings.disableSounds == false && playCallbackSound == true)
                                 {
                                     SyraLin.Objects.Sounds.Sounds.PlaySound(Settings.strCallBackSound, 0, Convert.ToInt32(SyraLin.Objects.Sounds.Sounds.PlaySoundFlags.SND_ASYNC | SyraLin.Objects.Sounds.Sounds.PlaySoundFlags.SND_NOSTOP));
                                 }
