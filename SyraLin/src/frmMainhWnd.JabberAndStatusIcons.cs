@@ -934,11 +934,11 @@ namespace SyraLin
                 // second whatever interval the timer started with.
                 this.CheckIdleTimer.Interval = 1000;
                 //convert minute string to int
-                int valPop = Convert.ToInt32(Settings.minutesForAutoAway);
+                int autoAwayMinutes = Convert.ToInt32(Settings.minutesForAutoAway);
                 //Convert to MS then to Int32
-                int mstoConvert = valPop * 60 * 1000;
+                int autoAwayMilliseconds = autoAwayMinutes * 60 * 1000;
                 //If idle timer exceeds the limit...go away
-                if ((long)ApplicationIdle.Win32.GetIdleTime() > mstoConvert)
+                if ((long)ApplicationIdle.Win32.GetIdleTime() > autoAwayMilliseconds)
                 {
                     ChangeAutoAwayPresence(CSAPIOBJRef.UserPresence.Away);
                     AwayStateChanged = false;

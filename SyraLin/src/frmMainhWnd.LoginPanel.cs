@@ -413,7 +413,7 @@ namespace SyraLin
                     // password.
                     if (SysRegistry.GetReg("csLogins", "").ToString().Length > 0)
                     {
-                        bool Tempboolean = true;
+                        bool isNewLogin = true;
 
                         string[] arrayusers = null;
                         string[] arraypasswords = null;
@@ -425,11 +425,11 @@ namespace SyraLin
                         {
                             if (arrayusers[i].ToLower() == txtUserLoginEmail.Text.ToLower())
                             {
-                                Tempboolean = false;
+                                isNewLogin = false;
                             }
                         }
 
-                        if (Tempboolean)
+                        if (isNewLogin)
                         {
                             string CSLogins = "";
                             string CSPassLogins = "";

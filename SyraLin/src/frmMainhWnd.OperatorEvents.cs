@@ -689,12 +689,12 @@ namespace SyraLin
 							{
 								if ((_frmCollection.GetRibbonFormByIndex(idx) != null) && ((System.Windows.Forms.Control)_frmCollection.GetRibbonFormByIndex(idx)).Name.IndexOf("frmChatContainer") > -1)
 								{
-									Crownwood.DotNetMagic.Controls.Node OperatorNodee = treeItems.GetNodeFromKey(Convert.ToString("oOperator_" + OperatorPresenceChange.ID + "_" + oWeb.ID));
-									if (OperatorNodee != null && OperatorNodee.Tag != null)
+									Crownwood.DotNetMagic.Controls.Node operatorNode = treeItems.GetNodeFromKey(Convert.ToString("oOperator_" + OperatorPresenceChange.ID + "_" + oWeb.ID));
+									if (operatorNode != null && operatorNode.Tag != null)
 									{
-										((frmChatContainer)_frmCollection.GetRibbonFormByIndex(idx)).UpdateTransferMenus((CSAPIOBJRef.APIObjects.oOperator)OperatorNodee.Tag, OperatorPresenceChange);
+										((frmChatContainer)_frmCollection.GetRibbonFormByIndex(idx)).UpdateTransferMenus((CSAPIOBJRef.APIObjects.oOperator)operatorNode.Tag, OperatorPresenceChange);
 									}
-									OperatorNodee = null;
+									operatorNode = null;
 								}
 							}
 						}

@@ -84,9 +84,9 @@ namespace SyraLin
                     }
                 }
             }
-            catch (System.Exception txte)
+            catch (System.Exception ex)
             {
-                txte.ToString();
+                ex.ToString();
             }
         }
         private void mnuGridEngageBrowserUser_Click(object sender, System.EventArgs e)
