@@ -2371,9 +2371,9 @@ namespace SyraLin
                 // The website id is stored on this form before the main form is asked to start the
                 // moving graph.
                 btnMgWebsiteId = ((oWebsite)_frmMain.CS_AGSXMPP_Client.Websites[cmbWebsite.SelectedIndex]).ID;
-                // IsMGdownloading prevents a second moving graph download from being started while
+                // IsMovingGraphDownloading prevents a second moving graph download from being started while
                 // one is already running.
-                if (!_frmMain.IsMGdownloading)
+                if (!_frmMain.IsMovingGraphDownloading)
                 {
                     _frmMain.StartingMovingGraph();
                 }

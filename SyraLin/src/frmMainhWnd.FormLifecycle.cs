@@ -57,7 +57,7 @@ namespace SyraLin
 
 			GraphItems _GraphItems = new GraphItems();
 			System.DateTime currentDate = new System.DateTime(0);
-			System.Collections.ArrayList MgArrayList = new System.Collections.ArrayList();
+			System.Collections.ArrayList movingGraphWebsites = new System.Collections.ArrayList();
 
 
 

@@ -446,14 +446,14 @@ namespace SyraLin
             }
         }
         /// <summary>
-        /// Starts a pass that fetches hourly unique-visitor data. MgArrayList records which website
+        /// Starts a pass that fetches hourly unique-visitor data. movingGraphWebsites records which website
         /// IDs have been requested during this pass.
         /// </summary>
         public void StartingMovingGraph()
         {
             try
             {
-                MgArrayList.Clear();
+                movingGraphWebsites.Clear();
                 currentDate = System.DateTime.Now;
 
                 // With no graph window open, the timer is stopped and the pass begins at the first
@@ -462,10 +462,10 @@ namespace SyraLin
                 {
                     timerMovingGraph.Enabled = false;
                     timerMovingGraph.Stop();
-                    IsMGdownloading = true;
+                    IsMovingGraphDownloading = true;
                     if (_Client.Websites.Count > 0)
                     {
-                        MgArrayList.Add(((CSAPIOBJRef.APIObjects.oWebsite)_Client.Websites[0]).ID);
+                        movingGraphWebsites.Add(((CSAPIOBJRef.APIObjects.oWebsite)_Client.Websites[0]).ID);
                         GettingMovingGraph(((CSAPIOBJRef.APIObjects.oWebsite)_Client.Websites[0]).ID);
                     }
                 }
@@ -474,7 +474,7 @@ namespace SyraLin
                     // With a graph window open, only the website selected there is fetched.
                     if (_frmGraphs != null && _frmGraphs.btnMgWebsiteId > 0)
                     {
-                        MgArrayList.Add(_frmGraphs.btnMgWebsiteId);
+                        movingGraphWebsites.Add(_frmGraphs.btnMgWebsiteId);
                         GettingMovingGraph(_frmGraphs.btnMgWebsiteId);
                     }
                 }
@@ -621,10 +621,10 @@ namespace SyraLin
                     // call sets MgWebsiteId again.
                     for (int xx123 = 0; xx123 < _Client.Websites.Count; xx123++)
                     {
-                        if (!MgArrayList.Contains(((CSAPIOBJRef.APIObjects.oWebsite)_Client.Websites[xx123]).ID))
+                        if (!movingGraphWebsites.Contains(((CSAPIOBJRef.APIObjects.oWebsite)_Client.Websites[xx123]).ID))
                         {
                             GettingMovingGraph(((CSAPIOBJRef.APIObjects.oWebsite)_Client.Websites[xx123]).ID);
-                            MgArrayList.Add(((CSAPIOBJRef.APIObjects.oWebsite)_Client.Websites[xx123]).ID);
+                            movingGraphWebsites.Add(((CSAPIOBJRef.APIObjects.oWebsite)_Client.Websites[xx123]).ID);
                             break;
                         }
                     }
@@ -632,10 +632,10 @@ namespace SyraLin
                     // The pass counts as done only when every website has been requested and no
                     // request was started just now. Only then is the end date saved as the
                     // starting point for the next pass.
-                    if (MgArrayList.Count == _Client.Websites.Count && MgWebsiteId == 0)
+                    if (movingGraphWebsites.Count == _Client.Websites.Count && MgWebsiteId == 0)
                     {
                         SysRegistry.SetReg("MGLastDate", currentDate.ToString());
-                        this.IsMGdownloading = false;
+                        this.IsMovingGraphDownloading = false;
                         if (_frmGraphs != null && _frmGraphs.btnMgWebsiteId > 0)
                         {
                             GenerateMovingGraph();

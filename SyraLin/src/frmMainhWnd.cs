@@ -263,7 +263,7 @@ namespace SyraLin
         /// <summary>
         /// Public so that other forms can read and set it directly. It starts false.
         /// </summary>
-        public bool IsMGdownloading = false;
+        public bool IsMovingGraphDownloading = false;
 
         private System.Collections.SortedList _listChatRequestUserControls;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCallbackID;
