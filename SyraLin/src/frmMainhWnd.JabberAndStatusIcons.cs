@@ -938,7 +938,7 @@ namespace SyraLin
                 //Convert to MS then to Int32
                 int autoAwayMilliseconds = autoAwayMinutes * 60 * 1000;
                 //If idle timer exceeds the limit...go away
-                if ((long)ApplicationIdle.Win32.GetIdleTime() > autoAwayMilliseconds)
+                if (ApplicationIdle.Win32.GetIdleTime() > autoAwayMilliseconds)
                 {
                     ChangeAutoAwayPresence(CSAPIOBJRef.UserPresence.Away);
                     AwayStateChanged = false;

@@ -46,7 +46,7 @@ namespace SyraLin
 
                 // Left edge: any x within SnapOffset of the working-area left edge is pulled onto
                 // it.
-                if (((uint)wp.x) >= workingArea.X - SnapOffset && ((uint)wp.x) <= workingArea.X + SnapOffset)
+                if (wp.x >= workingArea.X - SnapOffset && wp.x <= workingArea.X + SnapOffset)
                     wp.x = Convert.ToUInt32(workingArea.X);
 
                 Rectangle Desktop = Screen.FromControl(clientForm).Bounds;
@@ -57,7 +57,7 @@ namespace SyraLin
                 // Top edge: snaps when the working area starts below the screen top and y lies
                 // inside the reserved band plus SnapOffset, or when the working area starts at the
                 // top and y is within 20 pixels of it.
-                if ((((uint)wp.y) >= -20 && workingArea.Y > 0 && (((uint)wp.y) <= TaskBarSize + SnapOffset)) ||
+                if ((wp.y >= -20 && workingArea.Y > 0 && (wp.y <= TaskBarSize + SnapOffset)) ||
                     (workingArea.Y <= 0 && wp.y <= 20))
                 {
                     // With reserved space, the window goes to the working-area top. Without any,
@@ -70,7 +70,7 @@ namespace SyraLin
 
                 // Right edge: snaps when the window's right side lies within SnapOffset of the
                 // working-area right edge.
-                if (((uint)wp.x) + client.Width <= workingArea.Right + SnapOffset && ((uint)wp.x) + client.Width >= workingArea.Right - SnapOffset)
+                if (wp.x + client.Width <= workingArea.Right + SnapOffset && wp.x + client.Width >= workingArea.Right - SnapOffset)
                 {
                     // Keeps the border width clear of the edge. When the window is wider than the
                     // working area, x is clamped to 0 so Convert.ToUInt32 never sees a negative
@@ -82,7 +82,7 @@ namespace SyraLin
                 }
 
                 // Bottom edge: the same test as the right edge, using the padded client height.
-                if (((uint)wp.y) + client.Height <= workingArea.Bottom + SnapOffset && ((uint)wp.y) + client.Height >= workingArea.Bottom - SnapOffset)
+                if (wp.y + client.Height <= workingArea.Bottom + SnapOffset && wp.y + client.Height >= workingArea.Bottom - SnapOffset)
                 {
                     // The status strip height less 5 is taken off again so the strip stays visible
                     // above the working-area bottom. A negative result is clamped to 0.

@@ -687,7 +687,7 @@ namespace SyraLin
 							// or not the tree node above was updated.
 							for (Int32 idx = 0; idx < _frmCollection.Count; idx++)
 							{
-								if ((_frmCollection.GetRibbonFormByIndex(idx) != null) && ((System.Windows.Forms.Control)_frmCollection.GetRibbonFormByIndex(idx)).Name.IndexOf("frmChatContainer") > -1)
+								if ((_frmCollection.GetRibbonFormByIndex(idx) != null) && _frmCollection.GetRibbonFormByIndex(idx).Name.IndexOf("frmChatContainer") > -1)
 								{
 									Crownwood.DotNetMagic.Controls.Node operatorNode = treeItems.GetNodeFromKey(Convert.ToString("oOperator_" + OperatorPresenceChange.ID + "_" + oWeb.ID));
 									if (operatorNode != null && operatorNode.Tag != null)
