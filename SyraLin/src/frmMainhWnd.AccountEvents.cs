@@ -760,7 +760,7 @@ namespace SyraLin
 				Node newnode = new Node();
 				newnode.Text = Website.Domain;
 				newnode.Tag = Website;
-				newnode.Key = System.Convert.ToString("oWebsite_" + Website.ID.ToString());
+				newnode.Key = "oWebsite_" + Website.ID.ToString();
 				newnode.Image = Properties.Resources.globe;
 				newnode.Expanded = true;
 				newnode.SelectedImage = Properties.Resources.globe;
@@ -879,7 +879,7 @@ namespace SyraLin
 
 				if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW)
 				{
-					Node pnode = treeItems.GetNodeFromKey(Convert.ToString("oWebsite_" + Department.WebsiteID));
+					Node pnode = treeItems.GetNodeFromKey("oWebsite_" + Department.WebsiteID);
 					if (pnode != null)
 					{
 						Node newnode = new Node();
@@ -887,7 +887,7 @@ namespace SyraLin
 						newnode.Tag = Department;
 						// The key includes the website ID, so one department on two sites gets two
 						// separate nodes.
-						newnode.Key = Convert.ToString("oDepartment_" + Department.ID + "_" + Department.WebsiteID);
+						newnode.Key = "oDepartment_" + Department.ID + "_" + Department.WebsiteID;
 						newnode.ImageIndex = 72;
 						newnode.SelectedImageIndex = 72;
 
@@ -915,7 +915,7 @@ namespace SyraLin
 				//Verify that the Departments feature is enabled
 				if(!FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.DepartmentSupport)) return;
 
-				Node pnode = treeItems.GetNodeFromKey(System.Convert.ToString("oDepartment_" + Department.ID + "_" + Department.WebsiteID));
+				Node pnode = treeItems.GetNodeFromKey("oDepartment_" + Department.ID + "_" + Department.WebsiteID);
 				if (pnode != null)
 				{
 					pnode.Text = Department.Name;
@@ -943,7 +943,7 @@ namespace SyraLin
 				if(!FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.DepartmentSupport)) return;
 
 				Node pnode = new Node();
-				pnode = treeItems.GetNodeFromKey(System.Convert.ToString("oDepartment_" + Department.ID + "_" + Department.WebsiteID));
+				pnode = treeItems.GetNodeFromKey("oDepartment_" + Department.ID + "_" + Department.WebsiteID);
 				if (pnode != null)
 				{
 					Node newnode = new Node();
@@ -956,7 +956,7 @@ namespace SyraLin
 					}
 					pnode.Remove();
 
-					Node websitenode = treeItems.GetNodeFromKey(System.Convert.ToString("oWebsite_" + Department.WebsiteID));
+					Node websitenode = treeItems.GetNodeFromKey("oWebsite_" + Department.WebsiteID);
 					if (websitenode != null)
 					{
 						foreach (Node fnode in new ArrayList(newnode.Nodes))

@@ -77,7 +77,7 @@ namespace SyraLin
                                     // moves under that operator when the node exists and the
                                     // operator is not offline. Otherwise the visitor stays where
                                     // it is and only its icon changes.
-                                    nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey((string)Convert.ToString("oOperator_"+_ChatRequest.Mod_ID+"_"+_ChatRequest.WebsiteID));
+                                    nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey("oOperator_"+_ChatRequest.Mod_ID+"_"+_ChatRequest.WebsiteID);
                                     if (nOperator != null )
                                     {
                                         if (((oOperator)nOperator.Tag).Presence != UserPresence.Offline)
@@ -96,7 +96,7 @@ namespace SyraLin
                                 case -1: /*Helping*/
                                     nWebVisitor.ImageIndex = (int)IconIndex.Status_AcceptingRequests;
                                     nWebVisitor.SelectedImageIndex = (int)IconIndex.Status_AcceptingRequests;
-                                    nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey((string)Convert.ToString("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID));
+                                    nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID);
                                     if (nOperator != null)
                                     {
                                         if (((oOperator)nOperator.Tag).Presence != UserPresence.Offline)
@@ -113,7 +113,7 @@ namespace SyraLin
                                 case 2: /*Accepted*/
                                     nWebVisitor.ImageIndex = (int)IconIndex.Status_ChattingRequestAccepted;
                                     nWebVisitor.SelectedImageIndex = (int)IconIndex.Status_ChattingRequestAccepted;
-                                    nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey((string)Convert.ToString("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID));
+                                    nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID);
                                     if (nOperator != null)
                                     {
                                         if (((oOperator)nOperator.Tag).Presence != UserPresence.Offline)
@@ -130,7 +130,7 @@ namespace SyraLin
                                 case -2: /*Denied*/
                                     nWebVisitor.ImageIndex = (int)IconIndex.Status_AcceptingRequestsDenied;
                                     nWebVisitor.SelectedImageIndex = (int)IconIndex.Status_AcceptingRequestsDenied;
-                                    nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey((string)Convert.ToString("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID));
+                                    nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID);
                                     if (nOperator != null)
                                     {
                                         if (((oOperator)nOperator.Tag).Presence != UserPresence.Offline)
@@ -149,7 +149,7 @@ namespace SyraLin
                                     // codes can only be told apart through the request itself.
                                     nWebVisitor.ImageIndex = (int)IconIndex.Status_AcceptingRequestsDenied;
                                     nWebVisitor.SelectedImageIndex = (int)IconIndex.Status_AcceptingRequestsDenied;
-                                    nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey((string)Convert.ToString("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID));
+                                    nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID);
                                     if (nOperator != null)
                                     {
                                         if (((oOperator)nOperator.Tag).Presence != UserPresence.Offline)
@@ -320,7 +320,7 @@ namespace SyraLin
                                     case 1: /*Previously chatted*/
                                         nWebVisitor.ImageIndex = (int)IconIndex.Status_PreviouslyChatted;
                                         nWebVisitor.SelectedImageIndex = (int)IconIndex.Status_PreviouslyChatted;
-                                        nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey((string)Convert.ToString("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID));
+                                        nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID);
                                         if (nOperator != null)
                                         {
                                             if (((oOperator)nOperator.Tag).Presence != UserPresence.Offline)
@@ -337,7 +337,7 @@ namespace SyraLin
                                     case -1: /*Helping*/
                                         nWebVisitor.ImageIndex = (int)IconIndex.Status_AcceptingRequests;
                                         nWebVisitor.SelectedImageIndex = (int)IconIndex.Status_AcceptingRequests;
-                                        nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey((string)Convert.ToString("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID));
+                                        nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID);
                                         if (nOperator != null)
                                         {
                                             if (((oOperator)nOperator.Tag).Presence != UserPresence.Offline)
@@ -358,7 +358,7 @@ namespace SyraLin
                                     case 2: /*Accepted*/
                                         nWebVisitor.ImageIndex = (int)IconIndex.Status_ChattingRequestAccepted;
                                         nWebVisitor.SelectedImageIndex = (int)IconIndex.Status_ChattingRequestAccepted;
-                                        nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey((string)Convert.ToString("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID));
+                                        nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID);
                                         if (nOperator != null)
                                         {
                                             if (((oOperator)nOperator.Tag).Presence != UserPresence.Offline)
@@ -376,7 +376,7 @@ namespace SyraLin
                                     case -2: /*Denied*/
                                         nWebVisitor.ImageIndex = (int)IconIndex.Status_AcceptingRequestsDenied;
                                         nWebVisitor.SelectedImageIndex = (int)IconIndex.Status_AcceptingRequestsDenied;
-                                        nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey((string)Convert.ToString("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID));
+                                        nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID);
                                         if (nOperator != null)
                                         {
                                             if (((oOperator)nOperator.Tag).Presence != UserPresence.Offline)
@@ -393,7 +393,7 @@ namespace SyraLin
                                     case -3: /*Denied. BUSY*/
                                         nWebVisitor.ImageIndex = (int)IconIndex.Status_AcceptingRequestsDenied;
                                         nWebVisitor.SelectedImageIndex = (int)IconIndex.Status_AcceptingRequestsDenied;
-                                        nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey((string)Convert.ToString("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID));
+                                        nOperator = (Crownwood.DotNetMagic.Controls.Node)treeItems.GetNodeFromKey("oOperator_" + _ChatRequest.Mod_ID + "_" + _ChatRequest.WebsiteID);
                                         if (nOperator != null)
                                         {
                                             if (((oOperator)nOperator.Tag).Presence != UserPresence.Offline)

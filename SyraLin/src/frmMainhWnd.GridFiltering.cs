@@ -248,7 +248,7 @@ namespace SyraLin
                                 {
                                     // Website nodes use the key "oWebsite_" + ID, and their
                                     // visitor children sit under the node keyed "0_" + ID.
-                                    Node n = treeItems.GetNodeFromKey(Convert.ToString("oWebsite_" + ws.ID));
+                                    Node n = treeItems.GetNodeFromKey("oWebsite_" + ws.ID);
                                     if (n != null)
                                     {
                                         Node m = treeItems.GetNodeFromKey("0_" + ws.ID);
@@ -283,7 +283,7 @@ namespace SyraLin
                                 // duplicated.
                                 foreach (oWebVisitor wv in _Client.WebVisitors)
                                 {
-                                    Node n = treeItems.GetNodeFromKey(Convert.ToString("oWebsite_" + wv.WebsiteID));
+                                    Node n = treeItems.GetNodeFromKey("oWebsite_" + wv.WebsiteID);
                                     if (n != null)
                                     {
                                         Node m = treeItems.GetNodeFromKey("0_" + wv.WebsiteID);

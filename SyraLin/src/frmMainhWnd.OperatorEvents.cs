@@ -30,12 +30,12 @@ namespace SyraLin
 				this.Invoke(d, new object[] { SyraLinB2BOperator });
 				return;
 			}
-			if (treeItems.GetNodeFromKey(Convert.ToString("oSyraLinB2BOperator_" + SyraLinB2BOperator.ID + "_" + MyAuthItem.UserID + "_" + MyAuthItem.Email)) == null)
+			if (treeItems.GetNodeFromKey("oSyraLinB2BOperator_" + SyraLinB2BOperator.ID + "_" + MyAuthItem.UserID + "_" + MyAuthItem.Email) == null)
 			{
 				Crownwood.DotNetMagic.Controls.Node NewContact = new Crownwood.DotNetMagic.Controls.Node();
 				NewContact.Text = SyraLinB2BOperator.Username + " [" + SyraLinB2BOperator.Email + "]";
 				NewContact.Tag = SyraLinB2BOperator;
-				NewContact.Key = Convert.ToString("oSyraLinB2BOperator_" + SyraLinB2BOperator.ID + "_" + MyAuthItem.UserID + "_" + MyAuthItem.Email);
+				NewContact.Key = "oSyraLinB2BOperator_" + SyraLinB2BOperator.ID + "_" + MyAuthItem.UserID + "_" + MyAuthItem.Email;
 			    Buddy buddy = null;
 			    // The contact is registered with BuddyManager before the switch, so the FindBuddy
 			    // lookups below can find it in the Online, Busy and Away branches.
@@ -239,7 +239,7 @@ namespace SyraLin
 			}
 
 
-			Crownwood.DotNetMagic.Controls.Node NodeExists = treeItems.GetNodeFromKey(Convert.ToString("oSyraLinB2BOperator_" + SyraLinB2BOperator.ID + "_" + MyAuthItem.UserID + "_" + MyAuthItem.Email));
+			Crownwood.DotNetMagic.Controls.Node NodeExists = treeItems.GetNodeFromKey("oSyraLinB2BOperator_" + SyraLinB2BOperator.ID + "_" + MyAuthItem.UserID + "_" + MyAuthItem.Email);
 			if (NodeExists != null)
 			{
 				NodeExists.Text = SyraLinB2BOperator.Username + " [" + SyraLinB2BOperator.Email + "]";
@@ -256,7 +256,7 @@ namespace SyraLin
 				this.Invoke(d, new object[] { SyraLinB2BOperator });
 				return;
 			}
-			Crownwood.DotNetMagic.Controls.Node NodeExists = treeItems.GetNodeFromKey(Convert.ToString("oSyraLinB2BOperator_" + SyraLinB2BOperator.ID + "_" + MyAuthItem.UserID + "_" + MyAuthItem.Email));
+			Crownwood.DotNetMagic.Controls.Node NodeExists = treeItems.GetNodeFromKey("oSyraLinB2BOperator_" + SyraLinB2BOperator.ID + "_" + MyAuthItem.UserID + "_" + MyAuthItem.Email);
 			if (NodeExists != null)
 			{
 				NodeExists.Remove();
@@ -323,13 +323,13 @@ namespace SyraLin
 				Operator.NodeType = _MyAuthItem.NodeType;
 			}
 
-			Crownwood.DotNetMagic.Controls.Node _WebsiteNode = treeItems.GetNodeFromKey(Convert.ToString("oWebsite_" + Operator.WebsiteID));
+			Crownwood.DotNetMagic.Controls.Node _WebsiteNode = treeItems.GetNodeFromKey("oWebsite_" + Operator.WebsiteID);
 			if (_WebsiteNode != null)
 			{
 				Crownwood.DotNetMagic.Controls.Node NodeExists = new Crownwood.DotNetMagic.Controls.Node();
 				NodeExists.Text = Operator.Username + " [" + Operator.Email + "]";
 				NodeExists.Tag = Operator;
-				NodeExists.Key = Convert.ToString("oOperator_" + Operator.ID + "_" + Operator.WebsiteID);
+				NodeExists.Key = "oOperator_" + Operator.ID + "_" + Operator.WebsiteID;
 				switch (Operator.Presence)
 				{
 					case CSAPIOBJRef.UserPresence.Online:
@@ -378,14 +378,14 @@ namespace SyraLin
 				{
 					if (treeItems.GetNodeFromKey(NodeExists.Key) == null)
 					{
-						treeItems.GetNodeFromKey(Convert.ToString("-1_" + Operator.WebsiteID)).Nodes.Add(NodeExists);
+						treeItems.GetNodeFromKey("-1_" + Operator.WebsiteID).Nodes.Add(NodeExists);
 					}
 				}
 				else if (Settings.SyraLin_View_Mode == VIEW_MODE.SYRALIN_LEGACY_VIEW)
 				{
 					if (Operator.DepartmentID != 0)
 					{
-						Crownwood.DotNetMagic.Controls.Node DepNode = treeItems.GetNodeFromKey(Convert.ToString("oDepartment_" + Operator.DepartmentID + "_" + Operator.WebsiteID));
+						Crownwood.DotNetMagic.Controls.Node DepNode = treeItems.GetNodeFromKey("oDepartment_" + Operator.DepartmentID + "_" + Operator.WebsiteID);
 						if (DepNode != null)
 						{
 							if (treeItems.GetNodeFromKey(NodeExists.Key) == null)
@@ -435,10 +435,10 @@ namespace SyraLin
 			}
 			try
 			{
-				Crownwood.DotNetMagic.Controls.Node WebSiteNode = treeItems.GetNodeFromKey(Convert.ToString("oWebsite_" + Operator.WebsiteID));
+				Crownwood.DotNetMagic.Controls.Node WebSiteNode = treeItems.GetNodeFromKey("oWebsite_" + Operator.WebsiteID);
 				if (WebSiteNode != null)
 				{
-					Crownwood.DotNetMagic.Controls.Node OperatorNode = treeItems.GetNodeFromKey(Convert.ToString("oOperator_" + Operator.ID + "_" + Operator.WebsiteID));
+					Crownwood.DotNetMagic.Controls.Node OperatorNode = treeItems.GetNodeFromKey("oOperator_" + Operator.ID + "_" + Operator.WebsiteID);
 					if (OperatorNode != null)
 					{
 						// The old department is read from the previous Tag before the Tag is
@@ -458,9 +458,9 @@ namespace SyraLin
 							// recomputed from the presence.
 							ConvertedNode.ImageIndex = GetOperatorPresence_ImageIndex(Operator.Presence);
 							ConvertedNode.SelectedImageIndex = GetOperatorPresence_ImageIndex(Operator.Presence);
-							ConvertedNode.Key = Convert.ToString("oOperator_" + Operator.ID + "_" + Operator.WebsiteID);
+							ConvertedNode.Key = "oOperator_" + Operator.ID + "_" + Operator.WebsiteID;
 
-							Crownwood.DotNetMagic.Controls.Node DepNode = treeItems.GetNodeFromKey(Convert.ToString("oDepartment_" + Operator.DepartmentID + "_" + Operator.WebsiteID));
+							Crownwood.DotNetMagic.Controls.Node DepNode = treeItems.GetNodeFromKey("oDepartment_" + Operator.DepartmentID + "_" + Operator.WebsiteID);
                             
 							if (DepNode != null)
 							{
@@ -493,7 +493,7 @@ namespace SyraLin
 			}
 			// Removing this user's own operator node also disconnects the session. The entry in
 			// the active users filter is removed even if no node was found.
-			Crownwood.DotNetMagic.Controls.Node NodeExists = treeItems.GetNodeFromKey(Convert.ToString("oOperator_" + Operator.ID + "_" + Operator.WebsiteID));
+			Crownwood.DotNetMagic.Controls.Node NodeExists = treeItems.GetNodeFromKey("oOperator_" + Operator.ID + "_" + Operator.WebsiteID);
 			if (NodeExists != null)
 			{
 				NodeExists.Remove();
@@ -527,9 +527,9 @@ namespace SyraLin
 				{
 					if (oWeb != null)
 					{
-						Crownwood.DotNetMagic.Controls.Node NodeExists = treeItems.GetNodeFromKey(Convert.ToString("oOperator_" + OperatorPresenceChange.ID + "_" + oWeb.ID));
-						Crownwood.DotNetMagic.Controls.Node WebSiteNode = treeItems.GetNodeFromKey(Convert.ToString("oWebsite_" + oWeb.ID));
-						Crownwood.DotNetMagic.Controls.Node OfflineNode = treeItems.GetNodeFromKey(Convert.ToString("-1_" + oWeb.ID));
+						Crownwood.DotNetMagic.Controls.Node NodeExists = treeItems.GetNodeFromKey("oOperator_" + OperatorPresenceChange.ID + "_" + oWeb.ID);
+						Crownwood.DotNetMagic.Controls.Node WebSiteNode = treeItems.GetNodeFromKey("oWebsite_" + oWeb.ID);
+						Crownwood.DotNetMagic.Controls.Node OfflineNode = treeItems.GetNodeFromKey("-1_" + oWeb.ID);
 
 						if (((NodeExists != null) && (WebSiteNode != null)) && (OfflineNode != null))
 						{
@@ -573,7 +573,7 @@ namespace SyraLin
 								{
 									if (((CSAPIOBJRef.APIObjects.oOperator)NodeExists2.Tag).DepartmentID != 0)
 									{
-										Crownwood.DotNetMagic.Controls.Node DepNode = treeItems.GetNodeFromKey(Convert.ToString("oDepartment_" + ((CSAPIOBJRef.APIObjects.oOperator)NodeExists2.Tag).DepartmentID + "_" + ((CSAPIOBJRef.APIObjects.oOperator)NodeExists2.Tag).WebsiteID));
+										Crownwood.DotNetMagic.Controls.Node DepNode = treeItems.GetNodeFromKey("oDepartment_" + ((CSAPIOBJRef.APIObjects.oOperator)NodeExists2.Tag).DepartmentID + "_" + ((CSAPIOBJRef.APIObjects.oOperator)NodeExists2.Tag).WebsiteID);
 										if ((DepNode != null))
 										{
 											DepNode.Nodes.Add(NodeExists2);
@@ -623,7 +623,7 @@ namespace SyraLin
 												// keyed "0_" plus the website ID. The loop walks
 												// backwards because MoveWebVisitor takes children
 												// out of the collection it is iterating over.
-												Crownwood.DotNetMagic.Controls.Node NoDepNode = treeItems.GetNodeFromKey(Convert.ToString("0_" + ((CSAPIOBJRef.APIObjects.oOperator)NodeExists.Tag).WebsiteID));
+												Crownwood.DotNetMagic.Controls.Node NoDepNode = treeItems.GetNodeFromKey("0_" + ((CSAPIOBJRef.APIObjects.oOperator)NodeExists.Tag).WebsiteID);
 												if (NodeExists.Nodes != null && NoDepNode != null)
 												{
 													for (Int32 i = NodeExists.Nodes.Count - 1; i > -1; i--)
@@ -689,7 +689,7 @@ namespace SyraLin
 							{
 								if ((_frmCollection.GetRibbonFormByIndex(idx) != null) && _frmCollection.GetRibbonFormByIndex(idx).Name.IndexOf("frmChatContainer") > -1)
 								{
-									Crownwood.DotNetMagic.Controls.Node operatorNode = treeItems.GetNodeFromKey(Convert.ToString("oOperator_" + OperatorPresenceChange.ID + "_" + oWeb.ID));
+									Crownwood.DotNetMagic.Controls.Node operatorNode = treeItems.GetNodeFromKey("oOperator_" + OperatorPresenceChange.ID + "_" + oWeb.ID);
 									if (operatorNode != null && operatorNode.Tag != null)
 									{
 										((frmChatContainer)_frmCollection.GetRibbonFormByIndex(idx)).UpdateTransferMenus((CSAPIOBJRef.APIObjects.oOperator)operatorNode.Tag, OperatorPresenceChange);
@@ -704,7 +704,7 @@ namespace SyraLin
 				}
 				try
 				{
-					Crownwood.DotNetMagic.Controls.Node NodeExists23 = treeItems.GetNodeFromKey(Convert.ToString("oSyraLinB2BOperator_" + OperatorPresenceChange.ID + "_" + MyAuthItem.UserID + "_" + MyAuthItem.Email));
+					Crownwood.DotNetMagic.Controls.Node NodeExists23 = treeItems.GetNodeFromKey("oSyraLinB2BOperator_" + OperatorPresenceChange.ID + "_" + MyAuthItem.UserID + "_" + MyAuthItem.Email);
 					if (NodeExists23 != null)
 					{
 						// NN refers to the same object as the argument, so setting
@@ -735,7 +735,7 @@ namespace SyraLin
 			{
 				// Looks the contact up by its composite key first, then falls back to a search by
 				// ID. If neither finds it, the change is ignored.
-				Crownwood.DotNetMagic.Controls.Node NodeExists = treeItems.GetNodeFromKey(Convert.ToString("oSyraLinB2BOperator_" + OperatorPresenceChange.ID + "_" + MyAuthItem.UserID + "_" + MyAuthItem.Email));
+				Crownwood.DotNetMagic.Controls.Node NodeExists = treeItems.GetNodeFromKey("oSyraLinB2BOperator_" + OperatorPresenceChange.ID + "_" + MyAuthItem.UserID + "_" + MyAuthItem.Email);
 				if (NodeExists == null)
 				{
 					NodeExists = FindSyraLinBusinessToBusinessNode(OperatorPresenceChange.ID);

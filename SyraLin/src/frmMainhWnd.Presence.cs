@@ -243,9 +243,9 @@ namespace SyraLin
                         // website's node exists. The node's Tag must be an oOperator.
                         foreach (oWebsite objWebsite in CS_AGSXMPP_Client.Websites) {
                             if (objWebsite != null) {
-                                Crownwood.DotNetMagic.Controls.Node node = treeItems.GetNodeFromKey(Convert.ToString("oWebsite_" + objWebsite.ID));
+                                Crownwood.DotNetMagic.Controls.Node node = treeItems.GetNodeFromKey("oWebsite_" + objWebsite.ID);
                                 if (node != null) {
-                                    Crownwood.DotNetMagic.Controls.Node node_child = treeItems.GetNodeFromKey(Convert.ToString("oOperator_" + MyAuthItem.UserID + "_" + objWebsite.ID));
+                                    Crownwood.DotNetMagic.Controls.Node node_child = treeItems.GetNodeFromKey("oOperator_" + MyAuthItem.UserID + "_" + objWebsite.ID);
                                     if (node_child != null) {
 
                                         // Both NotAvailable and Away show the away-to-web icon.
@@ -318,9 +318,9 @@ namespace SyraLin
                             try {
                                 foreach (oWebsite objWebsite in CS_AGSXMPP_Client.Websites) {
                                     if (objWebsite != null) {
-                                        Crownwood.DotNetMagic.Controls.Node node = treeItems.GetNodeFromKey(Convert.ToString("oWebsite_" + objWebsite.ID));
+                                        Crownwood.DotNetMagic.Controls.Node node = treeItems.GetNodeFromKey("oWebsite_" + objWebsite.ID);
                                         if (node != null) {
-                                            Crownwood.DotNetMagic.Controls.Node node_child = treeItems.GetNodeFromKey(Convert.ToString("oOperator_" + MyAuthItem.UserID + "_" + objWebsite.ID));
+                                            Crownwood.DotNetMagic.Controls.Node node_child = treeItems.GetNodeFromKey("oOperator_" + MyAuthItem.UserID + "_" + objWebsite.ID);
                                             if (node_child != null) {
                                                 node_child.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
                                                 node_child.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
@@ -353,9 +353,9 @@ namespace SyraLin
                             try {
                                 foreach (oWebsite objWebsite in CS_AGSXMPP_Client.Websites) {
                                     if (objWebsite != null) {
-                                        Crownwood.DotNetMagic.Controls.Node node = treeItems.GetNodeFromKey(Convert.ToString("oWebsite_" + objWebsite.ID));
+                                        Crownwood.DotNetMagic.Controls.Node node = treeItems.GetNodeFromKey("oWebsite_" + objWebsite.ID);
                                         if (node != null) {
-                                            Crownwood.DotNetMagic.Controls.Node node_child = treeItems.GetNodeFromKey(Convert.ToString("oOperator_" + MyAuthItem.UserID + "_" + objWebsite.ID));
+                                            Crownwood.DotNetMagic.Controls.Node node_child = treeItems.GetNodeFromKey("oOperator_" + MyAuthItem.UserID + "_" + objWebsite.ID);
                                             if (node_child != null) {
                                                 node_child.ImageIndex = (int)IconIndex.ICON_AwayToWeb;
                                                 node_child.SelectedImageIndex = (int)IconIndex.ICON_AwayToWeb;
@@ -432,9 +432,9 @@ namespace SyraLin
                             try {
                                 foreach (oWebsite objWebsite in CS_AGSXMPP_Client.Websites) {
                                     if (objWebsite != null) {
-                                        Crownwood.DotNetMagic.Controls.Node node = treeItems.GetNodeFromKey(Convert.ToString("oWebsite_" + objWebsite.ID));
+                                        Crownwood.DotNetMagic.Controls.Node node = treeItems.GetNodeFromKey("oWebsite_" + objWebsite.ID);
                                         if (node != null) {
-                                            Crownwood.DotNetMagic.Controls.Node node_child = treeItems.GetNodeFromKey(Convert.ToString("oOperator_" + MyAuthItem.UserID + "_" + objWebsite.ID));
+                                            Crownwood.DotNetMagic.Controls.Node node_child = treeItems.GetNodeFromKey("oOperator_" + MyAuthItem.UserID + "_" + objWebsite.ID);
                                             if (node_child != null) {
                                                 node_child.ImageIndex = (int)IconIndex.ICON_Online;
                                                 node_child.SelectedImageIndex = (int)IconIndex.ICON_Online;
@@ -695,7 +695,7 @@ namespace SyraLin
             // The key joins the B2B user ID, this operator's user ID and this operator's e-mail. A
             // node added under a different key is not found here and falls through to the scans
             // below.
-            Crownwood.DotNetMagic.Controls.Node itnode = treeItems.GetNodeFromKey(Convert.ToString("oSyraLinB2BOperator_" + B2B_UserID + "_" + MyAuthItem.UserID + "_" + MyAuthItem.Email));
+            Crownwood.DotNetMagic.Controls.Node itnode = treeItems.GetNodeFromKey("oSyraLinB2BOperator_" + B2B_UserID + "_" + MyAuthItem.UserID + "_" + MyAuthItem.Email);
             if (itnode == null) {
                 try {
                     //-----------------------------

@@ -189,7 +189,7 @@ namespace SyraLin
                     webNode = new Crownwood.DotNetMagic.Controls.Node();
                     webNode.Text = website.Domain;
                     webNode.Tag = website;
-                    webNode.Key = Convert.ToString("oWebsite_" + website.ID);
+                    webNode.Key = "oWebsite_" + website.ID;
                     webNode.Image = global::SyraLin.Properties.Resources.globe;
                     webNode.SelectedImage = global::SyraLin.Properties.Resources.globe;
                     webNode.Expanded = true;
@@ -212,17 +212,17 @@ namespace SyraLin
                 Crownwood.DotNetMagic.Controls.Node offlineNode;
                 foreach (oOperator Associate in _Client.Operators)
                 {
-                    webSubNode = treeItems.GetNodeFromKey(Convert.ToString("oWebsite_" + Associate.WebsiteID));
+                    webSubNode = treeItems.GetNodeFromKey("oWebsite_" + Associate.WebsiteID);
                     // Operators whose website has no node are skipped. The key check stops an
                     // operator from being added twice for the same website.
                     if (Associate != null && webSubNode != null)
                     {
-                        if (treeItems.GetNodeFromKey(Convert.ToString("oOperator_" + Associate.ID + "_" + Associate.WebsiteID)) == null)
+                        if (treeItems.GetNodeFromKey("oOperator_" + Associate.ID + "_" + Associate.WebsiteID) == null)
                         {
                             Crownwood.DotNetMagic.Controls.Node Node = new Crownwood.DotNetMagic.Controls.Node();
                             Node.Text = Associate.Username + " [" + Associate.Email + "]";
                             Node.Tag = Associate;
-                            Node.Key = Convert.ToString("oOperator_" + Associate.ID + "_" + Associate.WebsiteID);
+                            Node.Key = "oOperator_" + Associate.ID + "_" + Associate.WebsiteID;
                             switch (Associate.Presence)
                             {
                                 case UserPresence.available:
@@ -383,7 +383,7 @@ namespace SyraLin
 
                     txtCell = new DataGridViewTextBoxCell();
 
-                    webNode2 = treeItems.GetNodeFromKey(Convert.ToString("oWebsite_" + webVisitor.WebsiteID));
+                    webNode2 = treeItems.GetNodeFromKey("oWebsite_" + webVisitor.WebsiteID);
                     if (webNode2 != null)
                     {
                         txtCell.Value = ((oWebsite)webNode2.Tag).Domain;
@@ -513,7 +513,7 @@ namespace SyraLin
                     webNode = new Crownwood.DotNetMagic.Controls.Node();
                     webNode.Text = website.Domain;
                     webNode.Tag = website;
-                    webNode.Key = Convert.ToString("oWebsite_" + website.ID);
+                    webNode.Key = "oWebsite_" + website.ID;
                     webNode.Image = global::SyraLin.Properties.Resources.globe;
                     webNode.SelectedImage = global::SyraLin.Properties.Resources.globe;
                     webNode.Expanded = true;
@@ -555,15 +555,15 @@ namespace SyraLin
                             continue;
                         }
 
-                        webSubNode = treeItems.GetNodeFromKey(Convert.ToString("oWebsite_" + department.WebsiteID));
+                        webSubNode = treeItems.GetNodeFromKey("oWebsite_" + department.WebsiteID);
                         if (webSubNode != null)
                         {
-                            if (treeItems.GetNodeFromKey(Convert.ToString("oDepartment_" + department.ID + "_" + department.WebsiteID)) == null)
+                            if (treeItems.GetNodeFromKey("oDepartment_" + department.ID + "_" + department.WebsiteID) == null)
                             {
                                 Crownwood.DotNetMagic.Controls.Node Node = new Crownwood.DotNetMagic.Controls.Node();
                                 Node.Text = department.Name;
                                 Node.Tag = department;
-                                Node.Key = Convert.ToString("oDepartment_" + department.ID + "_" + department.WebsiteID);
+                                Node.Key = "oDepartment_" + department.ID + "_" + department.WebsiteID;
                                 Node.ImageIndex = 72;
                                 Node.SelectedImageIndex = 72;
                                 webSubNode.Nodes.Insert(0, Node);
@@ -580,15 +580,15 @@ namespace SyraLin
                 {
                     if (Associate != null)
                     {
-                        webSubNode = treeItems.GetNodeFromKey(Convert.ToString("oWebsite_" + Associate.WebsiteID));
+                        webSubNode = treeItems.GetNodeFromKey("oWebsite_" + Associate.WebsiteID);
                         if (webSubNode != null)
                         {
-                            if (treeItems.GetNodeFromKey(Convert.ToString("oOperator_" + Associate.ID + "_" + Associate.WebsiteID)) == null)
+                            if (treeItems.GetNodeFromKey("oOperator_" + Associate.ID + "_" + Associate.WebsiteID) == null)
                             {
                                 Crownwood.DotNetMagic.Controls.Node Node = new Crownwood.DotNetMagic.Controls.Node();
                                 Node.Text = Associate.Username + " [" + Associate.Email + "]";
                                 Node.Tag = Associate;
-                                Node.Key = Convert.ToString("oOperator_" + Associate.ID + "_" + Associate.WebsiteID);
+                                Node.Key = "oOperator_" + Associate.ID + "_" + Associate.WebsiteID;
                                 switch (Associate.Presence)
                                 {
                                     case UserPresence.available:
@@ -612,7 +612,7 @@ namespace SyraLin
                                 //      sort by department
                                 if (Associate.Presence == UserPresence.offline)
                                 {
-                                    offlineNode = treeItems.GetNodeFromKey(Convert.ToString("-1_" + Associate.WebsiteID));
+                                    offlineNode = treeItems.GetNodeFromKey("-1_" + Associate.WebsiteID);
                                     if (offlineNode != null)
                                     {
                                         offlineNode.Nodes.Add(Node);
@@ -621,7 +621,7 @@ namespace SyraLin
                                 }
                                 else if (Associate.DepartmentID != 0 && FeatureManager.IsActiveFeature((int)FeatureOnDemandTypes.DepartmentSupport) == true)
                                 {
-                                    departmentNode = treeItems.GetNodeFromKey(Convert.ToString("oDepartment_" + Associate.DepartmentID + "_" + Associate.WebsiteID));
+                                    departmentNode = treeItems.GetNodeFromKey("oDepartment_" + Associate.DepartmentID + "_" + Associate.WebsiteID);
                                     if (departmentNode != null)
                                     {
                                         departmentNode.Nodes.Add(Node);
@@ -662,7 +662,7 @@ namespace SyraLin
                     if (webVisitor == null) { continue; }
                     if (EvalVisibleIP == false) { continue; }
 
-                    webNode2 = treeItems.GetNodeFromKey(Convert.ToString("oWebsite_" + webVisitor.WebsiteID));
+                    webNode2 = treeItems.GetNodeFromKey("oWebsite_" + webVisitor.WebsiteID);
                     if (webNode2 != null)
                     {
                         visitorsNode = treeItems.GetNodeFromKey("0_" + webVisitor.WebsiteID);

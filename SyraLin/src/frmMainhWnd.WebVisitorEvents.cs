@@ -93,7 +93,7 @@ namespace SyraLin
                             // "0_<id>" for that site's visitors folder, and
                             // "oWebVisitor_<uniqueId>" for a visitor. Removal and update look
                             // nodes up by the same keys.
-                            Node webSite = treeItems.GetNodeFromKey(Convert.ToString("oWebsite_" + WebVisitor.WebsiteID.ToString()));
+                            Node webSite = treeItems.GetNodeFromKey("oWebsite_" + WebVisitor.WebsiteID.ToString());
                             if (webSite != null)
                             {
                                 Node nVisitors = this.treeItems.GetNodeFromKey(string.Concat("0_", WebVisitor.WebsiteID));
