@@ -154,7 +154,6 @@ namespace SyraLin
 				sep1 = new System.Windows.Forms.ToolStripSeparator();
 				sep1.Text = "-";
 				mnuBrowserRightClick.Items.Add(sep1);
-				sep1 = null;
 
 
 				mnuNavigateURL.Text = "Navigate Current URL";
@@ -164,9 +163,7 @@ namespace SyraLin
 				sep1 = new System.Windows.Forms.ToolStripSeparator();
 				sep1.Text = "-";
 				mnuBrowserRightClick.Items.Add(sep1);
-				sep1 = null;
 
-				if (sep1 != null) { sep1 = null; }
 				SetMenuImageTransparency(mnuBrowserRightClick);
 			}
 

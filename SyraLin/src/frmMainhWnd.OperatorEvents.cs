@@ -694,7 +694,6 @@ namespace SyraLin
 									{
 										((frmChatContainer)_frmCollection.GetRibbonFormByIndex(idx)).UpdateTransferMenus((CSAPIOBJRef.APIObjects.oOperator)operatorNode.Tag, OperatorPresenceChange);
 									}
-									operatorNode = null;
 								}
 							}
 						}
