@@ -934,7 +934,6 @@ namespace SyraLin
 					if ((!SyraLinClosing))
 					{
 						Opacity = Convert.ToDouble(Settings.decMainOpacity);
-						Opacity = Convert.ToDouble(Settings.decMainOpacity);
 					} // if
 				}
 				catch(Exception ex)

@@ -673,7 +673,6 @@ namespace SyraLin
 						this.mnuGoogleConnect.Enabled = true;
 						this.mnuGoogleDisconnect.Enabled = false;
 						this.mnuGoogleSetStatus.Enabled = false;
-						this.mnuGoogleSetStatus.Enabled = false;
 						this.addRemoveGoogleContact.Enabled = false;
 
 						this.bGoogleConnected = false;

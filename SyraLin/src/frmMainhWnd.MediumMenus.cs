@@ -686,7 +686,6 @@ namespace SyraLin
 					mnuGoogleConnect.Enabled = false;
 					mnuGoogleDisconnect.Enabled = true;
 					mnuGoogleSetStatus.Enabled = true;
-					mnuGoogleSetStatus.Enabled = true;
 					bGoogleConnected = true;
 					addRemoveGoogleContact.Enabled = true;
 				}
@@ -716,7 +715,6 @@ namespace SyraLin
 			
 			mnuGoogleConnect.Enabled = true;
 			mnuGoogleDisconnect.Enabled = false;
-			mnuGoogleSetStatus.Enabled = false;
 			mnuGoogleSetStatus.Enabled = false;
 			addRemoveGoogleContact.Enabled = false;
 			bGoogleConnected = false;

@@ -1020,7 +1020,6 @@ namespace SyraLin
             txtUserLoginEmail.Enabled = true;
             txtUserLoginPassword.Enabled = true;
             cmbSignInAs.Enabled = true;
-            cmbSignInAs.Enabled = true;
 
             txtStatusInfo.Text = "Offline.";
 
