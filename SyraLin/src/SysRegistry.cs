@@ -15,7 +15,7 @@ using agsXMPP.protocol.client;
 using agsXMPP.protocol.iq.roster;
 using agsXMPP.Xml;
 using agsXMPP.Xml.Dom;
-using agsXMPP.protocol.extensions.syralines;
+using agsXMPP.protocol.extensions.chatstates;
 using agsXMPP.protocol.iq.disco;
 using agsXMPP.protocol.iq.vcard;
 using agsXMPP.protocol.iq.agent;

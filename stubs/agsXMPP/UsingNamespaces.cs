@@ -2,7 +2,7 @@
 // Each holds one internal marker type so that the namespace exists; nothing here is called.
 namespace agsXMPP.protocol.extensions.avatars { internal static class NamespaceMarker { } }
 namespace agsXMPP.protocol.extensions.offline { internal static class NamespaceMarker { } }
-namespace agsXMPP.protocol.extensions.syralines { internal static class NamespaceMarker { } }
+namespace agsXMPP.protocol.extensions.chatstates { internal static class NamespaceMarker { } }
 namespace agsXMPP.protocol.iq.disco { internal static class NamespaceMarker { } }
 namespace agsXMPP.protocol.iq.search { internal static class NamespaceMarker { } }
 namespace agsXMPP.protocol.iq.time { internal static class NamespaceMarker { } }
