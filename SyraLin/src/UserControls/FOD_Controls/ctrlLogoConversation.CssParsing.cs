@@ -196,7 +196,7 @@ namespace SyraLin.UserControls.FOD_Controls
         /// anywhere in the text, size from the first "px" token, and the family from everything
         /// after that token. Defaults are Arial at 12 when parsing fails.
         /// </summary>
-        private System.Drawing.Font GetEquavlientFont(string FontStyles)
+        private System.Drawing.Font GetEquivalentFont(string FontStyles)
         {
             float fSize = 12;
             string FontFamily = "Arial";

@@ -144,10 +144,10 @@ namespace SyraLin.UserControls.FOD_Controls
                 // The font read from the stylesheet is shown on the sample label, and
                 // GetEditedStyleSheet later reads the size, family and bold flag back from that
                 // same label.
-                lblEditGlobalFont.Font = GetEquavlientFont(ParseCSS_Style(CSSStyleType.global_font, _Item.StyleSheet));
-                lblEditOperatorFont.Font = GetEquavlientFont(ParseCSS_Style(CSSStyleType.operator_font, _Item.StyleSheet));
-                lblEditSystemFont.Font = GetEquavlientFont(ParseCSS_Style(CSSStyleType.system_font, _Item.StyleSheet));
-                lblEditVisitorFont.Font = GetEquavlientFont(ParseCSS_Style(CSSStyleType.visitor_font, _Item.StyleSheet));
+                lblEditGlobalFont.Font = GetEquivalentFont(ParseCSS_Style(CSSStyleType.global_font, _Item.StyleSheet));
+                lblEditOperatorFont.Font = GetEquivalentFont(ParseCSS_Style(CSSStyleType.operator_font, _Item.StyleSheet));
+                lblEditSystemFont.Font = GetEquivalentFont(ParseCSS_Style(CSSStyleType.system_font, _Item.StyleSheet));
+                lblEditVisitorFont.Font = GetEquivalentFont(ParseCSS_Style(CSSStyleType.visitor_font, _Item.StyleSheet));
 
 
                 

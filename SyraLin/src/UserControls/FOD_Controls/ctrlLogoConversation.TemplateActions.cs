@@ -534,10 +534,10 @@ namespace SyraLin.UserControls.FOD_Controls
                         picEdit_OperatorColor.BackColor = ColorTranslator.FromHtml(ParseCSS_Style(CSSStyleType.operator_color, WDesign.StyleSheet));
                         picEdit_SystemColor.BackColor = ColorTranslator.FromHtml(ParseCSS_Style(CSSStyleType.system_color, WDesign.StyleSheet));
                         picEdit_VisitorColor.BackColor = ColorTranslator.FromHtml(ParseCSS_Style(CSSStyleType.visitor_color, WDesign.StyleSheet));
-                        lblEditGlobalFont.Font = GetEquavlientFont(ParseCSS_Style(CSSStyleType.global_font, WDesign.StyleSheet));
-                        lblEditOperatorFont.Font = GetEquavlientFont(ParseCSS_Style(CSSStyleType.operator_font, WDesign.StyleSheet));
-                        lblEditSystemFont.Font = GetEquavlientFont(ParseCSS_Style(CSSStyleType.system_font, WDesign.StyleSheet));
-                        lblEditVisitorFont.Font = GetEquavlientFont(ParseCSS_Style(CSSStyleType.visitor_font, WDesign.StyleSheet));
+                        lblEditGlobalFont.Font = GetEquivalentFont(ParseCSS_Style(CSSStyleType.global_font, WDesign.StyleSheet));
+                        lblEditOperatorFont.Font = GetEquivalentFont(ParseCSS_Style(CSSStyleType.operator_font, WDesign.StyleSheet));
+                        lblEditSystemFont.Font = GetEquivalentFont(ParseCSS_Style(CSSStyleType.system_font, WDesign.StyleSheet));
+                        lblEditVisitorFont.Font = GetEquivalentFont(ParseCSS_Style(CSSStyleType.visitor_font, WDesign.StyleSheet));
 
                         // The logo is downloaded asynchronously, so the form stays responsive. The
                         // result is handled in _WClient_OpenReadCompleted.
