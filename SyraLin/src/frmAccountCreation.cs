@@ -817,16 +817,16 @@ namespace SyraLin
         // Removes the sign of a negative id, e.g. -15 becomes "15", before it goes into the csuid
         // query of the script URL.
         cWebSiteID = cWebSiteID.Replace("-", "");
-        string kaching;
-        kaching = "WELCOME TO " + clPrivateLabelSettings.ShortCompanyName + "!! Your account was successfully made!\r\n"
+        string welcomeText;
+        welcomeText = "WELCOME TO " + clPrivateLabelSettings.ShortCompanyName + "!! Your account was successfully made!\r\n"
                     + "\r\nYour " + clPrivateLabelSettings.ShortCompanyName 
                     + " Username is: " + txtEmail.Text + "\r\n";
 
-        kaching += "\r\n";
+        welcomeText += "\r\n";
 
-        kaching += "Please login to " + clPrivateLabelSettings.ShortCompanyName 
+        welcomeText += "Please login to " + clPrivateLabelSettings.ShortCompanyName 
                     + " to retrieve the HTML code to paste on your website.\r\n";
-        kaching += "\r\n\r\n" + "NOTICE: If you're currently connected, please DISCONNECT, then enter in your (new) account information and then RE-CONNECT.";
+        welcomeText += "\r\n\r\n" + "NOTICE: If you're currently connected, please DISCONNECT, then enter in your (new) account information and then RE-CONNECT.";
 
 
         // Extra carriage return ensures adequate room when pasting
@@ -844,7 +844,7 @@ namespace SyraLin
 
         this.Text = clPrivateLabelSettings.ShortCompanyName + " Account Created!";
 
-        string cHTML =  kaching + cBackupJS;
+        string cHTML =  welcomeText + cBackupJS;
         this.textBox1.Text = cHTML;
 
         // Marks the first load as done, as frmAccountCreation_Load also does.
