@@ -606,7 +606,7 @@ namespace SyraLin
                         // A failed call leaves the last graph's items in place for the drill-back
                         // logic.
                         _GraphItems.Clear();
-                        string hhddl;
+                        string hourlyDateText;
                         foreach (syralin.stats.GraphItem g in e.Result)
                         {
                             try
@@ -620,20 +620,20 @@ namespace SyraLin
                                 // exact " 12:00:00 AM" suffix.
                                 if (g.IntervalType == "HH")
                                 {
-                                    hhddl = string.Empty;
+                                    hourlyDateText = string.Empty;
                                     if (g.IntervalMetric >= 12)
                                     {
 
-                                        hhddl = g.Date.ToString(CultureInfo.GetCultureInfo("en-US"));
-                                        hhddl = hhddl.Replace(" 12:00:00 AM", string.Empty);
-                                        g.Date = Convert.ToDateTime(hhddl.Trim().ToString() + " " + g.IntervalMetric + ":00:00 PM", CultureInfo.GetCultureInfo("en-US"));
+                                        hourlyDateText = g.Date.ToString(CultureInfo.GetCultureInfo("en-US"));
+                                        hourlyDateText = hourlyDateText.Replace(" 12:00:00 AM", string.Empty);
+                                        g.Date = Convert.ToDateTime(hourlyDateText.Trim().ToString() + " " + g.IntervalMetric + ":00:00 PM", CultureInfo.GetCultureInfo("en-US"));
                                     }
                                     else if (g.IntervalMetric < 12)
                                     {
 
-                                        hhddl = g.Date.ToString(CultureInfo.GetCultureInfo("en-US"));
-                                        hhddl = hhddl.Replace(" 12:00:00 AM", string.Empty);
-                                        g.Date = Convert.ToDateTime(hhddl.Trim().ToString() + " " + g.IntervalMetric + ":00:00 AM", CultureInfo.GetCultureInfo("en-US"));
+                                        hourlyDateText = g.Date.ToString(CultureInfo.GetCultureInfo("en-US"));
+                                        hourlyDateText = hourlyDateText.Replace(" 12:00:00 AM", string.Empty);
+                                        g.Date = Convert.ToDateTime(hourlyDateText.Trim().ToString() + " " + g.IntervalMetric + ":00:00 AM", CultureInfo.GetCultureInfo("en-US"));
                                     }
                                 }
                                 // The Add call sits inside the per-item try. An item whose date
@@ -707,7 +707,7 @@ namespace SyraLin
                     if (e.Result != null)
                     {
                         _GraphItems.Clear();
-                        string hhddl;
+                        string hourlyDateText;
                         foreach (syralin.stats.GraphItem g in e.Result)
                         {
                             try
@@ -716,19 +716,19 @@ namespace SyraLin
                                 // results. An item that fails conversion is skipped.
                                 if (g.IntervalType == "HH")
                                 {
-                                    hhddl = string.Empty;
+                                    hourlyDateText = string.Empty;
                                     if (g.IntervalMetric >= 12)
                                     {
 
-                                        hhddl = g.Date.ToString(CultureInfo.GetCultureInfo("en-US"));
-                                        hhddl = hhddl.Replace(" 12:00:00 AM", string.Empty);
-                                        g.Date = Convert.ToDateTime(hhddl.Trim().ToString() + " " + g.IntervalMetric + ":00:00 PM", CultureInfo.GetCultureInfo("en-US"));
+                                        hourlyDateText = g.Date.ToString(CultureInfo.GetCultureInfo("en-US"));
+                                        hourlyDateText = hourlyDateText.Replace(" 12:00:00 AM", string.Empty);
+                                        g.Date = Convert.ToDateTime(hourlyDateText.Trim().ToString() + " " + g.IntervalMetric + ":00:00 PM", CultureInfo.GetCultureInfo("en-US"));
                                     }
                                     else if (g.IntervalMetric < 12)
                                     {
-                                        hhddl = g.Date.ToString(CultureInfo.GetCultureInfo("en-US"));
-                                        hhddl = hhddl.Replace(" 12:00:00 AM", string.Empty);
-                                        g.Date = Convert.ToDateTime(hhddl.Trim().ToString() + " " + g.IntervalMetric + ":00:00 AM", CultureInfo.GetCultureInfo("en-US")); 
+                                        hourlyDateText = g.Date.ToString(CultureInfo.GetCultureInfo("en-US"));
+                                        hourlyDateText = hourlyDateText.Replace(" 12:00:00 AM", string.Empty);
+                                        g.Date = Convert.ToDateTime(hourlyDateText.Trim().ToString() + " " + g.IntervalMetric + ":00:00 AM", CultureInfo.GetCultureInfo("en-US")); 
                                     }
                                 }
                                 _GraphItems.Add(g);
