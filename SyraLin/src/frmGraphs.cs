@@ -626,14 +626,14 @@ namespace SyraLin
 
                                         hourlyDateText = g.Date.ToString(CultureInfo.GetCultureInfo("en-US"));
                                         hourlyDateText = hourlyDateText.Replace(" 12:00:00 AM", string.Empty);
-                                        g.Date = Convert.ToDateTime(hourlyDateText.Trim().ToString() + " " + g.IntervalMetric + ":00:00 PM", CultureInfo.GetCultureInfo("en-US"));
+                                        g.Date = Convert.ToDateTime(hourlyDateText.Trim() + " " + g.IntervalMetric + ":00:00 PM", CultureInfo.GetCultureInfo("en-US"));
                                     }
                                     else if (g.IntervalMetric < 12)
                                     {
 
                                         hourlyDateText = g.Date.ToString(CultureInfo.GetCultureInfo("en-US"));
                                         hourlyDateText = hourlyDateText.Replace(" 12:00:00 AM", string.Empty);
-                                        g.Date = Convert.ToDateTime(hourlyDateText.Trim().ToString() + " " + g.IntervalMetric + ":00:00 AM", CultureInfo.GetCultureInfo("en-US"));
+                                        g.Date = Convert.ToDateTime(hourlyDateText.Trim() + " " + g.IntervalMetric + ":00:00 AM", CultureInfo.GetCultureInfo("en-US"));
                                     }
                                 }
                                 // The Add call sits inside the per-item try. An item whose date
@@ -722,13 +722,13 @@ namespace SyraLin
 
                                         hourlyDateText = g.Date.ToString(CultureInfo.GetCultureInfo("en-US"));
                                         hourlyDateText = hourlyDateText.Replace(" 12:00:00 AM", string.Empty);
-                                        g.Date = Convert.ToDateTime(hourlyDateText.Trim().ToString() + " " + g.IntervalMetric + ":00:00 PM", CultureInfo.GetCultureInfo("en-US"));
+                                        g.Date = Convert.ToDateTime(hourlyDateText.Trim() + " " + g.IntervalMetric + ":00:00 PM", CultureInfo.GetCultureInfo("en-US"));
                                     }
                                     else if (g.IntervalMetric < 12)
                                     {
                                         hourlyDateText = g.Date.ToString(CultureInfo.GetCultureInfo("en-US"));
                                         hourlyDateText = hourlyDateText.Replace(" 12:00:00 AM", string.Empty);
-                                        g.Date = Convert.ToDateTime(hourlyDateText.Trim().ToString() + " " + g.IntervalMetric + ":00:00 AM", CultureInfo.GetCultureInfo("en-US")); 
+                                        g.Date = Convert.ToDateTime(hourlyDateText.Trim() + " " + g.IntervalMetric + ":00:00 AM", CultureInfo.GetCultureInfo("en-US")); 
                                     }
                                 }
                                 _GraphItems.Add(g);
