@@ -41,22 +41,22 @@ namespace SyraLin.UserControls.FOD_Controls
 
         private void ctrlWebsiteManager_Load(object sender, EventArgs e)
         {
-            oWebsite webstie;
+            oWebsite website;
 
 
             // One row is added per site in the parent's list, in list order. An empty list leaves
             // the grid empty.
-            foreach (oWebsite webstie_loopVariable in _frmParent._WebsiteList)
+            foreach (oWebsite website_loopVariable in _frmParent._WebsiteList)
             {
-                webstie = webstie_loopVariable;
+                website = website_loopVariable;
                 // Each cell write below targets the row just appended at Rows.Count - 1. Column
                 // indexes follow the designer's AddRange order: 0 ID (hidden), 1 edit icon, 2
                 // delete, 3 primary, 4 domain, 5 skip collection, 6 force dept, 7 require email, 8
                 // captcha. Reordering the columns shifts every index.
                 this.dgWebsites.Rows.Add(new System.Windows.Forms.DataGridViewRow());
-                (((DataGridViewTextBoxCell)this.dgWebsites.Rows[this.dgWebsites.Rows.Count - 1].Cells[0])).Value = webstie.ID;
+                (((DataGridViewTextBoxCell)this.dgWebsites.Rows[this.dgWebsites.Rows.Count - 1].Cells[0])).Value = website.ID;
                 // In the initial list a site is primary when it is its own parent.
-                if (webstie.ParentSiteID == webstie.ID)
+                if (website.ParentSiteID == website.ID)
                 {
                     (((DataGridViewCheckBoxCell)this.dgWebsites.Rows[this.dgWebsites.Rows.Count - 1].Cells[3])).Value = true;
                 }
@@ -64,8 +64,8 @@ namespace SyraLin.UserControls.FOD_Controls
                 {
                     (((DataGridViewCheckBoxCell)this.dgWebsites.Rows[this.dgWebsites.Rows.Count - 1].Cells[3])).Value = false;
                 }
-                (((DataGridViewTextBoxCell)this.dgWebsites.Rows[this.dgWebsites.Rows.Count - 1].Cells[4])).Value = webstie.Domain;
-                if (webstie.ParentSiteID == webstie.ID)
+                (((DataGridViewTextBoxCell)this.dgWebsites.Rows[this.dgWebsites.Rows.Count - 1].Cells[4])).Value = website.Domain;
+                if (website.ParentSiteID == website.ID)
                 {
                     // ReadOnly stops the user from toggling the primary row's check boxes. Frozen
                     // rows must be contiguous from the top, so freezing this row also freezes
@@ -76,20 +76,20 @@ namespace SyraLin.UserControls.FOD_Controls
               
                 // If DirectQue gives empty text, both boxes are left unchecked with their default
                 // tooltips.
-                if (webstie.DirectQue.ToString() != null)
+                if (website.DirectQue.ToString() != null)
                 {
-                    if (webstie.DirectQue.ToString().Length > 0)
+                    if (website.DirectQue.ToString().Length > 0)
                     {
                         // A DirectQue of 0 leaves both boxes clear, 1 checks only Skip Collection,
                         // and any other value checks only Force Dept. The two columns are never
                         // both checked from here.
-                        if (webstie.DirectQue == 0)
+                        if (website.DirectQue == 0)
                         {
                             (((DataGridViewCheckBoxCell)this.dgWebsites.Rows[this.dgWebsites.Rows.Count - 1].Cells[5])).Value = false;
                             (((DataGridViewCheckBoxCell)this.dgWebsites.Rows[this.dgWebsites.Rows.Count - 1].Cells[5])).ToolTipText = "Check Option to Skip Customer Information Collection Window.";
                             (((DataGridViewCheckBoxCell)this.dgWebsites.Rows[this.dgWebsites.Rows.Count - 1].Cells[6])).Value = false;
                         }
-                        else if (webstie.DirectQue == 1)
+                        else if (website.DirectQue == 1)
                         {
                             (((DataGridViewCheckBoxCell)this.dgWebsites.Rows[this.dgWebsites.Rows.Count - 1].Cells[5])).Value = true;
                             (((DataGridViewCheckBoxCell)this.dgWebsites.Rows[this.dgWebsites.Rows.Count - 1].Cells[5])).ToolTipText = "Check Option to Enable Customer Information Collection Window.";
@@ -119,10 +119,10 @@ namespace SyraLin.UserControls.FOD_Controls
                 }
 
                 // Any nonzero RequireInfo shows the box as checked.
-                int enailID = (int)webstie.RequireInfo;
-                if (enailID.ToString().Length > 0)
+                int requireInfo = (int)website.RequireInfo;
+                if (requireInfo.ToString().Length > 0)
                 {
-                    if (((int)webstie.RequireInfo) == 0)
+                    if (((int)website.RequireInfo) == 0)
                     {
                         (((DataGridViewCheckBoxCell)this.dgWebsites.Rows[this.dgWebsites.Rows.Count - 1].Cells[7])).Value = false;
                         (((DataGridViewCheckBoxCell)this.dgWebsites.Rows[this.dgWebsites.Rows.Count - 1].Cells[7])).ToolTipText = "Check option to force Customer email colleciton.";
@@ -139,10 +139,10 @@ namespace SyraLin.UserControls.FOD_Controls
                     (((DataGridViewCheckBoxCell)this.dgWebsites.Rows[this.dgWebsites.Rows.Count - 1].Cells[7])).ToolTipText = "Check option to force Customer email colleciton";
                 }
 
-                if (webstie.RequireCaptcha.ToString().Length > 0)
+                if (website.RequireCaptcha.ToString().Length > 0)
                 {
                     // Any nonzero RequireCaptcha shows the box as checked.
-                    if (((int)webstie.RequireCaptcha) == 0)
+                    if (((int)website.RequireCaptcha) == 0)
                     {
                         (((DataGridViewCheckBoxCell)this.dgWebsites.Rows[this.dgWebsites.Rows.Count - 1].Cells[8])).Value = false;
                         (((DataGridViewCheckBoxCell)this.dgWebsites.Rows[this.dgWebsites.Rows.Count - 1].Cells[8])).ToolTipText = "Check option to force captcha flood protection.";
@@ -488,15 +488,15 @@ namespace SyraLin.UserControls.FOD_Controls
         private oWebsite GetWebsiteFromArray(int website_id)
         {
             oWebsite website;
-            oWebsite webstie;
+            oWebsite site;
 
 
-            foreach (oWebsite webstie_loopVariable in _frmParent._WebsiteList)
+            foreach (oWebsite site_loopVariable in _frmParent._WebsiteList)
             {
-                webstie = webstie_loopVariable;
-                if ((webstie.ID == website_id))
+                site = site_loopVariable;
+                if ((site.ID == website_id))
                 {
-                    website = webstie;
+                    website = site;
                     return website;
                 }
             }
