@@ -825,9 +825,9 @@ namespace SyraLin.UserControls.Setttings_Controls
                     }
                 }
             }
-            catch (Exception exxx)
+            catch (Exception ex)
             {
-                exxx.ToString();
+                ex.ToString();
             }
         }
 
