@@ -34,7 +34,7 @@ namespace SyraLin.Objects
 					int nindex = selectionstart - (Line.Length + 1);
 					// Length of the "[name]: " prefix, so text is the message after the prefix; a
 					// line shorter than the prefix throws and is swallowed below.
-					int cln = Convert.ToString("[" + name + "]: ").Length;
+					int cln = ("[" + name + "]: ").Length;
 					string text = Line.Substring(cln,Line.Length-cln);
 				
 					int nameindices = -1;
