@@ -292,12 +292,9 @@ namespace SyraLin.UserControls.FOD_Controls
         /// </summary>
         private string GenerateRandomImageName()
         {
-            Random ran = _random;
-            int rann = ran.Next(300, 6000);
-            ran = null;
+            int rann = _random.Next(300, 6000);
             string strName = "img" + rann.ToString() + ".gif";
-            bool b = ImageNameExists(strName);
-            if (b == false)
+            if (ImageNameExists(strName) == false)
             {
                 strName = "img" + rann.ToString() + ".gif";
             }
