@@ -367,7 +367,6 @@ namespace ELDELIA
  
 
                         bytes = encoding.GetBytes(post_data);
-                        bytes = encoding.GetBytes(post_data);
                         request.ContentLength = bytes.Length;
 
                         oPostDataStream = request.GetRequestStream();
@@ -390,7 +389,6 @@ namespace ELDELIA
                         post_data = String.Format(post_data.Replace("{", "{{").Replace("}", "}}"), encode_message);
 
 
-                        bytes = encoding.GetBytes(post_data);
                         bytes = encoding.GetBytes(post_data);
                         request.ContentLength = bytes.Length;
 
