@@ -105,7 +105,7 @@ namespace SyraLin.Salesforce
             {
                 // The login call takes the password with the security token appended as one
                 // string. Convert.ToString on the concatenation means a null part adds nothing.
-                sf_Binding.loginAsync(AuthItem.SalesForceUsername, Convert.ToString(AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken), userState);
+                sf_Binding.loginAsync(AuthItem.SalesForceUsername, AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken, userState);
             }
 
             // Clearing the local does not cancel anything, because the async call holds its own
@@ -123,7 +123,7 @@ namespace SyraLin.Salesforce
 
             if (sf_Binding != null)
             {
-                sf_Binding.loginAsync(AuthItem.SalesForceUsername, Convert.ToString(AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken), userState);
+                sf_Binding.loginAsync(AuthItem.SalesForceUsername, AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken, userState);
             }
 
             userState = null;
@@ -139,7 +139,7 @@ namespace SyraLin.Salesforce
 
             if (sf_Binding != null)
             {
-                sf_Binding.loginAsync(AuthItem.SalesForceUsername, Convert.ToString(AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken), userState);
+                sf_Binding.loginAsync(AuthItem.SalesForceUsername, AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken, userState);
             }
 
             userState = null;
@@ -153,7 +153,7 @@ namespace SyraLin.Salesforce
 
             if (sf_Binding != null)
             {
-                sf_Binding.loginAsync(AuthItem.SalesForceUsername, Convert.ToString(AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken), userState);
+                sf_Binding.loginAsync(AuthItem.SalesForceUsername, AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken, userState);
             }
 
             userState = null;
@@ -191,7 +191,7 @@ namespace SyraLin.Salesforce
 
                 if (sf_Binding != null)
                 {
-                    sf_Binding.loginAsync(AuthItem.SalesForceUsername, Convert.ToString(AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken), userState);
+                    sf_Binding.loginAsync(AuthItem.SalesForceUsername, AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken, userState);
                 }
 
                 userState = null;
@@ -216,7 +216,7 @@ namespace SyraLin.Salesforce
 
                 if (sf_Binding != null)
                 {
-                    sf_Binding.loginAsync(AuthItem.SalesForceUsername, Convert.ToString(AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken), userState);
+                    sf_Binding.loginAsync(AuthItem.SalesForceUsername, AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken, userState);
                 }
 
                 userState = null;
@@ -241,7 +241,7 @@ namespace SyraLin.Salesforce
 
                 if (sf_Binding != null)
                 {
-                    sf_Binding.loginAsync(AuthItem.SalesForceUsername, Convert.ToString(AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken), userState);
+                    sf_Binding.loginAsync(AuthItem.SalesForceUsername, AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken, userState);
                 }
 
                 userState = null;
@@ -270,7 +270,7 @@ namespace SyraLin.Salesforce
 
                 if (sf_Binding != null)
                 {
-                    sf_Binding.loginAsync(AuthItem.SalesForceUsername, Convert.ToString(AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken), userState);
+                    sf_Binding.loginAsync(AuthItem.SalesForceUsername, AuthItem.SalesForcePassword + AuthItem.SalesForceSecurityToken, userState);
                 }
 
                 userState = null;
