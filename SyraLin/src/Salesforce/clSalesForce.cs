@@ -894,23 +894,23 @@ namespace SyraLin.Salesforce
                                 tmpCaseItem = null;
                             }
                         }
-                            // MatchingCasesCompleted is raised only when at least one case with a
-                            // CaseNumber was found by ContactId. Otherwise the same email is
-                            // retried against SuppliedEmail, and that query's result is raised
-                            // whether or not it is empty.
-                            if (Cases.Cases.Count > 0)
-                            {
-                                MatchingCasesCompleted(Cases);
-                            }
-                            else
-                            {
-                                EmailSearch = new SalesForceUserState();
-                                EmailSearch.Action = SalesForceActions.CaseEmailSearch;
-                                EmailSearch.SearchValue = us.SearchValue;
-                                tmpqry = "select CaseNumber, Id, SuppliedName, SuppliedCompany, SuppliedEmail, SuppliedPhone,Description, Origin, Type, Reason, Status, Subject, Priority, ContactId from Case where SuppliedEmail='" + EscapeSoql(EmailSearch.SearchValue) + "' order by CaseNumber desc";
-                                sf_Binding.queryAsync(tmpqry, EmailSearch);
-                                EmailSearch = null;
-                            }
+                        // MatchingCasesCompleted is raised only when at least one case with a
+                        // CaseNumber was found by ContactId. Otherwise the same email is
+                        // retried against SuppliedEmail, and that query's result is raised
+                        // whether or not it is empty.
+                        if (Cases.Cases.Count > 0)
+                        {
+                            MatchingCasesCompleted(Cases);
+                        }
+                        else
+                        {
+                            EmailSearch = new SalesForceUserState();
+                            EmailSearch.Action = SalesForceActions.CaseEmailSearch;
+                            EmailSearch.SearchValue = us.SearchValue;
+                            tmpqry = "select CaseNumber, Id, SuppliedName, SuppliedCompany, SuppliedEmail, SuppliedPhone,Description, Origin, Type, Reason, Status, Subject, Priority, ContactId from Case where SuppliedEmail='" + EscapeSoql(EmailSearch.SearchValue) + "' order by CaseNumber desc";
+                            sf_Binding.queryAsync(tmpqry, EmailSearch);
+                            EmailSearch = null;
+                        }
 
                         break;
 
