@@ -266,7 +266,7 @@ namespace SyraLin
                                                 }
                                                 else if (FoundIP.IP.IndexOf("*") > -1)
                                                 {
-                                                    if (((oWebVisitor)tn.Tag).IP.StartsWith(FoundIP.IP.Substring(0, FoundIP.IP.IndexOf("*"))))
+                                                    if (((oWebVisitor)tn.Tag).IP.StartsWith(FoundIP.IP.Replace("*", "")))
                                                     {
                                                         _Client_RemoveWebVisitor((oWebVisitor)tn.Tag);
                                                     }
@@ -327,7 +327,7 @@ namespace SyraLin
                                     }
                                     else if (FoundIP.IP.IndexOf("*") > -1)
                                     {
-                                        if (((oWebVisitor)row.Tag).IP.StartsWith(FoundIP.IP.Substring(0, FoundIP.IP.IndexOf("*"))))
+                                        if (((oWebVisitor)row.Tag).IP.StartsWith(FoundIP.IP.Replace("*", "")))
                                         {
                                             if (_Hide)
                                             {
