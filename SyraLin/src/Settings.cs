@@ -671,47 +671,46 @@ namespace SyraLin
         /// </summary>
         public static void Save()
         { // Saves Settings Parameters
-            // Only passwords of 16 characters or fewer are encrypted before writing. A longer
-            // value is written exactly as the field holds it.
-            if (strSyraLinPassword != "" && strSyraLinPassword.Length <= 16)
+            // Every non-empty password is encrypted before writing, whatever its length.
+            if (strSyraLinPassword != "")
             {
-                strSyraLinPassword = Encrypt.encrypt(Encrypt.CutString(strSyraLinPassword, 16));
+                strSyraLinPassword = Encrypt.encrypt(strSyraLinPassword);
             }
 
-            if (strMSNPassword != "" && strMSNPassword.Length <= 16)
+            if (strMSNPassword != "")
             {
-                strMSNPassword = Encrypt.encrypt(Encrypt.CutString(strMSNPassword, 16));
+                strMSNPassword = Encrypt.encrypt(strMSNPassword);
             }
 
-            if (strYahooPassword != "" && strYahooPassword.Length <= 16)
+            if (strYahooPassword != "")
             {
-                strYahooPassword = Encrypt.encrypt(Encrypt.CutString(strYahooPassword, 16));
+                strYahooPassword = Encrypt.encrypt(strYahooPassword);
             }
 
-            if (strAIMPassword != "" && strAIMPassword.Length <= 16)
+            if (strAIMPassword != "")
             {
-                strAIMPassword = Encrypt.encrypt(Encrypt.CutString(strAIMPassword, 16));
+                strAIMPassword = Encrypt.encrypt(strAIMPassword);
             }
 
 
-            if (strGooglePassword != "" && strGooglePassword.Length <= 16)
+            if (strGooglePassword != "")
             {
-                strGooglePassword = Encrypt.encrypt(Encrypt.CutString(strGooglePassword, 16));
+                strGooglePassword = Encrypt.encrypt(strGooglePassword);
             }
 
-            if (strJabberPassword != "" && strJabberPassword.Length <= 16)
+            if (strJabberPassword != "")
             {
-                strJabberPassword = Encrypt.encrypt(Encrypt.CutString(strJabberPassword, 16));
+                strJabberPassword = Encrypt.encrypt(strJabberPassword);
             }
 
-            if (strSkypePassword != "" && strSkypePassword.Length <= 16)
+            if (strSkypePassword != "")
             {
-                strSkypePassword = Encrypt.encrypt(Encrypt.CutString(strSkypePassword, 16));
+                strSkypePassword = Encrypt.encrypt(strSkypePassword);
             }
 
-            if (strICQPassword != "" && strICQPassword.Length <= 16)
+            if (strICQPassword != "")
             {
-                strICQPassword = Encrypt.encrypt(Encrypt.CutString(strICQPassword, 16));
+                strICQPassword = Encrypt.encrypt(strICQPassword);
             }
 
 
