@@ -353,6 +353,7 @@ namespace SyraLin.UserControls.FOD_Controls
                     this._CompanyIcon = global::SyraLin.Properties.Resources.selsanor;
                     break;
                 case "CS-DD81D6":
+                    this._html_url = "syralin.example";
                     this._ShortCompanyText = "SolvaBex Messenger";
                     this._LongCompanyText = "Echo Hosting";
                     this._CompanyIcon = global::SyraLin.Properties.Resources.solvabexIconV2;
