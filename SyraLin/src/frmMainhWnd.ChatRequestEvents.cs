@@ -422,16 +422,13 @@ namespace SyraLin
                                         string strSite = ((oWebVisitor)gRow.Tag).CurrentURL;
 
                                         string strOperator = string.Empty;
-                                        // In this grid switch, 1 is handled as accepted and 2 as
-                                        // previously chatted. That is the reverse of the labels in
-                                        // the tree branch and in the status-change handler.
                                         switch (_ChatRequest.HelpStatus)
                                         {
                                             case 0: // Not helped
                                                 ((DataGridViewImageCell)gRow.Cells["colType"]).Value = Properties.Resources.newUserStatus_new;
                                                 ((DataGridViewTextBoxCell)gRow.Cells["colStatus"]).Value = "Unhelped";
                                                 break;
-                                            case 2: // Previously chatted
+                                            case 1: // Previously chatted
                                                 ((DataGridViewImageCell)gRow.Cells["colType"]).Value = Properties.Resources.icon_previously_chatted;
                                                 ((DataGridViewTextBoxCell)gRow.Cells["colStatus"]).Value = "Previously Chatted.";
                                                 if (((DataGridViewTextBoxCell)gRow.Cells["colContactTime"]).Value != null && ((DataGridViewTextBoxCell)gRow.Cells["colContactTime"]).Value.ToString().Length == 0)
@@ -452,7 +449,7 @@ namespace SyraLin
                                                     ((DataGridViewTextBoxCell)gRow.Cells["colContactTime"]).Value = DateTime.Now;
                                                 }
                                                 break;
-                                            case 1: // Accepted
+                                            case 2: // Accepted
                                                 ((DataGridViewImageCell)gRow.Cells["colType"]).Value = Properties.Resources.newUserStatus_chatting;
                                                 ((DataGridViewImageCell)gRow.Cells["colStatusImage"]).Value = Properties.Resources.icon_chat_request;
                                                 strOperator = GetOperatorName(_ChatRequest.Mod_ID);
