@@ -149,11 +149,14 @@ namespace SyraLin
         private void TaskNotification_Disposed(object sender, EventArgs e) { timer_notification?.Dispose(); }
 
         /// <summary>
-        /// Clearing frmMain makes the click handlers return early if they fire after closing.
+        /// A balloon closed other than by StopNotifyTimer leaves the list here. Clearing frmMain makes
+        /// the click handlers return early if they fire after closing.
         /// </summary>
         private void TaskNotification_FormClosed(object sender, FormClosedEventArgs e)
         {
             UnhookEvents();
+            if (task_state != TaskState.closed)
+                frmMain?.Notification.Remove(this);
             frmMain = null;
             timer_notification?.Dispose();
             timer_notification = null;
