@@ -147,8 +147,8 @@ namespace SyraLin
             int _iTop = notifier.Top;
             Rectangle screen;
 
-            // Index 1 needs a second monitor attached whenever this setting is on.
-            if (!Settings.boolShowOnSecondMonitor)
+            // Screen 1 is used only when the setting is on and a second monitor is attached.
+            if (!Settings.boolShowOnSecondMonitor || Screen.AllScreens.Length < 2)
             { screen = Screen.AllScreens[0].WorkingArea; }
             else
             { screen = Screen.AllScreens[1].WorkingArea; }
