@@ -460,11 +460,6 @@ namespace SyraLin.Objects.CannedResponses
 								n.ParentNode.RemoveChild(n);
 							}
 							
-							// The document is saved once after clearing and again after
-							// rebuilding. An exception between the two saves leaves the file with
-							// no messages.
-							docm.Save(strPath);
-							
 							XmlNode msgsNodes = docm.SelectSingleNode("//messageslist//messages");
 							
 							if (ds.Tables["tblMessages"].Rows.Count > 0)
@@ -508,8 +503,6 @@ namespace SyraLin.Objects.CannedResponses
 							{
 								n.ParentNode.RemoveChild(n);
 							}
-							
-							doc.Save(strPath);
 							
 							XmlNode customcatsNodes = doc.SelectSingleNode("//messageslist//categories//customcategories");
 							
