@@ -475,7 +475,7 @@ namespace SyraLin
                     }
 
                     //remove grid requests that are no longer present
-                    foreach (DataGridViewRow row in dgCallBack.Rows)
+                    foreach (DataGridViewRow row in new ArrayList(dgCallBack.Rows))
                     {
                         if (row != null)
                         {
