@@ -320,16 +320,14 @@ namespace SyraLin
 							btnAccountServerStatus.Image = SysImage.ResizeImage(Properties.Resources.server_connection_online, new Size(8, 8));
 
 							//get all websites based on the client.websites[0].parentsiteid
-							if (_Client.Websites != null)
+							if (_Client.Websites != null && _Client.Websites.Count > 0)
 							{
 
 								if (MyAuthItem.IsAdmin)
 								{
-									// Websites[0] is read without a count check, so a non-null but
-									// empty list throws into the catch. ParentSiteID 1 marks a
-									// top-level site. There, only the one super administrator
-									// account gets the admin message button. Any admin on a child
-									// site gets it.
+									// ParentSiteID 1 marks a top-level site. There, only the one super
+									// administrator account gets the admin message button. Any admin
+									// on a child site gets it.
 									if (((oWebsite)_Client.Websites[0]).ParentSiteID == 1)
 									{
 										//Super Administrator
