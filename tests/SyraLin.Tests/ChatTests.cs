@@ -219,6 +219,16 @@ namespace SyraLin.Tests
                 finally { foreach (string ip in new[] { "127.0.0.1", "12.70.*" }) while (IPFilterManager.RemoveIPFilter(new IPFilter { IP = ip })) { } }
             }
 
+            // A request update shows a previously chatted visitor as such, and does not show an accepted request so.
+            oChatRequest update = new oChatRequest { Guest_User_ID = ben, HelpStatus = 1 };
+            Call(_main, "_Client_UpdateChatRequest", update);
+            Assert.Equal("Previously Chatted.", Row(ben).Cells["colStatus"].Value);
+            update.HelpStatus = 0;
+            Call(_main, "_Client_UpdateChatRequest", update);
+            update.HelpStatus = 2;
+            Call(_main, "_Client_UpdateChatRequest", update);
+            Assert.NotEqual("Previously Chatted.", Row(ben).Cells["colStatus"].Value);
+
             // S7 in the grid: an accepted request's chat window is given the asking visitor, not the grid's first row.
             string asker = Row(ann).Index == 0 ? ben : ann, asked = Visitor("chat " + asker + " Any discounts?", "chat ").Split(' ')[1];
             SyraLin.UserControls.ctlChatRequestBox request = null;
@@ -362,12 +372,26 @@ namespace SyraLin.Tests
             SignIn(VIEW_MODE.SYRALIN_LEGACY_VIEW);
             Settings.disableNotification = false;
             Settings.boolChatNotifications = true;
+            // Asked for the second monitor where there is only one, balloons show on the first.
+            bool secondMonitor = Settings.boolShowOnSecondMonitor;
+            Settings.boolShowOnSecondMonitor = true;
             string fay = Visitor("visitor Fay 1", "visitor v").Split(' ')[1], asked = Visitor("chat " + fay + " Can I pay later?", "chat ").Split(' ')[1];
+            Func<string, BalloonNotifyEX> balloonOf = id => Application.OpenForms.OfType<BalloonNotifyEX>().FirstOrDefault(b => Get(b, "ObjItem") is oChatRequest r && r.Help_Session_ID.ToString() == id);
             BalloonNotifyEX balloon = null;
-            TestHelpers.Until(() => (balloon = Application.OpenForms.OfType<BalloonNotifyEX>().FirstOrDefault(b => Get(b, "ObjItem") is oChatRequest r && r.Help_Session_ID.ToString() == asked)) != null
-                && balloon.Bottom <= Screen.PrimaryScreen.WorkingArea.Height, "the balloon to rise into view");
+            try
+            {
+                TestHelpers.Until(() => (balloon = balloonOf(asked)) != null && balloon.Bottom <= Screen.PrimaryScreen.WorkingArea.Height, "the balloon to rise into view");
+            }
+            finally { Settings.boolShowOnSecondMonitor = secondMonitor; }
             Assert.True(((DevComponents.DotNetBar.ButtonItem)Get(_main, "btnChatRequestPanel")).Checked);
             Assert.NotEmpty(Boxes(_main, asked));
+
+            // A balloon closed otherwise than by its buttons or timer leaves the stack.
+            string gil = Visitor("visitor Gil 1", "visitor v").Split(' ')[1], askedToo = Visitor("chat " + gil + " Do you ship abroad?", "chat ").Split(' ')[1];
+            BalloonNotifyEX other = null;
+            TestHelpers.Until(() => (other = balloonOf(askedToo)) != null && other.Visible, "the second balloon");
+            other.Close();
+            Assert.DoesNotContain(other, _main.Notification.Cast<BalloonNotifyEX>());
 
             ((Button)balloon.Controls["btnAccept"]).PerformClick();
             Assert.Equal("chat " + asked + " accepted by operator@example.com", Visitor(null, "chat " + asked + " accepted"));

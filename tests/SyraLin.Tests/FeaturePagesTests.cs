@@ -226,8 +226,11 @@ namespace SyraLin.Tests
             Settings.FlashWindowWidth = width;
             Settings.FlashWindowHeight = height;
 
-            // External chat links and auction support: the first site's code.
-            Assert.Contains("syralin_offsiteHandle.asp?csuid=1&email=operator@example.com", ((Control)Get(Open<ctrlExternalChatLinks>(FeatureType.ExternalChatLink), "txtHTMLSnippet")).Text);
+            // External chat links (whose live chat link keeps its domain under each private label) and auction support: the first site's code.
+            string affiliate = Settings.PrivateAffilaiteID;
+            Settings.PrivateAffilaiteID = "CS-DD81D6";
+            try { Assert.Contains("https://www.syralin.example/syralin_offsiteHandle.asp?csuid=1&email=operator@example.com", ((Control)Get(Open<ctrlExternalChatLinks>(FeatureType.ExternalChatLink), "txtHTMLSnippet")).Text); }
+            finally { Settings.PrivateAffilaiteID = affiliate; }
             Assert.Contains("var csuid =1;", ((Control)Get(Open<ctrlAuctionSupport>(FeatureType.AuctionSupport), "txtHTMLSnippet")).Text);
         }
     }

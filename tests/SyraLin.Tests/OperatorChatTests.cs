@@ -477,6 +477,14 @@ namespace SyraLin.Tests
             }, "the callback gone for good at the agent");
             view.SelectedIndex = 0;
             Until(() => row(erin) != null, "the other callbacks again");
+
+            // An update that no longer lists some callbacks takes each of their rows away.
+            string gus = Visitor("callback Gus 5550002222 Call me", "callback ").Split(' ')[1], hal = Visitor("callback Hal 5550003333 Call me too", "callback ").Split(' ')[1];
+            Until(() => row(gus) != null && row(hal) != null, "two more callbacks in the grid");
+            agsXMPP.Xml.Dom.ElementList listed = new agsXMPP.Xml.Dom.ElementList();
+            listed.Add((oCallbackRequest)row(erin).Cells["colCalled"].Tag);
+            Call(_main, "_Client_CallbackRequestUpdate", listed);
+            Assert.Equal(new[] { erin }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["colCallbackID"].Value)));
         }
 
         [Fact]

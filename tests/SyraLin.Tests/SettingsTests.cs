@@ -161,6 +161,8 @@ namespace SyraLin.Tests
                 Control p = (Control)Get(settings, "_SettingsConnections");
                 Find<TextBox>(p, "txtAOLUsername").Text = "me_aim2";
                 Find<TextBox>(p, "txtAOLPassword").Text = "aimpass";
+                // A password longer than 16 characters is kept too.
+                Find<TextBox>(p, "txtJabberPassword").Text = "a-jabber-passphrase-21";
                 Find<TextBox>(p, "txtJabberServer").Text = "xmpp.example";
                 Find<TextBox>(p, "txtJabberServerPort").Text = "5223";
                 Find<CheckBox>(p, "chkICQConnectOnStartup").CheckState = CheckState.Checked;
@@ -195,7 +197,7 @@ namespace SyraLin.Tests
 
                 // Closing the window is what saves.
                 settings.Close();
-                Settings.strAIMUsername = Settings.strAIMPassword = Settings._jabber_server = "";
+                Settings.strAIMUsername = Settings.strAIMPassword = Settings.strJabberPassword = Settings._jabber_server = "";
                 Settings._jabber_port = 0;
                 Settings.ICQConnectOnStartup = Settings.disableSounds = Settings.boolBalloonLong = Settings.boolRememberMe = Settings.SyraLinConnectOnStartup = false;
                 Settings.boolChatNotifications = Settings.boolAllowIncomingSounds = Settings.bolShowContactsTreeNode = Settings.CacheCallbacks = Settings.boolAutoAway = true;
@@ -206,6 +208,7 @@ namespace SyraLin.Tests
 
                 Assert.Equal(new object[] { "me_aim2", "aimpass", "xmpp.example", 5223, true },
                     new object[] { Settings.strAIMUsername, Settings.strAIMPassword, Settings._jabber_server, Settings._jabber_port, Settings.ICQConnectOnStartup });
+                Assert.Equal("a-jabber-passphrase-21", Settings.strJabberPassword);
                 // Disabling sounds turns off each chat sound; one balloon length is kept.
                 Assert.True(Settings.disableSounds);
                 Assert.False(Settings.boolAllowIncomingSounds || Settings.boolAllowSendingSounds || Settings.boolAllowEnterSounds || Settings.boolAllowExitSounds);
@@ -325,6 +328,14 @@ namespace SyraLin.Tests
                     Assert.Contains("Sales", Find<ComboBox>(panel, "comboBoxEx1").Items.Cast<object>().Select(o => o.ToString()));
                 }
                 Assert.Contains("strCategoryName=\"Sales\"", File.ReadAllText(file));
+
+                // A save that stops part way, at a message row without its flag, leaves the stored messages as they were.
+                File.WriteAllText(file, "<messageslist><messages><message strCategoryName=\"Sales\" isChecked=\"false\">Ten percent today.</message></messages><categories /></messageslist>");
+                System.Data.DataTable messages = new System.Data.DataSet().Tables.Add("tblMessages");
+                foreach (string column in new[] { "strCategoryName", "isChecked", "message" }) messages.Columns.Add(column);
+                messages.Rows.Add("Sales", null, "Free shipping.");
+                SyraLin.Objects.CannedResponses.CS_ChatGreetings.WriteMsgsCategories(messages.DataSet, SyraLin.Objects.CannedResponses.CS_ChatGreetings.Greetings.canned_msgs_categories, "Messages");
+                Assert.Contains("Ten percent today.", File.ReadAllText(file));
             }
             finally
             {
